@@ -320,12 +320,8 @@ namespace DorviFen.Client.API
             }
         }
 
-        /// <summary>
-        /// This path segment is not SystemGroup like the other members of this region. The result
-        /// is still read as system group DTOs.
-        /// </summary>
         private static readonly string SystemGroupSearchUriTemplateFormat =
-            "Location/where?sortField={0}";
+            "SystemGroup/where?sortField={0}";
 
         /// <summary>
         /// Search client system group.

@@ -653,7 +653,7 @@ namespace DorviFen.Client.API
         {
             // subPath is encoded because it may hold separators that would split the path. name is
             // inserted raw, so a name with '/', '?' or '#' changes the route.
-            string requestUriString = string.Format(DocumentGetByNameAndPathUriTemplateFormat, module.ToString(), name, WhereClauseEncode(subPath), parentId.ToString(), isReadOnly.ToString());
+            string requestUriString = string.Format(DocumentGetByNameAndPathUriTemplateFormat, module.ToString(), WhereClauseEncode(subPath), name, parentId.ToString(), isReadOnly.ToString());
             Uri requestUri = new Uri(m_httpClient.BaseAddress, requestUriString);
             RequestHeaders reqHeaders = CreateTokenAuthorizationHeader(token.RequestedSecurityToken);
 

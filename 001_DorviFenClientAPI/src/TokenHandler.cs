@@ -13,10 +13,6 @@ namespace DorviFen.Client.API
     /// </summary>
     public class TokenHandler : HandlerBase, ITokenService
     {
-        /// <summary>
-        /// The "OTT" template is declared here, but IssueTokenFromOTT posts to the base address,
-        /// just like IssueToken.
-        /// </summary>
         private static readonly string IssueOTTUriTemplateFormat = "OTT";
 
         /// <summary>
@@ -93,9 +89,7 @@ namespace DorviFen.Client.API
         public RequestSecurityTokenResponseDTO IssueTokenFromOTT(RequestSecurityTokenDTO data, string ott,
             string app_key)
         {
-            // This posts to the same address as IssueToken. The one-time token in the header is
-            // what tells the two flows apart.
-            var uri = m_httpClient.BaseAddress;
+            var uri = new Uri(m_httpClient.BaseAddress, IssueOTTUriTemplateFormat);
 
             // The one-time token replaces user name, password and database as the credential; the
             // app key is still sent.

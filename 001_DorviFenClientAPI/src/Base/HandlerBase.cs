@@ -321,6 +321,14 @@ namespace DorviFen.Client.API.Base
         }
 
         /// <summary>
+        /// Sends the message as XML.
+        /// </summary>
+        protected HttpResponseMessage SendMessage<T>(Method method, Uri targetUri, T data, RequestHeaders headers)
+        {
+            return SendMessage(method, targetUri, data, headers, ContentType.XML);
+        }
+
+        /// <summary>
         /// Creates the HTTP content.
         /// </summary>
         /// <typeparam name="T">Type of data to convert</typeparam>

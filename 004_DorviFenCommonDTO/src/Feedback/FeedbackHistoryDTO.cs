@@ -1,9 +1,9 @@
+using System;
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.Feedback
 {
-	using System;
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
     public class FeedbackHistoryDTO : DTOBase<int>
     {

@@ -1,9 +1,9 @@
+using System;
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.Lead
 {
-	using System;
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
 	/// <summary>
 	/// A sales lead whose setters raise a change notification only when the value actually changes.

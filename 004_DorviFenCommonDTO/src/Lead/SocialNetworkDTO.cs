@@ -1,8 +1,8 @@
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.Lead
 {
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
 	/// <summary>
 	/// A lead's social network entry. LeadId and ReferencedNetworkId are nullable, so an entry may

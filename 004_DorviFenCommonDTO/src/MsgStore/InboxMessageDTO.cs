@@ -1,9 +1,9 @@
+using System;
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.MsgStore
 {
-	using System;
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
     /// <summary>
     /// One stored e-mail message. The dates are nullable, so a missing received, sent or insert

@@ -1,8 +1,8 @@
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.MsgStore
 {
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
     /// <summary>
     /// Connects a stored message to a record. Each field is a plain int, so an unset link reads as

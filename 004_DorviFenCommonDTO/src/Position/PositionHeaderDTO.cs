@@ -1,8 +1,8 @@
+using System.Runtime.Serialization;
+using System.ComponentModel.DataAnnotations;
 namespace DorviFen.Common.DTO.Position
 {
 	using DorviFen.Common.DTO.Base;
-	using System.Runtime.Serialization;
-	using System.ComponentModel.DataAnnotations;
 	
 	/// <summary>
 	/// Amount and status are nullable so "not given" stays distinct from 0. Begin and End are kept

@@ -7,21 +7,24 @@ namespace DorviFen.Common.DTO.Universal
     /// Udf Definitions 
     /// </summary>
     [DataContract]
-    public class UserDefinedFieldLDTO : DTOBase<int>
+    public class UserDefinedFieldDTO : DTOBase<int>
     {
-        public UserDefinedFieldLDTO()
+        public UserDefinedFieldDTO()
         {
         }
 
         /// <summary>
-        /// Copies base state first, then the two column names; a new field added here must also be
+        /// Copies base state first, then the column definition; a new field added here must also be
         /// copied or copies will lose it.
         /// </summary>
-        public UserDefinedFieldLDTO(UserDefinedFieldLDTO toCopy)
+        public UserDefinedFieldDTO(UserDefinedFieldDTO toCopy)
             : base(toCopy)
         {
             ColumnName = toCopy.ColumnName;
             ColumnDisplayName = toCopy.ColumnDisplayName;
+            ColumnType = toCopy.ColumnType;
+            ColumnDefaultValue = toCopy.ColumnDefaultValue;
+            TabId = toCopy.TabId;
         }
 
         [DataMember]
@@ -29,6 +32,21 @@ namespace DorviFen.Common.DTO.Universal
 
         [DataMember]
         public string ColumnDisplayName { get; set; }
+
+        /// <summary>
+        /// VARCHAR, LIST, TEXT, BOOLEAN, DATE TIME, INTEGER or FLOAT.
+        /// </summary>
+        [DataMember]
+        public string ColumnType { get; set; }
+
+        [DataMember]
+        public string ColumnDefaultValue { get; set; }
+
+        /// <summary>
+        /// Id of the UserDefinedTabDTO that shows the field.
+        /// </summary>
+        [DataMember]
+        public int TabId { get; set; }
 
         public override bool IsValidId
         {
@@ -46,16 +64,16 @@ namespace DorviFen.Common.DTO.Universal
     /// Udf and Value
     /// </summary>
     [DataContract]
-    public class UserDefinedFieldValueLDTO : UserDefinedFieldLDTO
+    public class UserDefinedFieldValueDTO : UserDefinedFieldDTO
     {
-        public UserDefinedFieldValueLDTO()
+        public UserDefinedFieldValueDTO()
         {
         }
 
         /// <summary>
         /// Builds a value holder from a bare definition; Value stays null until assigned.
         /// </summary>
-        public UserDefinedFieldValueLDTO(UserDefinedFieldLDTO toCopy) : base(toCopy)
+        public UserDefinedFieldValueDTO(UserDefinedFieldDTO toCopy) : base(toCopy)
         {
         }
 
@@ -63,7 +81,7 @@ namespace DorviFen.Common.DTO.Universal
         /// Copies the Value reference only, so a mutable Value object is shared between the copy
         /// and the original.
         /// </summary>
-        public UserDefinedFieldValueLDTO(UserDefinedFieldValueLDTO toCopy)
+        public UserDefinedFieldValueDTO(UserDefinedFieldValueDTO toCopy)
             : base(toCopy)
         {
             Value = toCopy.Value;

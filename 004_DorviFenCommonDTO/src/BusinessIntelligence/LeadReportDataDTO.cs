@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace DorviFen.Common.DTO.BusinessIntelligence
+{
+    /// <summary>
+    /// Filter of the lead report, sent as request body. No caller sets a member.
+    /// </summary>
+    [DataContract]
+    public class LeadReportDataDTO
+    {
+    }
+}

@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+using DorviFen.Common.DTO.Base;
+
+namespace DorviFen.Common.DTO.Lightweight
+{
+    /// <summary>
+    /// Lightweight form of a client, fetched and updated by its id.
+    /// </summary>
+    [DataContract]
+    public class ClientLDTO : DTOBase<int>
+    {
+        #region DTOBase
+
+        public override bool IsValidId
+        {
+            get { return Id > 0; }
+        }
+
+        public override void SetInvalidId()
+        {
+            Id = -1;
+        }
+
+        #endregion
+    }
+}
