@@ -5,7 +5,7 @@ using DorviFen.Client.API;
 using DorviFen.Client.API.Base;
 using DorviFen.Client.Lead.UI.Enums;
 using DorviFen.Client.Lead.UI.Model;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorviFen.Common.DTO.Token;
 
 namespace DorviFen.Client.Lead.UI

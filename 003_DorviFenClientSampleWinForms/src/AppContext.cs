@@ -1,11 +1,14 @@
 using System;
 using System.Configuration;
+using System.IO;
 using System.Text;
+using System.Xml.Serialization;
 
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Token;
+using evvaRa.API.Demo.WinForms.Enums;
 
-namespace DorviFen.Client.Sample.WinForms
+namespace evvaRa.API.Demo.WinForms
 {
     internal class AppContext
     {
@@ -24,6 +27,10 @@ namespace DorviFen.Client.Sample.WinForms
         private Uri m_httpBaseServiceAddress;
         private Uri m_httpsBaseServiceAddress;
         private bool m_isHttpsOnly;
+        private int m_httpPort;
+        private int m_httpsPort;
+        private string m_baseAddress;
+        private ListLanguage m_listsLanguage;
 
         private string m_userName;
         private string m_password;
@@ -37,6 +44,8 @@ namespace DorviFen.Client.Sample.WinForms
         {
             m_httpBaseServiceAddress = new System.Uri("http://wrong.uri.example");
             m_httpsBaseServiceAddress = new System.Uri("https://wrong.uri.example");
+            m_httpPort = m_httpBaseServiceAddress.Port;
+            m_httpsPort = m_httpsBaseServiceAddress.Port;
         }
 
         /// <summary>
@@ -116,9 +125,32 @@ namespace DorviFen.Client.Sample.WinForms
             get { return m_userName; }
         }
 
+        public string Password
+        {
+            get { return m_password; }
+        }
+
         public string Database
         {
             get { return m_database; }
+        }
+
+        /// <summary>
+        /// The address as the user typed it (host and path, e.g. "localhost/WebAPI"), from the last
+        /// sign-in or the saved settings.
+        /// </summary>
+        public string BaseAddress
+        {
+            get { return m_baseAddress; }
+        }
+
+        /// <summary>
+        /// Language of the service pick lists; MainForm sets it from the culture at start.
+        /// </summary>
+        public ListLanguage ListsLanguage
+        {
+            get { return m_listsLanguage; }
+            set { m_listsLanguage = value; }
         }
 
         public string ServiceAddress
@@ -127,22 +159,17 @@ namespace DorviFen.Client.Sample.WinForms
             // serviceBaseAddress.
             get { return m_httpsBaseServiceAddress.Host + m_httpsBaseServiceAddress.AbsolutePath; }
         }
-        public int? HttpPort
+        /// <summary>
+        /// In HTTPS-only mode no HTTP address is built and this keeps the last HTTP port given.
+        /// </summary>
+        public int HttpPort
         {
-            get
-            {
-                // Returns null in HTTPS-only mode, where no HTTP address is built.
-                if (m_isHttpsOnly == false)
-                {
-                    return this.m_httpBaseServiceAddress.Port;
-                }
-                return null;
-            }
+            get { return this.m_httpPort; }
         }
 
         public int HttpsPort
         {
-            get {return this.m_httpsBaseServiceAddress.Port; }
+            get { return this.m_httpsPort; }
         }
 
         public bool IsHttpsOnly
@@ -178,6 +205,7 @@ namespace DorviFen.Client.Sample.WinForms
                 host_name.Append(httpsPort.ToString());
                 host_name.Append(service_addr.AbsolutePath);
                 m_httpsBaseServiceAddress = new System.Uri(host_name.ToString());
+                m_httpsPort = httpsPort;
 
                 if (isHttpsOnly == false)
                 {
@@ -188,6 +216,7 @@ namespace DorviFen.Client.Sample.WinForms
                     host_name.Append(httpPort.Value.ToString());
                     host_name.Append(service_addr.AbsolutePath);
                     m_httpBaseServiceAddress = new System.Uri(host_name.ToString());
+                    m_httpPort = httpPort.Value;
                 }
 
                 // The token endpoint always uses the HTTPS address, even when data services use
@@ -206,6 +235,7 @@ namespace DorviFen.Client.Sample.WinForms
                 m_userName = userName;
                 m_password = password;
                 m_database = database;
+                m_baseAddress = serviceBaseAddress;
                 m_isHttpsOnly = isHttpsOnly;
 
                 // All data handlers share one base address, chosen by the HTTPS-only flag.
@@ -239,6 +269,58 @@ namespace DorviFen.Client.Sample.WinForms
 
         public void RenewToken()
         {
+        }
+
+        /// <summary>
+        /// Saves the sign-in values of the current session to the settings file.
+        /// </summary>
+        public void UpdateConfig()
+        {
+            XmlSerializer ser = new XmlSerializer(typeof(Settings));
+            Settings settings = new Settings();
+
+            settings.UserName = m_userName;
+            settings.Password = m_password;
+            settings.Database = m_database;
+            settings.ServiceAddress = m_baseAddress;
+            settings.HttpPort = m_httpPort;
+            settings.HttpsPort = m_httpsPort;
+            settings.IsHttpsOnly = m_isHttpsOnly;
+
+            if (!Directory.Exists(Settings.ConfigDir))
+            {
+                Directory.CreateDirectory(Settings.ConfigDir);
+            }
+
+            using (StreamWriter writer = new StreamWriter(Settings.ConfigFile, false))
+            {
+                ser.Serialize(writer, settings);
+            }
+        }
+
+        /// <summary>
+        /// Takes the sign-in values saved by UpdateConfig, if the settings file exists.
+        /// </summary>
+        public void ReadConfig()
+        {
+            if (File.Exists(Settings.ConfigFile))
+            {
+                XmlSerializer ser = new XmlSerializer(typeof(Settings));
+                Settings settings;
+
+                using (StreamReader reader = new StreamReader(Settings.ConfigFile))
+                {
+                    settings = (Settings)ser.Deserialize(reader);
+                }
+
+                m_userName = settings.UserName;
+                m_password = settings.Password;
+                m_database = settings.Database;
+                m_baseAddress = settings.ServiceAddress;
+                m_httpPort = settings.HttpPort;
+                m_httpsPort = settings.HttpsPort;
+                m_isHttpsOnly = settings.IsHttpsOnly;
+            }
         }
 
         public bool IsTokenValid()

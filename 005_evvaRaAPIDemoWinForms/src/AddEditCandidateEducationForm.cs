@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DorviFen.Common.DTO;
 using DorviFen.Client.API;
-using DorviFen.Client.API.Presenters.Base;
 
 namespace evvaRa.API.Demo.WinForms
 {

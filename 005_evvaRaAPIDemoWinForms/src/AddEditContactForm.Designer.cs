@@ -30,7 +30,7 @@ namespace evvaRa.API.Demo.WinForms
             this.cvContact.EditedContactId = null;
             this.cvContact.IsPrivate = false;
             this.cvContact.Location = new System.Drawing.Point(0, 0);
-            this.cvContact.Module = DorviFen.Common.DTO.Enums.DorviFenModule.DATABASE;
+            this.cvContact.Module = DorviFen.Common.DTO.Enums.DorviFenModule.None;
             this.cvContact.Name = "cvContact";
             this.cvContact.ParentId = null;
             this.cvContact.SelectedTitle = "";

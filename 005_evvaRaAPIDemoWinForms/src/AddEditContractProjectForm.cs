@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using evvaRa.API.Demo.WinForms.Views;
 using DorviFen.Common.DTO.Contract;
-using DorviFen.Common.DTO.Activity;
 using DorviFen.Common.DTO.System;
 using DorviFen.Common.DTO.Exceptions;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using DorviFen.Common.DTO.Extensions;
 
 namespace evvaRa.API.Demo.WinForms
 {

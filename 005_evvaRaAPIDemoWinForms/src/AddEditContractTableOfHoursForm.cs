@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using evvaRa.API.Demo.WinForms.GotInIt;
 using evvaRa.API.Demo.WinForms.Views;
 
 namespace evvaRa.API.Demo.WinForms

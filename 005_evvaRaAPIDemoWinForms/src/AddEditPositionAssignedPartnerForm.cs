@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DorviFen.Common.DTO;
 using DorviFen.Client.API;
-using DorviFen.Client.API.Presenters.Base;
 using DorviFen.Common.DTO.Position;
 using DorviFen.Common.DTO.Client;
 
@@ -15,7 +14,7 @@ namespace evvaRa.API.Demo.WinForms
       // InitializeComponent must run first, because it creates papvAssignedPartner, which every
       // later line uses.
       InitializeComponent();
-      this.Text = "New Position";
+      this.Text = "New Position Assigned Partner";
       // EditedPositionAssignedPartnerId stays at the designer's null here, unlike in the edit
       // constructor.
       this.papvAssignedPartner.PositionId = positionId;

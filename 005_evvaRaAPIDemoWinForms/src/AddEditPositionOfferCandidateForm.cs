@@ -1,11 +1,9 @@
 using System;
 using System.Windows.Forms;
-using DorviFen.Common.DTO.Ats;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Candidate;
-using DorviFen.Common.DTO.Text;
 
 namespace evvaRa.API.Demo.WinForms
 {

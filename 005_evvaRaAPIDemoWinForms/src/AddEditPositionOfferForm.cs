@@ -13,7 +13,7 @@ namespace evvaRa.API.Demo.WinForms
         public AddEditPositionOfferForm(int positionId)
         {
             InitializeComponent();
-            this.Text = "New Position";
+            this.Text = "New Position Offer";
             povOfferDetail.PositionId = positionId;
             SetButtons();
         }

@@ -35,6 +35,8 @@ namespace evvaRa.API.Demo.WinForms
 		private TabPage positionsTabPage;
 		private TabPage clientsTabPage;
 		private TabPage contractsTabPage;
+		private TabPage leadsTabPage;
+		private TabPage personsTabPage;
 
 		private static readonly string GeneralStatusFormat = "User name: {0}; Service Address: {1};";
 		private static readonly string HttpsOnlyStatusFormat = "HTTPS only mode (port: {0})";
@@ -70,6 +72,8 @@ namespace evvaRa.API.Demo.WinForms
 			this.positionsTabPage = new TabPage();
 			this.clientsTabPage = new TabPage();
 			this.contractsTabPage = new TabPage();
+			this.leadsTabPage = new TabPage();
+			this.personsTabPage = new TabPage();
 			this.sysListsTabPage = new TabPage();
 			this.sysListsView = new SysListsView();
 			this.sysListsSkillsTabPage = new TabPage();
@@ -160,6 +164,8 @@ namespace evvaRa.API.Demo.WinForms
 			this.mainTabControl.Controls.Add(this.positionsTabPage);
 			this.mainTabControl.Controls.Add(this.clientsTabPage);
 			this.mainTabControl.Controls.Add(this.contractsTabPage);
+			this.mainTabControl.Controls.Add(this.leadsTabPage);
+			this.mainTabControl.Controls.Add(this.personsTabPage);
 			this.mainTabControl.Controls.Add(this.sysListsTabPage);
 			this.mainTabControl.Controls.Add(this.sysListsSkillsTabPage);
 			this.mainTabControl.Dock = DockStyle.Fill;
@@ -207,6 +213,24 @@ namespace evvaRa.API.Demo.WinForms
 			this.contractsTabPage.TabIndex = 5;
 			this.contractsTabPage.Text = "Contracts";
 			this.contractsTabPage.UseVisualStyleBackColor = true;
+			// 
+			// leadsTabPage
+			// 
+			this.leadsTabPage.Location = new Point(4, 22);
+			this.leadsTabPage.Name = "leadsTabPage";
+			this.leadsTabPage.Size = new Size(784, 498);
+			this.leadsTabPage.TabIndex = 6;
+			this.leadsTabPage.Text = "Leads";
+			this.leadsTabPage.UseVisualStyleBackColor = true;
+			// 
+			// personsTabPage
+			// 
+			this.personsTabPage.Location = new Point(4, 22);
+			this.personsTabPage.Name = "personsTabPage";
+			this.personsTabPage.Size = new Size(784, 498);
+			this.personsTabPage.TabIndex = 7;
+			this.personsTabPage.Text = "Persons";
+			this.personsTabPage.UseVisualStyleBackColor = true;
 			// 
 			// sysListsTabPage
 			// 
@@ -279,16 +303,12 @@ namespace evvaRa.API.Demo.WinForms
 			else
 				AppContext.GetInstance().ListsLanguage = ListLanguage.US;
 
-			// Close does not end this method, so the steps below still run after a cancelled
-			// login.
+			// Close does not end this method, so a cancelled login returns before the tabs are built.
 			if (this.ShowLogin(false) != DialogResult.OK)
 			{
 				this.Close();
+				return;
 			}
-
-			// The contracts tab is removed before any view is built, so its case in
-			// LoadControlsDynamicaly is never reached from the tab strip.
-			mainTabControl.TabPages.Remove(contractsTabPage);
 
 			LoadControlsDynamicaly();
 		}
@@ -349,6 +369,16 @@ namespace evvaRa.API.Demo.WinForms
 						var contractListView = new ContractListView();
 						contractListView.Dock = DockStyle.Fill;
 						tab.Controls.Add(contractListView);
+						break;
+					case "leadsTabPage":
+						var leadListView = new LeadListView();
+						leadListView.Dock = DockStyle.Fill;
+						tab.Controls.Add(leadListView);
+						break;
+					case "personsTabPage":
+						var personListView = new PersonListView();
+						personListView.Dock = DockStyle.Fill;
+						tab.Controls.Add(personListView);
 						break;
 					default:
 						MessageBox.Show("Critical error: wrong tab.");

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DorviFen.Common.DTO.Security;
 using evvaRa.API.Demo.WinForms.Properties;
 
 namespace evvaRa.API.Demo.WinForms

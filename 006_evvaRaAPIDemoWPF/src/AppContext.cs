@@ -4,11 +4,8 @@ using System.Xml.Serialization;
 using System.IO;
 
 using DorviFen.Client.API;                     
-using DorviFen.Common.DTO.Startup;            
-using DorviFen.Common.DTO.Language;
 using DorviFen.Common.DTO.Token;
 using DorviFen.Client.API.Base;
-using DorviFen.Common.DTO.Base.Basic;
 using System.Configuration;
 
 namespace evvaRa.API.Demo.WPF
@@ -219,9 +216,8 @@ namespace evvaRa.API.Demo.WPF
             lock (this)
             {
                 this.m_serviceBaseAddress = serviceBaseAddress;
-
-                Uri httpAddress = this.CreateServiceAddress(false);
-                Uri httpsAddress = this.CreateServiceAddress(true);
+                this.m_httpPort = httpPort ?? this.m_httpPort;
+                this.m_httpsPort = httpsPort;
 
                 if (!(isHttpsOnly || (httpPort != null)))
                     throw new ArgumentNullException("httpPort has not value;");
@@ -230,6 +226,9 @@ namespace evvaRa.API.Demo.WPF
                 {
                     throw new ArgumentException("Wrong service address format.");
                 }
+
+                Uri httpAddress = this.CreateServiceAddress(false);
+                Uri httpsAddress = this.CreateServiceAddress(true);
 
                 this.m_tokenService = new TokenHandler(httpsAddress);
 

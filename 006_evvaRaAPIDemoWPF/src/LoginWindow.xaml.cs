@@ -22,7 +22,7 @@ namespace evvaRa.API.Demo.WPF
         }
 
         /// <summary>
-        /// Returns true only when Authenticate finishes without throwing. API and null-argument
+        /// Returns true only when Authenticate finishes without throwing. API and argument
         /// errors are shown in a message box and give false; any other exception reaches the
         /// caller.
         /// </summary>
@@ -61,7 +61,7 @@ namespace evvaRa.API.Demo.WPF
             {
                 MessageBox.Show(string.Format("Error {0}: {1}", ex.ErrorCode, ex.Message));
             }
-            catch (ArgumentNullException ex)
+            catch (ArgumentException ex)
             {
                 MessageBox.Show(ex.Message);
             }
@@ -83,8 +83,6 @@ namespace evvaRa.API.Demo.WPF
                 appContext.Password = this.passwordBox.Password;
                 appContext.Database = this.databaseTextBox.Text;
                 appContext.BaseAddress = this.serviceAddressTextBox.Text;
-                appContext.HttpPort = int.Parse(this.httpPortTextBox.Text);
-                appContext.HttpsPort = int.Parse(this.httpsPortTextBox.Text);
                 appContext.UpdateConfig();
 
                 this.DialogResult = true;

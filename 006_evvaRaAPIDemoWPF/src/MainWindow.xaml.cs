@@ -7,8 +7,6 @@ using DorviFen.Common.DTO.Position;
 using DorviFen.Client.API;
 using DorviFen.Client.API.Base;
 using DorviFen.Common.DTO.Base;
-using DorviFen.Common.DTO.EntityStructure;
-using DorviFen.Common.DTO.Base.Basic;
 
 namespace evvaRa.API.Demo.WPF
 {
@@ -49,10 +47,10 @@ namespace evvaRa.API.Demo.WPF
             if ((totalItems % JobsPerPage) != 0)
                 totalNumberPage += 1;
 
-            pagesLabel.Content = String.Format("Page {0} or {1}", currentPage, totalNumberPage);
+            pagesLabel.Content = String.Format("Page {0} of {1}", currentPage, totalNumberPage);
 
             firstButton.IsEnabled = (currentPage != 1);
-            lastButton.IsEnabled = (currentPage != totalNumberPage);
+            lastButton.IsEnabled = (currentPage < totalNumberPage);
             nextButton.IsEnabled = (currentPage < totalNumberPage);
             previousButton.IsEnabled = (currentPage > 1);
 

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using DorviFen.Client.API;
@@ -121,7 +122,7 @@ namespace DorviFen.Tests.Api
 
             Assert.Equal("second", m_handler.CandidateResumeGet(candidateId, Token).CVText);
             m_handler.CandidateResumeDelete(candidateId, Token);
-            Assert.Null(m_handler.CandidateResumeGet(candidateId, Token));
+            Assert.Equal(new object[] { 0, null }, new object[] { m_handler.CandidateResumeGet(candidateId, Token).Id, m_handler.CandidateResumeGet(candidateId, Token).CVText });
         }
 
         [Fact]
@@ -133,7 +134,25 @@ namespace DorviFen.Tests.Api
 
             Assert.Equal(new byte[] { 4, 5 }, m_handler.CandidatePhotoGet(candidateId, Token).Photo);
             m_handler.CandidatePhotoDelete(candidateId, Token);
-            Assert.Null(m_handler.CandidatePhotoGet(candidateId, Token));
+            Assert.Null(m_handler.CandidatePhotoGet(candidateId, Token).Photo);
+        }
+
+        [Fact]
+        public void CustomFields_HoldOneValuePerFieldOfTheModulesTabs()
+        {
+            var common = new CommonHandler(Address);
+            var fieldIds = common.UserDefinedTabGetByModule(DorviFenModule.Candidate, Token)
+                                 .SelectMany(tab => common.UserDefinedFieldGetByTabId((short)tab.Id, Token)).Select(f => f.Id).ToList();
+            var read = m_handler.CandidateGetById(NewCandidate(), Token);
+            Assert.Equal(fieldIds, read.CustomFields.Select(f => f.Id));
+            Assert.All(read.CustomFields, f => Assert.Null(f.Value));
+
+            read.CustomFields = new List<UserDefinedFieldValueDTO> { new UserDefinedFieldValueDTO { Id = fieldIds[0], Value = "chess" } };
+            m_handler.CandidateUpdate(read, Token);
+            read.CustomFields = new List<UserDefinedFieldValueDTO> { new UserDefinedFieldValueDTO { Id = fieldIds[1], Value = true } };
+            m_handler.CandidateUpdate(read, Token);
+            var values = m_handler.CandidateGetById(read.Id, Token).CustomFields;
+            Assert.Equal(new object[] { "chess", true, null }, values.Take(3).Select(f => f.Value));
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace DorviFen.Tests.Api
         public void Skills_AreReadPerLanguageByIdAndName()
         {
             Assert.Equal(5, m_handler.SysListsSkillsGetAll("US", Token).Count);
-            Assert.Equal(new[] { "English", "German" }, m_handler.SysListsSkillsGetById("DE", "LANG", Token).Select(s => s.SkillName));
+            Assert.Equal(new[] { "Englisch", "Deutsch" }, m_handler.SysListsSkillsGetById("DE", "LANG", Token).Select(s => s.SkillName));
             Assert.Equal("Relational databases and SQL", m_handler.SysListsSkillsGetByName("US", "sq", Token).Single().Description);
         }
 

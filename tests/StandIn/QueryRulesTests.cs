@@ -93,7 +93,7 @@ namespace DorviFen.Tests.StandIn
                 Assert.Equal(new[] { "Celle", "Bremen" }, secondPage.Select(l => l.City));
                 Assert.Equal(new[] { "Essen" }, clients.LocationSearch(mark, "City Descending", 1, 1, m_token).Select(l => l.City));
                 Assert.Equal(new[] { "Bremen", "Celle" }, clients.LocationSearch(mark, "Street, City", 1, 2, m_token).Select(l => l.City));
-                Assert.Equal(5, clients.LocationSearch(mark, "City", 1, 0, m_token).Count);
+                Assert.Equal(5, clients.LocationSearch(mark, "City ", 1, 0, m_token).Count);
                 Assert.Empty(clients.LocationSearch(mark, "City", 4, 2, m_token));
 
                 var offerId = new Random().Next(100000, int.MaxValue);

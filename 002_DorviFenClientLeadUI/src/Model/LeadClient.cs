@@ -52,6 +52,8 @@ namespace DorviFen.Client.Lead.UI.Model
             {
                 return m_corporateGroup;
             }
+            // A null becomes an empty entity.
+            set { SetEntity(ref m_corporateGroup, value ?? new CorporateGroupDTO(), CorporateGroupEntityProperty); }
         }
 
         public CompanyDTO CompanyEntity
@@ -60,6 +62,8 @@ namespace DorviFen.Client.Lead.UI.Model
             {
                 return m_companyEntity;
             }
+            // A null becomes an empty entity.
+            set { SetEntity(ref m_companyEntity, value ?? new CompanyDTO(), CompanyEntityProperty); }
         }
 
         public LocationDTO LocationEntity
@@ -68,6 +72,8 @@ namespace DorviFen.Client.Lead.UI.Model
             {
                 return m_locationEntity;
             }
+            // A null becomes an empty entity.
+            set { SetEntity(ref m_locationEntity, value ?? new LocationDTO(), LocationEntityProperty); }
         }
 
         /// <summary>

@@ -1,8 +1,7 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ObjectBuilder2;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorviFen.Client.API;
 using DorviFen.Client.Lead.UI.Design;
 using DorviFen.Client.Lead.UI.Dialogs;
@@ -405,6 +404,12 @@ namespace DorviFen.Client.Lead.UI.ViewModels
 
             backgroundLoad.RunWorkerCompleted += (sender, e) =>
             {
+                if (e.Error != null)
+                {
+                    MessageBoxService.Show(e.Error.Message, "Error");
+                }
+                else
+                {
                 // Access the UI elements from the UI thread
                 var lists = e.Result as ListResults;
                 // The lists are assigned in the completed handler, which runs on the thread that
@@ -413,6 +418,7 @@ namespace DorviFen.Client.Lead.UI.ViewModels
                 Titles = lists.Titles;
                 States = lists.States;
                 Countries = lists.Countries;
+                }
 
                 IsBusy = false;
 
@@ -603,7 +609,8 @@ namespace DorviFen.Client.Lead.UI.ViewModels
                     SelectedClient.Company = SelectedClient.CompanyEntity.Name;
                     SelectedClient.LocationId = locationId;
 
-                    SelectedClient.Email = SelectedClient.EmailPref + "@" + SelectedClient.LocationEntity.Email;
+                    // The "@" joins prefix and domain only where a domain is given, as on the business card.
+                    SelectedClient.Email = String.IsNullOrWhiteSpace(SelectedClient.LocationEntity.Email) ? SelectedClient.EmailPref : SelectedClient.EmailPref + "@" + SelectedClient.LocationEntity.Email;
                     // Defaults the owner to the logged-in user when none is set.
                     if (String.IsNullOrWhiteSpace(SelectedClient.User))
                     {

@@ -5,7 +5,7 @@ using System.Reflection;
 using DorviFen.Client.Lead.UI.Helper;
 using GalaSoft.MvvmLight;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 
 namespace DorviFen.Client.Lead.UI.ViewModels
 {

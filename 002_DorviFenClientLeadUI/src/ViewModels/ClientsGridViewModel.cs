@@ -10,10 +10,10 @@ using DorviFen.Client.Lead.UI.Model;
 using DorviFen.Client.Lead.UI.Properties;
 using DorviFen.Common.DTO.Client;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using System.ComponentModel;
-using Microsoft.Practices.Unity;
+using Unity;
 using System.Windows.Threading;
 
 namespace DorviFen.Client.Lead.UI.ViewModels
@@ -138,8 +138,8 @@ namespace DorviFen.Client.Lead.UI.ViewModels
                             TotalClientCount++;
                             // Page 0 is cached at this point, so this only shows it. No request is
                             // made, and the new lead sits at the top, matching the "CreationDate
-                            // DESC" order.
-                            SelectPage(0);                                                        
+                            // DESC" order. The pager follows to page 0.
+                            PageIndex = 0;                                                        
                         }
                         // Selecting the new lead also pushes it to the detail view through the
                         // SelectedClient setter.
@@ -444,14 +444,14 @@ namespace DorviFen.Client.Lead.UI.ViewModels
         private void Search()
         {
             TotalClientCount = 0;                        
-            PageIndex = 0;
             SelectedClient = null;
             // Cached pages were fetched with the previous filter and would otherwise be shown
             // again.
             m_pageCache.Clear();
             m_isFiltered = m_stringFilters.Count > 0;
 
-            SelectPage(0);
+            // The setter loads page 0.
+            PageIndex = 0;
         }
 
         protected class ClientsSearchResults
@@ -583,9 +583,9 @@ namespace DorviFen.Client.Lead.UI.ViewModels
 
             if (IsFilterDateActive)
             {
-                string from = FilterDate.Date.ToString(SafeDateTimeFormat);
+                string from = FilterDate.Date.ToString(SafeDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
                 // This covers the whole selected day, from 00:00:00 to 23:59:59 on the same date.
-                string to = FilterDate.Date.AddDays(1).AddSeconds(-1).ToString(SafeDateTimeFormat);
+                string to = FilterDate.Date.AddDays(1).AddSeconds(-1).ToString(SafeDateTimeFormat, System.Globalization.CultureInfo.InvariantCulture);
                 expression.Append(string.Format("{0}.{1}", GetEntityNameForFilterColumn(FilterColumn.CreationDate), FilterColumn.CreationDate));
                 expression.Append(" >= ");
                 expression.Append(InsertAppostrophes(from));

@@ -2,12 +2,12 @@ using System;
 using System.Windows.Input;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.ComponentModel;
 using System.Windows.Threading;
 using DorviFen.Client.Lead.UI.Dialogs;
 using DorviFen.Client.Lead.UI.Properties;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorviFen.Common.DTO.Token;
 using System.Configuration;
 

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.Unity;
+using Unity;
 using DorviFen.Client.Lead.UI.Dialogs;
 
 namespace DorviFen.Client.Lead.UI.ViewModels
@@ -201,7 +201,7 @@ namespace DorviFen.Client.Lead.UI.ViewModels
                 {
                     // Only sends a message; a receiver that checks for the same resource text
                     // closes the window. With no receiver registered, nothing happens.
-                    m_closeCommand = new GalaSoft.MvvmLight.Command.RelayCommand(
+                    m_closeCommand = new GalaSoft.MvvmLight.CommandWpf.RelayCommand(
                         () =>
                         {
                             // Call method to close main window.
@@ -224,7 +224,7 @@ namespace DorviFen.Client.Lead.UI.ViewModels
             {
                 if (m_aboutUsCommand == null)
                 {
-                    m_aboutUsCommand = new GalaSoft.MvvmLight.Command.RelayCommand(
+                    m_aboutUsCommand = new GalaSoft.MvvmLight.CommandWpf.RelayCommand(
                         () =>
                         {
                             // The name comes from resources and must equal the name used in the

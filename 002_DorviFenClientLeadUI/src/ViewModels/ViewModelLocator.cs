@@ -1,5 +1,7 @@
 using GalaSoft.MvvmLight;
-using Microsoft.Practices.Unity;
+using Unity;
+using Unity.Injection;
+using Unity.Lifetime;
 using DorviFen.Client.API;
 using DorviFen.Client.Lead.UI.Dialogs;
 using System.Windows;

@@ -25,7 +25,7 @@ namespace DorviFen.Client.Lead.UI.Views
                 this,
                 message =>
                 {
-                    if (message.Notification == Resources.NotificationLoginClose)
+                    if (message.Notification == Properties.Resources.NotificationLoginClose)
                     {
                         Close();
                     }

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Input;
 using Fluent;
 using GalaSoft.MvvmLight.Messaging;
-using DorviFen.Client.API.Helpers;
 using DorviFen.Client.Lead.UI.Properties;
 using DorviFen.Client.Lead.UI.ViewModels;
 
@@ -20,7 +19,7 @@ namespace DorviFen.Client.Lead.UI.Views
             Messenger.Default.Register<GalaSoft.MvvmLight.Messaging.NotificationMessage>(this, message =>
                                                                                                    {
                                                                                                        if (message.Notification ==
-                                                                                                           Resources.
+                                                                                                           Properties.Resources.
                                                                                                                NotificationMainClose
                                                                                                            )
                                                                                                        {

@@ -1,11 +1,11 @@
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     using System;
     using System.Collections.Generic;
     using System.Linq;
 
-    using DorviFen.Client.Sample.WinForms.Views.Interface;
-    using DorviFen.Client.Sample.WinForms.Utilities;
+    using evvaRa.API.Demo.WinForms.Views.Interface;
+    using AppContext = evvaRa.API.Demo.WinForms.AppContext;
     using DorviFen.Common.DTO.Candidate;
     using DorviFen.Common.DTO.Exceptions;
 

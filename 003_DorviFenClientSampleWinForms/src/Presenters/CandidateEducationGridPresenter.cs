@@ -2,12 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DorviFen.Client.API;
-using DorviFen.Client.Sample.WinForms.Presenters.Interface;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Read-only paged grid of one candidate's education records.

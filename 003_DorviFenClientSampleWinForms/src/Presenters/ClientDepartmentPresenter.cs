@@ -1,12 +1,12 @@
 using System;
 using System.Windows.Forms;
 using DorviFen.Client.API;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for one department's edit form; an empty Id means a new department.

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Grid presenter for tables of hours, paged through the base grid view and reporting errors on
@@ -44,11 +44,11 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 // previous data in that case.
                 if(m_parentView.EditedContractId.HasValue)
                 {
-                    // The count and the page are two separate calls and are not filtered by the
-                    // contract id.
-                    int totalRecords = AppContext.GetInstance().ContractService.TableOfHoursCountGetAll(AppContext.GetInstance().Token);
+                    // The count and the page are two separate calls, both filtered by the contract
+                    // id.
+                    int totalRecords = AppContext.GetInstance().ContractService.TableOfHoursCountGetByContract(m_parentView.EditedContractId.Value, AppContext.GetInstance().Token);
                     // Pages are requested by the view's current page and page size, sorted by Id.
-                    List<TableOfHoursDTO> tableOfHoursDTOs = AppContext.GetInstance().ContractService.TableOfHoursGetAll("Id", m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                    List<TableOfHoursDTO> tableOfHoursDTOs = AppContext.GetInstance().ContractService.TableOfHoursGetByContract(m_parentView.EditedContractId.Value, "Id", m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
                     m_view.DataSource = tableOfHoursDTOs;
                     m_view.TotalRecords = totalRecords;
                     // Called after both DataSource and TotalRecords are set so the paging status

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
 using System.Linq;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for the timesheet document edit screen.
@@ -216,9 +216,9 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
         private List<int> getCandidatesId()
         {
             List<int> idList = new List<int>();
-            // Count first, then all rows from offset 0 in one page ordered by Id.
+            // Count first, then all rows as page 1 ordered by Id.
             int countATP = AppContext.GetInstance().ContractService.CandidateAssignedToProjectCountGetAll(AppContext.GetInstance().Token);
-            List<CandidateAssignedToProjectDTO> candidatesATP = AppContext.GetInstance().ContractService.CandidateAssignedToProjectGetAll("Id", 0, countATP, AppContext.GetInstance().Token);
+            List<CandidateAssignedToProjectDTO> candidatesATP = AppContext.GetInstance().ContractService.CandidateAssignedToProjectGetAll("Id", 1, countATP, AppContext.GetInstance().Token);
             foreach (CandidateAssignedToProjectDTO candidateATP in candidatesATP)
             {
                 // Skips repeats, so each id appears once in first-seen order; Contains makes this

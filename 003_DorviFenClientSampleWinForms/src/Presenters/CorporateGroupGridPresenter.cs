@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using DorviFen.Common.DTO.Architecture;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Client;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for the CorporateGroupGrid control

@@ -1,11 +1,11 @@
 using System.Windows.Forms;
 
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Lead;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Paged, sortable grid of sales leads. Errors go to the parent list view, not the grid.
@@ -63,8 +63,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 
         /// <summary>
         /// AutoGenerateColumns is off, so only these columns appear. Each DataPropertyName must
-        /// match a LeadDTO property exactly, e.g. "Telefon" and "EmailOne", or the cells stay
-        /// empty.
+        /// match a LeadDTO property exactly, e.g. "Phone" and "Email", or the cells stay empty.
         /// </summary>
         public override void PrepareColumns()
         {
@@ -103,14 +102,14 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             var ColumnPhone = new DataGridViewTextBoxColumn();
             m_view.Columns.Add(ColumnPhone);
             ColumnPhone.Name = "phoneColumn";
-            ColumnPhone.DataPropertyName = "Telefon";
+            ColumnPhone.DataPropertyName = "Phone";
             ColumnPhone.HeaderText = "Phone";
             ColumnPhone.ReadOnly = true;
 
             var ColumnEmail = new DataGridViewTextBoxColumn();
             m_view.Columns.Add(ColumnEmail);
             ColumnEmail.Name = "emailColumn";
-            ColumnEmail.DataPropertyName = "EmailOne";
+            ColumnEmail.DataPropertyName = "Email";
             ColumnEmail.HeaderText = "EMail";
             ColumnEmail.ReadOnly = true;
             // Only the email column stretches to fill the remaining width.

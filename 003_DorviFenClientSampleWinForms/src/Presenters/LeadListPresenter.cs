@@ -1,11 +1,11 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
 using DorviFen.Common.DTO.Exceptions;
 
 
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Lead List Presenter

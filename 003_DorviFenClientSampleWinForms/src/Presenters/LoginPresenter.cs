@@ -1,8 +1,8 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Collects sign-in values from the view and authenticates the shared application context.
@@ -49,8 +49,9 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 // Service errors show their error code with the text.
                 m_view.Message = string.Format("Error {0}: {1}", ex.ErrorCode, ex.Message);
             }
-            catch (ArgumentNullException argex)
+            catch (ArgumentException argex)
             {
+                // A missing HTTP port or a malformed service address.
                 m_view.Message = argex.Message;
             }
 

@@ -1,9 +1,9 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for the candidates assigned to a position. It removes the selected assignment
@@ -89,7 +89,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             }
             else
             {
-                this.m_view.Message = "No position assigned partner is selected";
+                this.m_view.Message = "No position assigned candidate is selected";
             }
         }
         #endregion

@@ -1,12 +1,11 @@
 using System;
 using DorviFen.Client.API;
-using DorviFen.Client.Exception;
 using DorviFen.Common.DTO.Position;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Candidate;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for the principal list of the application.

@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
-using DorviFen.Client.Sample.WinForms.Views.Implementation;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Position;
 using DorviFen.Common.DTO.Base;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Client.API;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     public class PositionOfferPresenter
     {

@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Enums;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Common.DTO.Base;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for a position's custom tabs; fills the tab list and the custom field values shown

@@ -1,8 +1,8 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
     /// Presenter for the list of a client's social network entries; handles deletion of the

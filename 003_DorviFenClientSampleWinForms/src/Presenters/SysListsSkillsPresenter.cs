@@ -1,12 +1,12 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.System;
 using DorviFen.Common.DTO.Exceptions;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters
+namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
-    /// Presenter that loads all skill system lists for the "US" code into the view.
+    /// Presenter that loads all skill system lists of the chosen list language into the view.
     /// </summary>
     public class SysListsSkillsPresenter
     {
@@ -25,7 +25,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             try
             {
                 // Any API error leaves SystemListsSkills unset and only shows the message.
-                var sysListsSkills = AppContext.GetInstance().SystemService.SysListsSkillsGetAll("US",
+                var sysListsSkills = AppContext.GetInstance().SystemService.SysListsSkillsGetAll(AppContext.GetInstance().ListsLanguage.ToString(),
                     AppContext.GetInstance().Token);
 
                 m_view.SystemListsSkills = sysListsSkills;

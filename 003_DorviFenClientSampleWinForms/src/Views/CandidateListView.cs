@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using DorviFen.Client.Sample.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Presenters;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public class CandidateListView : MainListViewBase
     {
@@ -14,8 +14,10 @@ namespace DorviFen.Client.Sample.WinForms.Views
 
         protected override void BtnAdd_Click(object sender, EventArgs e)
         {
+#if CANDIDATE_DIALOG
             var frmCandidateAdd = new AddEditCandidateForm();
             frmCandidateAdd.ShowDialog();
+#endif
             // The grid is reloaded however the dialog closes, including a cancel.
             gridMain.Presenter.GetData();
         }
@@ -26,8 +28,10 @@ namespace DorviFen.Client.Sample.WinForms.Views
             // dialog.
             if (SelectedId != null)
             {
+#if CANDIDATE_DIALOG
                 var frmCandidateEdit = new AddEditCandidateForm((int)SelectedId);
                 frmCandidateEdit.ShowDialog();
+#endif
                 gridMain.Presenter.GetData();
             }
             else

@@ -1,4 +1,4 @@
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     partial class ClientGroupListView
     {
@@ -33,7 +33,7 @@ namespace DorviFen.Client.Sample.WinForms.Views
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();
             this.btnDelete = new System.Windows.Forms.Button();
-            this.gridClientGroups = new DorviFen.Client.Sample.WinForms.Views.DataGridViewEx();
+            this.gridClientGroups = new evvaRa.API.Demo.WinForms.Views.DataGridViewEx();
             this.mainTableLayoutPanel.SuspendLayout();
             this.flpButtons.SuspendLayout();
             this.SuspendLayout();

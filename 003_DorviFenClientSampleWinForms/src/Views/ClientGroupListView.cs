@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using DorviFen.Client.Sample.WinForms.Helper;
-using DorviFen.Client.Sample.WinForms.Presenters.Base;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Helper;
+using evvaRa.API.Demo.WinForms.Presenters.Base;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public partial class ClientGroupListView : UserControl, IClientGroupListView
     {

@@ -1,10 +1,9 @@
-using DorviFen.Client.Sample.WinForms.Extentsions;
-using DorviFen.Client.Sample.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Presenters;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public class ClientListView : MainListViewBase
     {
@@ -17,8 +16,10 @@ namespace DorviFen.Client.Sample.WinForms.Views
 
         protected override void BtnAdd_Click(object sender, EventArgs e)
         {
+#if CLIENT_DIALOG
             var f = new AddEditClientForm();
             f.ShowDialog();
+#endif
             // ShowDialog blocks until the dialog closes, so the grid reloads only after any add is
             // finished, even if the dialog was cancelled.
             gridMain.Presenter.GetData();
@@ -34,8 +35,10 @@ namespace DorviFen.Client.Sample.WinForms.Views
             }
             else
             {
+#if CLIENT_DIALOG
                 var f = new AddEditClientForm(SelectedId.Value);
                 f.ShowDialog();
+#endif
                 gridMain.Presenter.GetData();
             }
         }

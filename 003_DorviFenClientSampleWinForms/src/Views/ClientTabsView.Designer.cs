@@ -1,4 +1,4 @@
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     partial class ClientTabsView
     {
@@ -30,23 +30,23 @@ namespace DorviFen.Client.Sample.WinForms.Views
         {
             this.tcClients = new System.Windows.Forms.TabControl();
             this.tpBasicData = new System.Windows.Forms.TabPage();
-            this.cvBasicData = new DorviFen.Client.Sample.WinForms.Views.ClientBasicDataView();
+            this.cvBasicData = new evvaRa.API.Demo.WinForms.Views.ClientBasicDataView();
             this.tpSocialNetworks = new System.Windows.Forms.TabPage();
-            this.snlvSocialNetworks = new DorviFen.Client.Sample.WinForms.Views.SocialNetworkListView();
+            this.snlvSocialNetworks = new evvaRa.API.Demo.WinForms.Views.SocialNetworkListView();
             this.tpCorporateGroups = new System.Windows.Forms.TabPage();
-            this.corporateGroupListView1 = new DorviFen.Client.Sample.WinForms.Views.ClientGroupListView();
+            this.corporateGroupListView1 = new evvaRa.API.Demo.WinForms.Views.ClientGroupListView();
             this.tpCompanies = new System.Windows.Forms.TabPage();
-            this.cglvCompanies = new DorviFen.Client.Sample.WinForms.Views.ClientGroupListView();
+            this.cglvCompanies = new evvaRa.API.Demo.WinForms.Views.ClientGroupListView();
             this.tpDepartments = new System.Windows.Forms.TabPage();
-            this.clientDepartmentListView1 = new DorviFen.Client.Sample.WinForms.Views.ClientDepartmentListView();
+            this.clientDepartmentListView1 = new evvaRa.API.Demo.WinForms.Views.ClientDepartmentListView();
             this.tpContacts = new System.Windows.Forms.TabPage();
-            this.clvContacts = new DorviFen.Client.Sample.WinForms.Views.ContactListView();
+            this.clvContacts = new evvaRa.API.Demo.WinForms.Views.ContactListView();
             this.tpReminders = new System.Windows.Forms.TabPage();
-            this.rlvReminders = new DorviFen.Client.Sample.WinForms.Views.ReminderListView();
+            this.rlvReminders = new evvaRa.API.Demo.WinForms.Views.ReminderListView();
             this.tpDocuments = new System.Windows.Forms.TabPage();
-            this.dlvDocuments = new DorviFen.Client.Sample.WinForms.Views.DocumentListView();
+            this.dlvDocuments = new evvaRa.API.Demo.WinForms.Views.DocumentListView();
             this.tpLocations = new System.Windows.Forms.TabPage();
-            this.clientLocationListView1 = new DorviFen.Client.Sample.WinForms.Views.ClientLocationListView();
+            this.clientLocationListView1 = new evvaRa.API.Demo.WinForms.Views.ClientLocationListView();
             this.tcClients.SuspendLayout();
             this.tpBasicData.SuspendLayout();
             this.tpSocialNetworks.SuspendLayout();
@@ -278,6 +278,7 @@ namespace DorviFen.Client.Sample.WinForms.Views
             this.Controls.Add(this.tcClients);
             this.Name = "ClientTabsView";
             this.Size = new System.Drawing.Size(800, 630);
+            this.Load += new System.EventHandler(this.ClientTabsView_Load);
             this.tcClients.ResumeLayout(false);
             this.tpBasicData.ResumeLayout(false);
             this.tpSocialNetworks.ResumeLayout(false);

@@ -1,8 +1,8 @@
 using System;
-using DorviFen.Client.Sample.WinForms.Presenters;
-using DorviFen.Client.Sample.WinForms.Views.Base;
+using evvaRa.API.Demo.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Views.Base;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public partial class ClientTabsView : TabsViewBase
     {

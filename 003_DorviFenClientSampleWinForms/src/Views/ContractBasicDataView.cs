@@ -1,10 +1,10 @@
-using DorviFen.Client.Sample.WinForms.Presenters;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     /// <summary>
     ///  ContractBasicDataView 

@@ -1,4 +1,4 @@
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     partial class ContractCandidateATPListView
     {

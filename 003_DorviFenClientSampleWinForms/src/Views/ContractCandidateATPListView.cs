@@ -1,12 +1,12 @@
-using DorviFen.Client.Sample.WinForms.Presenters;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     /// <summary>
     /// Hosts the Edit/List screen for  Contract Candidates
@@ -124,7 +124,7 @@ namespace DorviFen.Client.Sample.WinForms.Views
                 gridCandidatesATP.Presenter.GetData();
             }
             else
-                MessageBox.Show("No client has been chosen.");
+                MessageBox.Show("No candidate has been chosen.");
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace DorviFen.Client.Sample.WinForms.Views
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // Nothing is deleted unless the user confirms.
-            if (DorviFen.Client.Sample.WinForms.Helper.HelperMethods.ConfirmDelete())
+            if (evvaRa.API.Demo.WinForms.Helper.HelperMethods.ConfirmDelete())
             {
                 m_presenter.DeleteCandidate();
             }

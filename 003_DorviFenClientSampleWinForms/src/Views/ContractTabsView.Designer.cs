@@ -1,4 +1,4 @@
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     partial class ContractTabsView
     {
@@ -30,19 +30,19 @@ namespace DorviFen.Client.Sample.WinForms.Views
         {
             this.tcProjects = new System.Windows.Forms.TabControl();
             this.tpBasicData = new System.Windows.Forms.TabPage();
-            this.cvBasicData = new DorviFen.Client.Sample.WinForms.Views.ContractBasicDataView();
+            this.cvBasicData = new evvaRa.API.Demo.WinForms.Views.ContractBasicDataView();
             this.tpProjects = new System.Windows.Forms.TabPage();
-            this.clvProjects = new DorviFen.Client.Sample.WinForms.Views.ContractProjectListView();
+            this.clvProjects = new evvaRa.API.Demo.WinForms.Views.ContractProjectListView();
             this.tpCandidatesATP = new System.Windows.Forms.TabPage();
-            this.clvCandidatesATP = new DorviFen.Client.Sample.WinForms.Views.ContractCandidateATPListView();
+            this.clvCandidatesATP = new evvaRa.API.Demo.WinForms.Views.ContractCandidateATPListView();
             this.tpTablesOfHours = new System.Windows.Forms.TabPage();
-            this.clvTablesOfHours = new DorviFen.Client.Sample.WinForms.Views.ContractTableOfHoursListView();
+            this.clvTablesOfHours = new evvaRa.API.Demo.WinForms.Views.ContractTableOfHoursListView();
             this.tbTimesheets = new System.Windows.Forms.TabPage();
-            this.clvTimesheets = new DorviFen.Client.Sample.WinForms.Views.ContractTimesheetListView();
+            this.clvTimesheets = new evvaRa.API.Demo.WinForms.Views.ContractTimesheetListView();
             this.tbTimesheetDocumentOnly = new System.Windows.Forms.TabPage();
-            this.clvTimesheetDocumentOnly = new DorviFen.Client.Sample.WinForms.Views.ContractTimesheetDocumentOnlyListView();
+            this.clvTimesheetDocumentOnly = new evvaRa.API.Demo.WinForms.Views.ContractTimesheetDocumentOnlyListView();
             this.tpDocuments = new System.Windows.Forms.TabPage();
-            this.dlvContract = new DorviFen.Client.Sample.WinForms.Views.DocumentListView();
+            this.dlvContract = new evvaRa.API.Demo.WinForms.Views.DocumentListView();
             this.tcProjects.SuspendLayout();
             this.tpBasicData.SuspendLayout();
             this.tpProjects.SuspendLayout();

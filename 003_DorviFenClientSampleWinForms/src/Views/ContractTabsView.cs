@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using DorviFen.Client.Sample.WinForms.Presenters;
-using DorviFen.Client.Sample.WinForms.Views.Base;
+using evvaRa.API.Demo.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Views.Base;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public partial class ContractTabsView : TabsViewBase
     {

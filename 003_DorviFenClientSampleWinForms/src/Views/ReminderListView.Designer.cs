@@ -1,5 +1,5 @@
-using DorviFen.Client.Sample.WinForms.Views.Base;
-namespace DorviFen.Client.Sample.WinForms.Views
+using evvaRa.API.Demo.WinForms.Views.Base;
+namespace evvaRa.API.Demo.WinForms.Views
 {
     partial class ReminderListView
     {

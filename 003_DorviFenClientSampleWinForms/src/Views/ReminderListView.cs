@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
-using DorviFen.Client.Sample.WinForms.Presenters;
-using DorviFen.Client.Sample.WinForms.Helper;
+using evvaRa.API.Demo.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Presenters;
+using evvaRa.API.Demo.WinForms.Helper;
 using DorviFen.Common.DTO.Enums;
 
-namespace DorviFen.Client.Sample.WinForms.Views
+namespace evvaRa.API.Demo.WinForms.Views
 {
     public partial class ReminderListView : UserControl, IReminderListView
     {

@@ -17,6 +17,7 @@ namespace DorviFen.Common.DTO.Client
         public const string PropertyStreet2 = "Street2";
         public const string PropertyZip = "Zip";
         public const string PropertyCity = "City";
+        public const string PropertyState = "State";
         public const string PropertyCountry = "Country";
         public const string PropertyPhone = "Phone";
         public const string PropertyFax = "Fax";
@@ -31,6 +32,7 @@ namespace DorviFen.Common.DTO.Client
 
         protected int m_companyId;
         protected string m_street;
+        protected string m_state;
         protected string m_street2;
         protected string m_zip;
         protected string m_city;
@@ -101,6 +103,23 @@ namespace DorviFen.Common.DTO.Client
                 {
                     m_street2 = value;
                     RaisePropertyChanged(PropertyStreet2);
+                }
+            }
+        }
+
+        [DataMember]
+        public string State
+        {
+            get
+            {
+                return m_state;
+            }
+            set
+            {
+                if (m_state != value)
+                {
+                    m_state = value;
+                    RaisePropertyChanged(PropertyState);
                 }
             }
         }

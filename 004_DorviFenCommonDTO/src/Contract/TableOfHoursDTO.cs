@@ -13,6 +13,9 @@ namespace DorviFen.Common.DTO.Contract
         #region Public Properties
 
         [DataMember]
+        public int ContractId { get; set; }
+
+        [DataMember]
         public short? Month { get; set; }
 
         [DataMember]

@@ -43,6 +43,9 @@ namespace DorviFen.Common.DTO.Position
         public bool ActionWrite { get; set; }
 
         [DataMember]
+        public bool ActionLetter { get; set; }
+
+        [DataMember]
         public string ActionLetterBy { get; set; }
 
         [DataMember]
@@ -67,10 +70,16 @@ namespace DorviFen.Common.DTO.Position
         public DateTime? ActionEmailDate { get; set; }
 
         [DataMember]
+        public bool ActionResume { get; set; }
+
+        [DataMember]
         public string ActionResumeBy { get; set; }
 
         [DataMember]
         public DateTime? ActionResumeDate { get; set; }
+
+        [DataMember]
+        public bool? ActionSmartCV { get; set; }
 
         [DataMember]
         public string ActionSmartCVBy { get; set; }

@@ -67,7 +67,8 @@ namespace evvaRa.API.Demo.WinForms.Helper
         /// <param name="imageBytes"> Array byte form of an image </param>
         public static Image ByteArrayToImage(byte[] imageBytes)
         {
-            using (System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length))
+            // Like Base64ToImage, the stream stays open for as long as the image is in use.
+            System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length);
             {
                 // Convert byte[] to Image
                 ms.Write(imageBytes, 0, imageBytes.Length);

@@ -5,7 +5,6 @@ using DorviFen.Client.API;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Client;
-using DorviFen.Common.DTO.Partner;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 
 namespace evvaRa.API.Demo.WinForms.Presenters

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Presentation.Presenters;
 using DorviFen.Common.DTO.Base;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Enums;

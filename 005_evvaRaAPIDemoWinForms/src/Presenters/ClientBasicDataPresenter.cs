@@ -4,7 +4,6 @@ using System.Linq;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Client;
-using DorviFen.Common.DTO.Query;
 using DorviFen.Common.DTO.System;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Universal;
@@ -153,7 +152,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     .Select(x => x.Text).ToList();
 
                 //Get company list
-                companies = clntHandler.CompanyGetAll("Id", 1, 100, token);
+                companies = clntHandler.CompanyGetAll("Id", 1, clntHandler.CompanyCountGetAll(token), token);
 
                 //Take name
                 List<string> compNames = companies.Select(x => x.Id + " " + x.Name).ToList();
@@ -199,9 +198,9 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 }
 
                 clDto.User = m_view.SelectedUser;
-                // SelectedCompany must be a valid index into companies. Location and department
-                // are reset only when the company actually changes.
-                if (clDto.CompanyId != companies[m_view.SelectedCompany].Id)
+                // SelectedCompany is an index into companies, -1 while none is chosen. Location
+                // and department are reset only when the company actually changes.
+                if (m_view.SelectedCompany >= 0 && clDto.CompanyId != companies[m_view.SelectedCompany].Id)
                 {
                     clDto.CompanyId = companies[m_view.SelectedCompany].Id;
                     // The new location is the first one returned for the new company, or null if

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Presentation.Presenters;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 

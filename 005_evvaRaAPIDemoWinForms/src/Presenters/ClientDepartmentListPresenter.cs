@@ -2,7 +2,6 @@ using System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Client;
-using DorviFen.Common.DTO.Query;
 using DorviFen.Common.DTO.System;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Universal;
@@ -63,7 +62,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             }
             else
             {
-                m_view.Message = "No contact is selected";
+                m_view.Message = "No department is selected";
             }
         }
 

@@ -1,6 +1,5 @@
 using System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using DorviFen.Common.DTO.Tasks;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Exceptions;
 

@@ -39,7 +39,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
 
             try
             {
-                var customTabs = commonHandler.UserDefinedTabGetByModule(DorviFenModule.KUND, AppContext.GetInstance().Token);
+                var customTabs = commonHandler.UserDefinedTabGetByModule(DorviFenModule.Client, AppContext.GetInstance().Token);
                 m_view.CustomTabs = customTabs;
 
                 if (m_view.Id != null)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using evvaRa.API.Demo.WinForms.Presenters.Base;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using evvaRa.API.Demo.WinForms.LanguageHelperClasses;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Client;
 

@@ -1,5 +1,4 @@
 using System;
-using DorviFen.Common.DTO.Rights;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using evvaRa.API.Demo.WinForms.Views.Base;
 using evvaRa.API.Demo.WinForms.Presenters.Base;

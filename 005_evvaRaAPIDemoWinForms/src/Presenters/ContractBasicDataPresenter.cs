@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Search;
 using DorviFen.Common.DTO.Token;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Client.API;
@@ -50,12 +49,6 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 try
                 {
                     ContractDTO entity = sh.ContractGetById(m_view.EditedContractId.Value, AppContext.GetInstance().Token);
-
-                    // Load the available types
-                    m_view.Types = new List<short>() { 0, 1, 2, 3 };
-                    // Types and OrderIds are filled before the selected values below, so those
-                    // selections have list entries to match.
-                    m_view.OrderIds = getOrderIds();
 
                     // Load contract data
                     m_view.SelectedType = entity.Type;
@@ -148,6 +141,12 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 SystemHandler sh = AppContext.GetInstance().SystemService;
 
                 RequestSecurityTokenResponseDTO t = AppContext.GetInstance().Token;
+
+                // Load the available types
+                m_view.Types = new List<short>() { 0, 1, 2, 3 };
+                // Types and OrderIds are filled for a new contract too, and before an edited
+                // contract's selected values, so those selections have list entries to match.
+                m_view.OrderIds = getOrderIds();
             }
             catch (DorviFenAPISecurityException sEx)
             {
@@ -242,7 +241,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             int totalContracts = AppContext.GetInstance().ContractService.ContractCountGetAll(AppContext.GetInstance().Token);
             // The count is used as the page size so one request returns every contract. A contract
             // added between the two calls can be left out.
-            List<ContractDTO> contracts = AppContext.GetInstance().ContractService.ContractGetAll("Id", 0, totalContracts, AppContext.GetInstance().Token);
+            List<ContractDTO> contracts = AppContext.GetInstance().ContractService.ContractGetAll("Id", 1, totalContracts, AppContext.GetInstance().Token);
 
             // Null or empty order ids are skipped and each id is kept once. Contains scans the
             // list, so the cost grows with the square of the distinct ids. The final Sort uses the

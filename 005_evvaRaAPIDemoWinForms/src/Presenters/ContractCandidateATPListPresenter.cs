@@ -3,7 +3,6 @@ using DorviFen.Common.DTO.Contract;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Candidate;
-using DorviFen.Common.DTO.Query;
 using DorviFen.Common.DTO.Client;
 
 namespace evvaRa.API.Demo.WinForms.Presenters

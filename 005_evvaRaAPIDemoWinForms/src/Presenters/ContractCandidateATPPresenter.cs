@@ -185,14 +185,14 @@ namespace evvaRa.API.Demo.WinForms.Presenters
         }
 
         /// <summary>
-        /// Asks for the total count first and then requests that many rows from offset 0, so every
+        /// Asks for the total count first and then requests that many rows as page 1, so every
         /// project comes back in one call.
         /// </summary>
         private List<int> GetProjectsId()
         {
             List<int> projectsId = new List<int>();
             int data = AppContext.GetInstance().ContractService.ProjectCountGetAll(AppContext.GetInstance().Token);
-            List<ProjectDTO> projects = AppContext.GetInstance().ContractService.ProjectGetAll("Id", 0, data, AppContext.GetInstance().Token);
+            List<ProjectDTO> projects = AppContext.GetInstance().ContractService.ProjectGetAll("Id", 1, data, AppContext.GetInstance().Token);
             foreach (ProjectDTO item in projects)
             {
                 // Duplicate ids are dropped while keeping the first-seen order, so 5, 7, 5 becomes

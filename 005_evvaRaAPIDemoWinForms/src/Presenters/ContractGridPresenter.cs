@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Client.API;
-using DorviFen.Client.API.Http;
 using evvaRa.API.Demo.WinForms.Presenters.Base;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 

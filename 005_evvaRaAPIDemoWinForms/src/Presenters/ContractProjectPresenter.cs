@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Search;
 using DorviFen.Common.DTO.Token;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Client.API;
@@ -184,7 +183,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             int atpCandidatesTotal = sh.CandidateAssignedToProjectCountGetByProject(m_view.EditedProjectId.Value, AppContext.GetInstance().Token);
 
             //Gets the candidates in the project
-            List<CandidateAssignedToProjectDTO> atpCandidates = sh.CandidateAssignedToProjectGetByProject(m_view.EditedProjectId.Value, "Id", 0, atpCandidatesTotal, AppContext.GetInstance().Token);
+            List<CandidateAssignedToProjectDTO> atpCandidates = sh.CandidateAssignedToProjectGetByProject(m_view.EditedProjectId.Value, "Id", 1, atpCandidatesTotal, AppContext.GetInstance().Token);
 
             //Adds the candidates to the return value
             foreach (CandidateAssignedToProjectDTO atpCandidate in atpCandidates)

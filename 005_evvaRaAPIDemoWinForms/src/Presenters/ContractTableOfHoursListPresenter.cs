@@ -1,7 +1,6 @@
 using System;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Search;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Client.API;
 using evvaRa.API.Demo.WinForms.Views.Interface;

@@ -97,6 +97,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     tableOfHours = new TableOfHoursDTO();
                 }
 
+				tableOfHours.ContractId = m_view.ContractId.Value;
 				tableOfHours.Month = m_view.Month;
 				tableOfHours.Year = m_view.Year;
 				tableOfHours.Hours = m_view.Hours;

@@ -3,16 +3,16 @@ using System.Collections.Generic;
 using evvaRa.API.Demo.WinForms.Presenters.Base;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Exceptions.Translator;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Enums;
 using DorviFen.Common.DTO.Universal;
+using DorviFen.Common.DTO.Contract;
 
 namespace evvaRa.API.Demo.WinForms.Presenters
 {
     /// <summary>
-    /// Builds the user-defined tabs of the contract administration module and, for a new contract,
-    /// their empty custom fields.
+    /// Builds the user-defined tabs of the contract administration module with the stored contract's
+    /// custom fields or, for a new contract, their empty custom fields.
     /// </summary>
     public class ContractTabsPresenter : TabsPresenterBase
     {
@@ -35,11 +35,13 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             {
                 // The tab list is given to the view before the fields are built, since
                 // CreateCustomFields receives the same tabs.
-                List<UserDefinedTabDTO> dtos = commonService.UserDefinedTabGetByModule(DorviFenModule.ContractAdministration, AppContext.GetInstance().Token);
+                List<UserDefinedTabDTO> dtos = commonService.UserDefinedTabGetByModule(DorviFenModule.Contract, AppContext.GetInstance().Token);
                 m_view.CustomTabs = dtos;
-                // When an Id is set, only the tabs are assigned and no field values are created.
+                // When an Id is set, the field values come from the stored contract.
                 if (m_view.Id != null)
                 {
+                    ContractDTO contract = AppContext.GetInstance().ContractService.ContractGetById(m_view.Id.Value, AppContext.GetInstance().Token);
+                    CreateCustomFields(dtos, contract.CustomFields);
                 }
                 else
                 {

@@ -44,8 +44,8 @@ namespace evvaRa.API.Demo.WinForms.Presenters
         public void DeleteTimesheet()
         {
             // The check is made on the id's string form, so any non-empty text counts as selected
-            // and the service receives the id as it stands.
-            if (!String.IsNullOrEmpty(m_view.SelectedTimesheetId.ToString()))
+            // and the service receives the id as it stands; no selection gives no text.
+            if (!String.IsNullOrEmpty(m_view.SelectedTimesheetId?.ToString()))
             {
                 try
                 {

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Exceptions.Translator;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Token;
-using DorviFen.Common.DTO.Search;
 using DorviFen.Common.DTO.Enums;
-using DorviFen.Common.DTO.WinForm;
 
 namespace evvaRa.API.Demo.WinForms.Presenters
 {
@@ -171,7 +168,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
 
         /// <summary>
         /// Reads every timesheet document in one page: the count is requested first and then used
-        /// as the page size, starting at page 0.
+        /// as the page size, starting at page 1.
         /// </summary>
         public List<int> getTimesheetsDocumentOnlyIds() 
         {
@@ -181,7 +178,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             // PrepareScreen, on the edit path, they are caught there.
             int totalCount = AppContext.GetInstance().ContractService.TimesheetDocumentOnlyCountGetAll(AppContext.GetInstance().Token);
             
-            List<TimesheetDocumentOnlyDTO> dtos = AppContext.GetInstance().ContractService.TimesheetDocumentOnlyGetAll("Id", 0, totalCount, AppContext.GetInstance().Token);
+            List<TimesheetDocumentOnlyDTO> dtos = AppContext.GetInstance().ContractService.TimesheetDocumentOnlyGetAll("Id", 1, totalCount, AppContext.GetInstance().Token);
             
             foreach (TimesheetDocumentOnlyDTO item in dtos)
             {

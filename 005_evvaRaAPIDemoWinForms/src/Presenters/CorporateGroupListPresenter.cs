@@ -1,6 +1,5 @@
 using System;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Exceptions.Translator;
 using evvaRa.API.Demo.WinForms.Presenters.Base;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Client.API;

@@ -122,7 +122,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     document.Module = m_view.Module;
                     document.ParentId = m_view.EditedParentId.Value;
                     // The length comes from the bytes actually read, not from file metadata.
-                    document.FileLenght = document.File.Count();
+                    document.FileLength = document.File.Count();
                     document.SubPath = string.Empty;
                     result = handler.DocumentCreate(document, AppContext.GetInstance().Token);
                     m_view.RefreshView();

@@ -1,6 +1,5 @@
 using System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using DorviFen.Common.DTO.Rights;
 using DorviFen.Common.DTO.Position;
 using DorviFen.Common.DTO.Exceptions;
 
@@ -58,7 +57,11 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     m_view.ActionResumeDate = dto.ActionResumeDate;
                     m_view.ActionSmartCVBy = dto.ActionSmartCVBy;
                     m_view.ApplicationSource = dto.ApplicationSource;
-                    m_view.ActionCalledBy = dto.ActionCalledBy;
+                    m_view.ActionWrite = dto.ActionWrite;
+                    m_view.ActionFax = dto.ActionFax;
+                    m_view.ActionLetter = dto.ActionLetter;
+                    m_view.ActionResume = dto.ActionResume;
+                    m_view.ActionSmartCV = dto.ActionSmartCV;
                     m_view.CC = dto.CC;
                     // Id, CandidateId and PositionId are overwritten with the values the service
                     // returns.
@@ -127,6 +130,11 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 dto.ActionResumeDate = m_view.ActionResumeDate;
                 dto.ActionSmartCVBy = m_view.ActionSmartCVBy;
                 dto.ApplicationSource = m_view.ApplicationSource;
+                dto.ActionWrite = m_view.ActionWrite;
+                dto.ActionFax = m_view.ActionFax;
+                dto.ActionLetter = m_view.ActionLetter;
+                dto.ActionResume = m_view.ActionResume;
+                dto.ActionSmartCV = m_view.ActionSmartCV;
                 dto.CC = m_view.CC;
                 dto.Id = m_view.Id;
                 dto.CandidateId = m_view.CandidateId;

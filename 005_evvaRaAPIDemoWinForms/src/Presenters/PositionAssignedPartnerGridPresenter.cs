@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Search;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Common.DTO.Position;
 using System.Windows.Forms;

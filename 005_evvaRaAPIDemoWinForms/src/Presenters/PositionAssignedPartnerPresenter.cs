@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DorviFen.Client.API;
-using DorviFen.Common.DTO.Document;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Position;
 using evvaRa.API.Demo.WinForms.Views.Interface;

@@ -1,6 +1,5 @@
 using System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using DorviFen.Common.DTO.Contact;
 using DorviFen.Common.DTO.Exceptions;
 
 namespace evvaRa.API.Demo.WinForms.Presenters

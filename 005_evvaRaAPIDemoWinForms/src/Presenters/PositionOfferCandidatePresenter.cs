@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO.Position;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Exceptions.Translator;
 using System.Windows.Forms;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Client.API;

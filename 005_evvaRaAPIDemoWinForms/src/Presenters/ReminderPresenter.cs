@@ -61,6 +61,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     m_view.SelectedUser = reminder.User;
                     m_view.StartDate = reminder.Date.HasValue ? reminder.Date.Value : DateTime.Now;
                     m_view.DueDate = reminder.DueDate.HasValue ? reminder.DueDate.Value : DateTime.Now;
+                    m_view.Reminder = reminder.Reminder;
                     // A status code missing from Statuses throws KeyNotFoundException, which none
                     // of the catch blocks handle.
                     m_view.SelectedStatus = reminder.Status.HasValue ? Statuses[reminder.Status.Value] : string.Empty;

@@ -2,14 +2,7 @@ using System;
 using System.Collections.Generic;
 using DorviFen.Common.DTO;
 using DorviFen.Client.API;
-using DorviFen.Common.DTO.Agreement;
 using DorviFen.Common.DTO.Exceptions;
-using DorviFen.Common.DTO.Currency;
-using DorviFen.Common.DTO.FunctionList;
-using DorviFen.Common.DTO.ServiceCategory;
-using DorviFen.Common.DTO.ServiceType;
-using DorviFen.Common.DTO.Text;
-using DorviFen.Common.DTO.Language;
 using DorviFen.Common.DTO.System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 

@@ -24,7 +24,7 @@ namespace evvaRa.API.Demo.WinForms.Views {
         /// </summary>
         private void InitializeComponent() {
             this.mainTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
-            this.gridExperiences = new evvaRa.API.Demo.WinForms.DataGridViewEx();
+            this.gridExperiences = new evvaRa.API.Demo.WinForms.Views.DataGridViewEx();
             this.flpButtons = new System.Windows.Forms.FlowLayoutPanel();
             this.btnAdd = new System.Windows.Forms.Button();
             this.btnEdit = new System.Windows.Forms.Button();

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using evvaRa.API.Demo.WinForms.Presenters;
 using evvaRa.API.Demo.WinForms.Views.Interface;
-using DorviFen.Common.DTO.Query;
 using DorviFen.Common.DTO.Candidate;
 using evvaRa.API.Demo.WinForms.Helper;
 

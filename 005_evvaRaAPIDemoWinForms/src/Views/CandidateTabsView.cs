@@ -33,13 +33,13 @@ namespace evvaRa.API.Demo.WinForms.Views
 
         public override int? Save()
         {
-            // The basic data tab's save yields the candidate id; the resume is saved after it
-            // either way, and the tabs' id changes only when an id comes back.
+            // The basic data tab's save yields the candidate id, which every tab gets before the
+            // resume is saved with it; the tabs' id changes only when an id comes back.
             int? candidateId = this.cvBasicData.Presenter.Save(this.GetCustomFieldsAndValues());
-            this.crvResume.Presenter.Save();
             if (candidateId.HasValue) {
                 this.Id = candidateId.Value;
             }
+            this.crvResume.Presenter.Save();
             return candidateId;
         }
 

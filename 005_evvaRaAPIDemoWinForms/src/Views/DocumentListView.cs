@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using evvaRa.API.Demo.WinForms.Presenters;
-using DorviFen.Common.DTO.Tasks;
 using DorviFen.Common.DTO.Enums;
 using evvaRa.API.Demo.WinForms.Helper;
 

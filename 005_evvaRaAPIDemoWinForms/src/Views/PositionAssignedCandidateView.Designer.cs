@@ -383,7 +383,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionWriteCheckBox
             // 
-            this.actionWriteCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionWrite", true));
+            this.actionWriteCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionWrite", true));
             this.actionWriteCheckBox.Location = new System.Drawing.Point(86, 378);
             this.actionWriteCheckBox.Name = "actionWriteCheckBox";
             this.actionWriteCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -400,7 +400,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionSmartCVCheckBox
             // 
-            this.actionSmartCVCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionSmartCV", true));
+            this.actionSmartCVCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionSmartCV", true));
             this.actionSmartCVCheckBox.Location = new System.Drawing.Point(86, 303);
             this.actionSmartCVCheckBox.Name = "actionSmartCVCheckBox";
             this.actionSmartCVCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -425,7 +425,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionResumeCheckBox
             // 
-            this.actionResumeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionResume", true));
+            this.actionResumeCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionResume", true));
             this.actionResumeCheckBox.Location = new System.Drawing.Point(86, 231);
             this.actionResumeCheckBox.Name = "actionResumeCheckBox";
             this.actionResumeCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -450,7 +450,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionLetterCheckBox
             // 
-            this.actionLetterCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionLetter", true));
+            this.actionLetterCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionLetter", true));
             this.actionLetterCheckBox.Location = new System.Drawing.Point(86, 162);
             this.actionLetterCheckBox.Name = "actionLetterCheckBox";
             this.actionLetterCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -483,7 +483,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionFaxCheckBox
             // 
-            this.actionFaxCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionFax", true));
+            this.actionFaxCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionFax", true));
             this.actionFaxCheckBox.Location = new System.Drawing.Point(86, 91);
             this.actionFaxCheckBox.Name = "actionFaxCheckBox";
             this.actionFaxCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -500,7 +500,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionEmailCheckBox
             // 
-            this.actionEmailCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionEmail", true));
+            this.actionEmailCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionEmail", true));
             this.actionEmailCheckBox.Location = new System.Drawing.Point(86, 44);
             this.actionEmailCheckBox.Name = "actionEmailCheckBox";
             this.actionEmailCheckBox.Size = new System.Drawing.Size(103, 24);
@@ -517,7 +517,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionCalledCheckBox
             // 
-            this.actionCalledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionCalled", true));
+            this.actionCalledCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionCalled", true));
             this.actionCalledCheckBox.Location = new System.Drawing.Point(319, 3);
             this.actionCalledCheckBox.Name = "actionCalledCheckBox";
             this.actionCalledCheckBox.Size = new System.Drawing.Size(104, 24);
@@ -526,7 +526,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // actionCallCheckBox
             // 
-            this.actionCallCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.iPositionAssignedCandidateViewBindingSource, "ActionCall", true));
+            this.actionCallCheckBox.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.iPositionAssignedCandidateViewBindingSource, "ActionCall", true));
             this.actionCallCheckBox.Location = new System.Drawing.Point(86, 3);
             this.actionCallCheckBox.Name = "actionCallCheckBox";
             this.actionCallCheckBox.Size = new System.Drawing.Size(103, 24);

@@ -233,6 +233,15 @@ namespace evvaRa.API.Demo.WinForms.Views
             // The controls and the binding source are created here, so they already exist when the
             // presenter receives this view.
             InitializeComponent();
+
+            // Under Mono a date that is not set reaches its picker as DateTime.MinValue, which the
+            // picker refuses; the picker keeps its own value instead, as .NET leaves it. (For the
+            // same reason the check boxes bind Checked: Mono cannot convert CheckState.)
+            foreach (DateTimePicker picker in new[] { actionEmailDateDateTimePicker, actionFaxDateDateTimePicker,
+                                                      actionLetterDateDateTimePicker, actionResumeDateDateTimePicker })
+            {
+                picker.DataBindings[0].Format += DateBinding_Format;
+            }
             
             // prepare presenter object, pass yourself
             this.m_presenter = new PositionAssignedCandidatePresenter(this);
@@ -267,6 +276,14 @@ namespace evvaRa.API.Demo.WinForms.Views
         private void btnSave_Click(object sender, EventArgs e)
         {
             this.m_presenter.Save();
+        }
+
+        private static void DateBinding_Format(object sender, ConvertEventArgs e)
+        {
+            if (e.Value == null)
+            {
+                e.Value = ((DateTimePicker)((Binding)sender).Control).Value;
+            }
         }
 }
 }

@@ -121,7 +121,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.clvContacts.Dock = System.Windows.Forms.DockStyle.Fill;
             this.clvContacts.EditedParentId = null;
             this.clvContacts.Location = new System.Drawing.Point(3, 3);
-            this.clvContacts.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Candidates;
+            this.clvContacts.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Position;
             this.clvContacts.Name = "clvContacts";
             this.clvContacts.SelectedContactId = null;
             this.clvContacts.Size = new System.Drawing.Size(186, 68);
@@ -142,7 +142,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.rlvReminders.Dock = System.Windows.Forms.DockStyle.Fill;
             this.rlvReminders.EditedParentId = null;
             this.rlvReminders.Location = new System.Drawing.Point(0, 0);
-            this.rlvReminders.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Candidates;
+            this.rlvReminders.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Position;
             this.rlvReminders.Name = "rlvReminders";
             this.rlvReminders.SelectedReminderId = null;
             this.rlvReminders.Size = new System.Drawing.Size(192, 74);
@@ -163,7 +163,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.dlvDocuments.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dlvDocuments.EditedParentId = null;
             this.dlvDocuments.Location = new System.Drawing.Point(0, 0);
-            this.dlvDocuments.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Candidates;
+            this.dlvDocuments.Module = DorviFen.Common.DTO.Enums.DorviFenModule.Position;
             this.dlvDocuments.Name = "dlvDocuments";
             this.dlvDocuments.SelectedDocumentId = null;
             this.dlvDocuments.Size = new System.Drawing.Size(192, 74);

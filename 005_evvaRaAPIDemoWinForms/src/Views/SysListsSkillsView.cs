@@ -8,8 +8,6 @@ using evvaRa.API.Demo.WinForms.Views.Interface;
 using evvaRa.API.Demo.WinForms.Presenters;
 
 using DorviFen.Common.DTO.System;
-using DorviFen.Common.DTO.Configuration;
-using DorviFen.Client.API.SIPClient;
 
 namespace evvaRa.API.Demo.WinForms.Views
 {

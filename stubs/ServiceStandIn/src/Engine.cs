@@ -33,7 +33,8 @@ namespace ServiceStandIn
         public string[] Key = { "Id" };
         public List<Filter> Filters = new List<Filter>();
         public bool EncodedWhere;
-        public bool NullWhenMissing;
+        /// <summary>A missing key gives an empty DTO (Id 0) instead of a 404: a candidate's photo or resume.</summary>
+        public bool EmptyWhenMissing;
     }
 
     /// <summary>
@@ -43,6 +44,8 @@ namespace ServiceStandIn
     {
         public Type Type;
         public List<object> Rows = new List<object>();
+        /// <summary>Completes a row as it is stored, given the row it replaces (null when new).</summary>
+        public Action<object, object> Complete;
     }
 
     /// <summary>
@@ -213,11 +216,11 @@ namespace ServiceStandIn
                     return false;
                 }
                 var found = Find(set, rest, binds);
-                if (found == null && !set.NullWhenMissing)
+                if (found == null && !set.EmptyWhenMissing)
                 {
                     throw StandInFault.NotFound(set.Type.Name + " " + string.Join("/", rest) + " does not exist.");
                 }
-                result = found == null ? (object)new Nil(set.Type) : Dto.Copy(found, set.Type);
+                result = found == null ? Activator.CreateInstance(set.Type) : Dto.Copy(found, set.Type);
                 return true;
             }
             if ((verb == "PUT" || verb == "DELETE") && rest.Length == set.Key.Length)
@@ -237,9 +240,11 @@ namespace ServiceStandIn
                 {
                     throw StandInFault.WrongArgument("No " + set.Type.Name + " was sent.");
                 }
+                var before = Dto.Copy(row, row.GetType());
                 Dto.CopyInto(body, row);
                 SetKey(set, row, rest);
                 Bind(row, binds);
+                StoreOf(set.Store).Complete?.Invoke(row, before);
                 return true;
             }
             return false;
@@ -262,6 +267,7 @@ namespace ServiceStandIn
             var store = StoreOf(set.Store);
             var row = Dto.Copy(body, store.Type);
             Bind(row, binds);
+            store.Complete?.Invoke(row, null);
             var keys = set.Key.Select(k => Dto.Get(row, k)).ToArray();
             if (set.Key.Length == 1 && keys[0] is int)
             {
@@ -440,16 +446,5 @@ namespace ServiceStandIn
         }
 
         #endregion
-    }
-
-    /// <summary>A null reply of a DTO type (an i:nil element).</summary>
-    public sealed class Nil
-    {
-        public Nil(Type type)
-        {
-            Type = type;
-        }
-
-        public Type Type { get; private set; }
     }
 }

@@ -87,8 +87,8 @@ namespace ServiceStandIn
             e.Add("Candidate/Education", typeof(CandidateEducationDTO), "?candidateId=CandidateId");
             e.Add("Candidate/Experience", typeof(CandidateExperienceDTO), "?candidateId=CandidateId");
             e.Add("Candidate/Reference", typeof(CandidateReferenceDTO), "?candidateId=CandidateId");
-            e.Add("Candidate/Photo", typeof(CandidatePhotoDTO)).NullWhenMissing = true;
-            e.Add("Candidate/Resume", typeof(CandidateResumeDTO)).NullWhenMissing = true;
+            e.Add("Candidate/Photo", typeof(CandidatePhotoDTO)).EmptyWhenMissing = true;
+            e.Add("Candidate/Resume", typeof(CandidateResumeDTO)).EmptyWhenMissing = true;
             e.Add("Candidate/ImportedResume", typeof(CandidateImportedResumeDTO));
             e.Add("Client", typeof(ClientDTO));
             e.Add("Client/Company", typeof(CompanyDTO), "Parent/{GroupId}");
@@ -130,6 +130,23 @@ namespace ServiceStandIn
             e.Add("Lightweight/Application", typeof(ApplicationLDTO), "Candidate/{CandidateId}; Position/{PositionId}", store: "Application");
             e.AddStore("Common/ComplianceAnswer", typeof(ComplianceAnswerDTO));
             e.AddStore("Common/ComplianceApprovalCandidate", typeof(ComplianceApprovalCandidateDTO));
+            foreach (var module in new[] { "Candidate", "Client", "Position", "Contract" })
+            {
+                e.StoreOf(module).Complete = (row, before) => Dto.Set(row, "CustomFields", CustomFields(module, Dto.Get(row, "CustomFields"), Dto.Get(before, "CustomFields")));
+            }
+        }
+
+        /// <summary>
+        /// One value per field of the module's tabs, as the service keeps them in the record's
+        /// columns: the value sent, else the one stored before, else null.
+        /// </summary>
+        private List<UserDefinedFieldValueDTO> CustomFields(string module, params object[] lists)
+        {
+            var values = lists.OfType<IEnumerable<UserDefinedFieldValueDTO>>().SelectMany(l => l).Where(v => v != null).ToList();
+            return m_seed.Rows("Tab", "Module", module)
+                         .SelectMany(tab => Seeds(typeof(UserDefinedFieldValueDTO), "Field", "TabId", tab["Id"]).Cast<UserDefinedFieldValueDTO>())
+                         .Select(field => { field.Value = values.Where(v => v.Id == field.Id).Select(v => v.Value).FirstOrDefault(); return field; })
+                         .ToList();
         }
 
         private EntitySet Set(string path)

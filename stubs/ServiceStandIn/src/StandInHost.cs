@@ -216,10 +216,9 @@ namespace ServiceStandIn
             {
                 return null;
             }
-            var nil = result as Nil;
             using (var stream = new MemoryStream())
             {
-                new DataContractSerializer(nil != null ? nil.Type : result.GetType()).WriteObject(stream, nil != null ? null : result);
+                new DataContractSerializer(result.GetType()).WriteObject(stream, result);
                 return stream.ToArray();
             }
         }

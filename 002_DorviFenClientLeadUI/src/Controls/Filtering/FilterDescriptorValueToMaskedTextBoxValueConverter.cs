@@ -1,6 +1,5 @@
 using System;
 using Telerik.Windows.Data;
-using Telerik.Windows.Controls.GridView.FilteringUI;
 
 namespace DorviFen.Client.Lead.UI.Controls.Filtering
 {

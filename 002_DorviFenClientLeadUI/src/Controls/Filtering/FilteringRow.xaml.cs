@@ -1,7 +1,5 @@
-using Telerik.Windows.Controls.GridView;
 using System.Windows;
 using System.Windows.Controls;
-using Telerik.Windows;
 using Telerik.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Data;

@@ -1,15 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DorviFen.Client.Sample.WinForms.Views.Interface;
+using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Common.DTO.Contract;
-using DorviFen.Common.DTO.Task;
 using DorviFen.Common.DTO.Candidate;
-using DorviFen.Client.Sample.WinForms.Views;
+using evvaRa.API.Demo.WinForms.Views;
 using DorviFen.Common.DTO.Client;
 
-namespace DorviFen.Client.Sample.WinForms.Presenters.Base
+namespace evvaRa.API.Demo.WinForms.Presenters.Base
 {
     /// <summary>
     /// Base for presenters of views that show user-defined tabs. A null view is rejected in the

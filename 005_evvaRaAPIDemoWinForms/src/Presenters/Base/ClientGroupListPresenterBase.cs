@@ -1,7 +1,6 @@
 using System;
 using evvaRa.API.Demo.WinForms.Views.Interface;
 using DorviFen.Common.DTO.Client;
-using DorviFen.Common.DTO.Query;
 using DorviFen.Common.DTO.Exceptions;
 
 namespace evvaRa.API.Demo.WinForms.Presenters.Base

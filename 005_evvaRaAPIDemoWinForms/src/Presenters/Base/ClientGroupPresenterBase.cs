@@ -211,7 +211,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters.Base
 
                 // This count is used as the page size for the group query below, so a single page
                 // of page size "all" is expected to return every record.
-                int totalCorporateGroups = ch.CompanyCountGetAll(token);
+                int totalCorporateGroups = ch.CorporateGroupCountGetAll(token);
 
                 // The result of this call is discarded.
                 ch.CompanyGetAll("Id", 1, 1, token);
@@ -220,10 +220,10 @@ namespace evvaRa.API.Demo.WinForms.Presenters.Base
 
                 if (m_view.IsEdited)
                 {
-                    // When editing, the group itself is left out so it cannot be picked as its own
-                    // parent.
+                    // When editing a group, the group itself is left out so it cannot be picked as
+                    // its own parent; a company's id is no group's.
                     parentGroupIds = ch.CorporateGroupGetAll("Id", 1, totalCorporateGroups, token).Where(
-                            x => x.Id != m_view.EditedGroupId).Select(x => x.Id).ToList();
+                            x => !IsGroup || x.Id != m_view.EditedGroupId).Select(x => x.Id).ToList();
                 }
                 else
                 {

@@ -1,0 +1,8 @@
+namespace DorviFen.Client.Lead.UI.Dialogs
+{
+    public enum GenericMessageBoxResult
+    {
+        Ok,
+        Cancel
+    }
+}

@@ -1,0 +1,520 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DorviFen.Client.API;
+using DorviFen.Common.DTO.Candidate;
+using DorviFen.Common.DTO.Enums;
+using DorviFen.Common.DTO.Token;
+using DorviFen.Common.DTO.Universal;
+using DorviFen.Tests.Support;
+using evvaRa.API.Demo.WinForms;
+using evvaRa.API.Demo.WinForms.Enums;
+using evvaRa.API.Demo.WinForms.Views;
+using Xunit;
+using AppContext = evvaRa.API.Demo.WinForms.AppContext;
+
+namespace DorviFen.Tests.WinForms
+{
+    /// <summary>
+    /// The candidate dialog (Candidates tab, Add or Edit) and every tab in it, driven through the
+    /// program's own forms, views and presenters against the stand-in service.
+    /// </summary>
+    [Collection("StandIn")]
+    public class CandidateDialogTests
+    {
+        private const string Confirm = "Are you sure you want to delete?";
+
+        private Exception m_dialogFailure;
+
+        public CandidateDialogTests(StandInFixture fixture)
+        {
+            // Signed in as LoginPresenter does it, with the lists in the program's first language.
+            var context = AppContext.GetInstance();
+            if (!context.IsTokenValid())
+            {
+                context.Authenticate(fixture.User, fixture.Password, fixture.Database, "YOUR_SCOPE_COMPONENT_SIGNATURE",
+                    "localhost/WebAPI", StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
+            }
+            context.ListsLanguage = ListLanguage.US;
+        }
+
+        #region Helpers
+
+        private static RequestSecurityTokenResponseDTO Token
+        {
+            get { return AppContext.GetInstance().Token; }
+        }
+
+        private static CandidateHandler Candidates
+        {
+            get { return AppContext.GetInstance().CandidateService; }
+        }
+
+        private static CommonHandler Common
+        {
+            get { return AppContext.GetInstance().CommonService; }
+        }
+
+        /// <summary>A candidate with the custom fields of its tabs, as the dialog saves one.</summary>
+        private static int NewCandidate()
+        {
+            var fields = Common.UserDefinedTabGetByModule(DorviFenModule.Candidate, Token)
+                .SelectMany(tab => Common.UserDefinedFieldGetByTabId((short)tab.Id, Token))
+                .Select(field => new UserDefinedFieldValueDTO(field)).ToList();
+            return Candidates.CandidateCreate(new CandidateExtendedDTO { Firstname = "Ada", Lastname = "Lovelace", Salutation = "Ms.", CustomFields = fields }, Token);
+        }
+
+        /// <summary>Opens the dialog as the Candidates tab's Add (no id) or Edit does, without blocking.</summary>
+        private static AddEditCandidateForm Open(int? candidateId)
+        {
+            var form = candidateId.HasValue ? new AddEditCandidateForm(candidateId.Value) : new AddEditCandidateForm();
+            form.Show();
+            FormDriver.Pump();
+            return form;
+        }
+
+        /// <summary>Selects a tab page of the dialog, which loads the view on it.</summary>
+        private static TabPage Tab(Form form, string page)
+        {
+            var tabs = FormDriver.Find<TabControl>(form, "tcCandidates");
+            tabs.SelectedTab = tabs.TabPages[page];
+            FormDriver.Pump();
+            return tabs.SelectedTab;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return FormDriver.Find<T>(parent, name);
+        }
+
+        /// <summary>
+        /// Clicks a button, and rethrows what went wrong in a dialog that the click opened.
+        /// </summary>
+        private void Click(Control parent, string button)
+        {
+            Find<Button>(parent, button).PerformClick();
+            FormDriver.Pump();
+            if (m_dialogFailure != null)
+            {
+                throw new InvalidOperationException("The dialog failed.", m_dialogFailure);
+            }
+        }
+
+        /// <summary>
+        /// Fills in the next dialog as a user would; a failure closes the dialog instead of
+        /// leaving the run waiting on it.
+        /// </summary>
+        private void OnDialog(FormDriver driver, Action<Form> fill)
+        {
+            driver.OnDialog = dialog =>
+            {
+                try
+                {
+                    fill(dialog);
+                }
+                catch (Exception ex)
+                {
+                    m_dialogFailure = ex;
+                    dialog.Close();
+                }
+            };
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        private static int Rows(Control tab)
+        {
+            return Descendants(tab).OfType<DataGridView>().Single().Rows.Count;
+        }
+
+        private static void Select(Control tab, int id)
+        {
+            Descendants(tab).OfType<DataGridViewEx>().Single().SelectedId = id;
+        }
+
+        private static List<string> Items(Control parent, string comboBox)
+        {
+            return Find<ComboBox>(parent, comboBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
+        }
+
+        #endregion
+
+        #region Candidate and its basic data
+
+        [Fact]
+        public void NewCandidate_SavesTheBasicDataFromTheServiceListsAndTheCustomFields()
+        {
+            int id = 0;
+            FormDriver.Run(driver =>
+            {
+                var form = Open(null);
+                var basic = Tab(form, "tpBasicData");
+                Assert.Contains("Mrs.", Items(basic, "cbSalutation"));
+                Assert.Contains("Prof.", Items(basic, "cbTitle"));
+                Assert.Contains("female", Items(basic, "cbGender"));
+                Find<ComboBox>(basic, "cbSalutation").Text = "Mrs.";
+                Find<ComboBox>(basic, "cbTitle").Text = "Prof.";
+                Find<ComboBox>(basic, "cbGender").Text = "female";
+                Find<TextBox>(basic, "txtFirstname").Text = "Grace";
+                Find<TextBox>(basic, "txtLastname").Text = "Hopper";
+                Find<TextBox>(form, "Hobbies").Text = "Sailing";
+                Click(form, "btnApply");
+                id = int.Parse(form.Text.Substring("Candidate: ".Length));
+                form.Close();
+                Assert.Empty(driver.Messages);
+            });
+
+            var stored = Candidates.CandidateGetById(id, Token);
+            Assert.Equal(new[] { "Mrs.", "Prof.", "female", "Grace", "Hopper" },
+                new[] { stored.Salutation, stored.Title, stored.Gender, stored.Firstname, stored.Lastname });
+            Assert.Equal("Sailing", stored.CustomFields.Single(f => f.ColumnName == "Hobbies").Value);
+        }
+
+        [Fact]
+        public void EditCandidate_ShowsTheStoredBasicData_AndSavesTheChange()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var basic = Tab(form, "tpBasicData");
+                Assert.Equal("Lovelace", Find<TextBox>(basic, "txtLastname").Text);
+                Assert.Equal("Ms.", Find<ComboBox>(basic, "cbSalutation").Text);
+                Find<TextBox>(basic, "txtLastname").Text = "King";
+                Click(form, "btnSave");
+                Assert.False(form.Visible);
+            });
+
+            var stored = Candidates.CandidateGetById(id, Token);
+            Assert.Equal("King", stored.Lastname);
+            Assert.Equal("Ada", stored.Firstname);
+        }
+
+        #endregion
+
+        #region Resume and photo
+
+        [Fact]
+        public void Resume_OfANewCandidate_IsSavedWithIt_AndKeptByEditsThatDoNotOpenIt()
+        {
+            int id = 0;
+            FormDriver.Run(driver =>
+            {
+                var form = Open(null);
+                Find<TextBox>(Tab(form, "tpBasicData"), "txtLastname").Text = "Turing";
+                Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text = "Codebreaker";
+                Click(form, "btnApply");
+                id = int.Parse(form.Text.Substring("Candidate: ".Length));
+                form.Close();
+
+                // Saved again without opening the Resume tab, which must not clear the resume.
+                form = Open(id);
+                Click(form, "btnSave");
+                form = Open(id);
+                Assert.Equal("Codebreaker", Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text);
+                form.Close();
+            });
+
+            Assert.Equal("Codebreaker", Candidates.CandidateResumeGet(id, Token).CVText);
+        }
+
+        [Fact]
+        public void Photo_IsUploadedFromAFile_AndShown()
+        {
+            int id = NewCandidate();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+            using (var bitmap = new Bitmap(4, 3))
+            {
+                bitmap.SetPixel(1, 1, Color.Red);
+                bitmap.Save(file, ImageFormat.Png);
+            }
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpPhoto");
+                Find<TextBox>(tab, "txtPath").Text = file;
+                Click(tab, "btnSavePhoto");
+                var shown = Find<PictureBox>(tab, "pbPhoto").Image;
+                using (var copy = new Bitmap(shown))
+                {
+                    Assert.Equal(Color.Red.ToArgb(), copy.GetPixel(1, 1).ToArgb());
+                }
+                form.Close();
+                Assert.Empty(driver.Messages);
+            });
+
+            Assert.Equal(File.ReadAllBytes(file), Candidates.CandidatePhotoGet(id, Token).Photo);
+            File.Delete(file);
+        }
+
+        #endregion
+
+        #region Entries of the candidate
+
+        [Fact]
+        public void Education_IsAddedEditedAndDeleted()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpEducation");
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Contains("University", Items(dialog, "cbInstitute"));
+                    Find<ComboBox>(dialog, "cbInstitute").Text = "University";
+                    Find<NumericUpDown>(dialog, "nudToYear").Value = 2005;
+                    Click(dialog, "btnSave");
+                });
+                Click(tab, "btnAdd");
+                var entry = Candidates.CandidateEducationGetAll(id, "Id", 1, 10, Token).Single();
+                Assert.Equal(new object[] { "University", 2005, 1 }, new object[] { entry.Institute, entry.ToYear, Rows(tab) });
+
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Equal("University", Find<ComboBox>(dialog, "cbInstitute").Text);
+                    Find<ComboBox>(dialog, "cbDegree").Text = "Master";
+                    Click(dialog, "btnSave");
+                });
+                Select(tab, entry.Id);
+                Click(tab, "btnEdit");
+                entry = Candidates.CandidateEducationGetById(entry.Id, Token);
+                Assert.Equal(new object[] { "University", "Master", 2005 }, new object[] { entry.Institute, entry.Degree, entry.ToYear });
+
+                Select(tab, entry.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateEducationCountGetAll(id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Experience_IsAddedEditedAndDeleted()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpExperience");
+                OnDialog(driver, dialog =>
+                {
+                    Find<TextBox>(dialog, "txtCompany").Text = "Analytical Engines Ltd";
+                    Find<NumericUpDown>(dialog, "nudFromYear").Value = 1843;
+                    Click(dialog, "btnSave");
+                });
+                Click(tab, "btnAdd");
+                var entry = Candidates.CandidateExperienceGetAll(id, "Id", 1, 10, Token).Single();
+                Assert.Equal(new object[] { "Analytical Engines Ltd", 1843, 1 }, new object[] { entry.Company, entry.FromYear, Rows(tab) });
+
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Equal("Analytical Engines Ltd", Find<TextBox>(dialog, "txtCompany").Text);
+                    Find<TextBox>(dialog, "txtIndustry").Text = "Computing";
+                    Click(dialog, "btnSave");
+                });
+                Select(tab, entry.Id);
+                Click(tab, "btnEdit");
+                entry = Candidates.CandidateExperienceGetById(entry.Id, Token);
+                Assert.Equal(new object[] { "Analytical Engines Ltd", "Computing", 1843 }, new object[] { entry.Company, entry.Industry, entry.FromYear });
+
+                Select(tab, entry.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateExperienceCountGetAll(id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Reference_IsAddedEditedAndDeleted()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpReference");
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Contains("Dr.", Items(dialog, "cbSalutation"));
+                    Find<ComboBox>(dialog, "cbSalutation").Text = "Dr.";
+                    Find<TextBox>(dialog, "txtLastName").Text = "Babbage";
+                    Click(dialog, "btnSave");
+                });
+                Click(tab, "btnAdd");
+                var entry = Candidates.CandidateReferenceGetAll(id, "Id", 1, 10, Token).Single();
+                Assert.Equal(new object[] { "Dr.", "Babbage", 1 }, new object[] { entry.Salutation, entry.Lastname, Rows(tab) });
+
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Equal("Babbage", Find<TextBox>(dialog, "txtLastName").Text);
+                    Find<TextBox>(dialog, "txtCompany").Text = "Difference Engines";
+                    Click(dialog, "btnSave");
+                });
+                Select(tab, entry.Id);
+                Click(tab, "btnEdit");
+                entry = Candidates.CandidateReferenceGetById(entry.Id, Token);
+                Assert.Equal(new[] { "Dr.", "Babbage", "Difference Engines" }, new[] { entry.Salutation, entry.Lastname, entry.Company });
+
+                Select(tab, entry.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateReferenceCountGetAll(id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Contact_IsAddedEditedAndDeleted()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpContacts");
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Contains("Meeting", Items(dialog, "cbType"));
+                    Find<ComboBox>(dialog, "cbType").Text = "Meeting";
+                    Find<CheckBox>(dialog, "chkPrivate").Checked = true;
+                    Click(dialog, "btnSave");
+                });
+                Click(tab, "btnAdd");
+                var entry = Common.ContactGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                Assert.Equal(new object[] { "Meeting", (byte)1, "ADM", 1 }, new object[] { entry.Type, entry.Private, entry.User, Rows(tab) });
+
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Equal("Meeting", Find<ComboBox>(dialog, "cbType").Text);
+                    Find<TextBox>(dialog, "txtDescription").Text = "First interview";
+                    Click(dialog, "btnSave");
+                });
+                Select(tab, entry.Id);
+                Click(tab, "btnEdit");
+                entry = Common.ContactGetById(DorviFenModule.Candidate, entry.Id, Token);
+                Assert.Equal(new object[] { "Meeting", (byte)1, "First interview" }, new object[] { entry.Type, entry.Private, entry.Description });
+
+                Select(tab, entry.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Common.ContactCountGetAll(DorviFenModule.Candidate, id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Reminder_IsAddedEditedAndDeleted_AndAnEditKeepsItsTime()
+        {
+            int id = NewCandidate();
+            var time = new DateTime(2030, 5, 6, 7, 8, 0);
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpReminders");
+                OnDialog(driver, dialog =>
+                {
+                    var reminder = Find<DateTimePicker>(dialog, "dtpReminder");
+                    reminder.Value = time;
+                    reminder.Checked = true;
+                    Find<ComboBox>(dialog, "cbStatus").SelectedItem = "Editing";
+                    var others = Find<CheckedListBox>(dialog, "clbOtherUsers");
+                    others.SetItemChecked(others.Items.IndexOf("TEP"), true);
+                    Click(dialog, "btnSave");
+                });
+                Click(tab, "btnAdd");
+                var entry = Common.ReminderGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                Assert.Equal(new object[] { time, (byte)1, (byte)1, "TEP", 1 }, new object[] { entry.Reminder, entry.Status, entry.Type, entry.LinkedUsers, Rows(tab) });
+
+                OnDialog(driver, dialog =>
+                {
+                    Assert.Equal("Editing", Find<ComboBox>(dialog, "cbStatus").Text);
+                    Find<TextBox>(dialog, "txtDescription").Text = "Call back";
+                    Click(dialog, "btnSave");
+                });
+                Select(tab, entry.Id);
+                Click(tab, "btnEdit");
+                entry = Common.ReminderGetById(DorviFenModule.Candidate, entry.Id, Token);
+                Assert.Equal(new object[] { time, (byte)1, "TEP", "Call back" }, new object[] { entry.Reminder, entry.Status, entry.LinkedUsers, entry.Description });
+
+                Select(tab, entry.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Common.ReminderCountGetAll(DorviFenModule.Candidate, id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void Document_IsUploadedOpenedAndDeleted()
+        {
+            int id = NewCandidate();
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            File.WriteAllText(file, "Curriculum vitae");
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                var tab = Tab(form, "tpDocuments");
+                Find<TextBox>(tab, "txtUploadPath").Text = file;
+                Click(tab, "btnUpload");
+                var document = Common.DocumentGetDirList(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                Assert.Equal(Path.GetFileName(file), document.FileName);
+                Assert.Equal(1, Rows(tab));
+
+                Select(tab, document.Id);
+                Find<TextBox>(tab, "txtSavePath").Text = folder;
+                Click(tab, "btnGetFile");
+                Assert.Equal("Curriculum vitae", File.ReadAllText(Path.Combine(folder, Path.GetFileName(file))));
+
+                Select(tab, document.Id);
+                Click(tab, "btnDelete");
+                Assert.Equal(0, Common.DocumentCountGetByDirList(DorviFenModule.Candidate, id, Token));
+                Assert.Equal(0, Rows(tab));
+                form.Close();
+            });
+            File.Delete(file);
+            Directory.Delete(folder, true);
+        }
+
+        #endregion
+
+        #region Messages
+
+        [Fact]
+        public void NoSelectionOrPath_IsToldInAMessage_AndNothingIsCalled()
+        {
+            int id = NewCandidate();
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                foreach (var page in new[] { "tpEducation", "tpReference", "tpContacts" })
+                {
+                    var tab = Tab(form, page);
+                    Click(tab, "btnEdit");
+                    Click(tab, "btnDelete");
+                }
+                var documents = Tab(form, "tpDocuments");
+                Click(documents, "btnUpload");
+                Click(documents, "btnGetFile");
+                form.Close();
+
+                Assert.Equal(new[]
+                {
+                    "No candidate education has been chosen.", "No education is selected",
+                    "No candidate reference has been chosen.", "No reference is selected",
+                    "No contact has been chosen.", "No contact is selected",
+                    "You need to choose path", "You need to choose document and path",
+                }, driver.Messages.Where(m => m != Confirm));
+            });
+        }
+
+        #endregion
+    }
+}

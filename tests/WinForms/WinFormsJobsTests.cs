@@ -1,0 +1,552 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DorviFen.Common.DTO.Candidate;
+using DorviFen.Common.DTO.Client;
+using DorviFen.Common.DTO.Exceptions;
+using DorviFen.Common.DTO.Position;
+using DorviFen.Common.DTO.Token;
+using DorviFen.Client.API;
+using DorviFen.Tests.Support;
+using evvaRa.API.Demo.WinForms;
+using evvaRa.API.Demo.WinForms.Enums;
+using evvaRa.API.Demo.WinForms.Views;
+using Xunit;
+using AppContext = evvaRa.API.Demo.WinForms.AppContext;
+
+namespace DorviFen.Tests.WinForms
+{
+    /// <summary>
+    /// The jobs of the WinForms program, driven through its own forms, views and presenters
+    /// against the stand-in service. Message boxes the program shows are answered by FormDriver.
+    /// </summary>
+    [Collection("StandIn")]
+    public class WinFormsJobsTests
+    {
+        private const string Address = "localhost/WebAPI";
+        private readonly StandInFixture m_fixture;
+
+        public WinFormsJobsTests(StandInFixture fixture)
+        {
+            m_fixture = fixture;
+        }
+
+        #region Helpers
+
+        private void FillLogin(Control login, string password, string address, bool httpsOnly)
+        {
+            FormDriver.Find<TextBox>(login, "txtUserName").Text = m_fixture.User;
+            FormDriver.Find<TextBox>(login, "txtPassword").Text = password;
+            FormDriver.Find<TextBox>(login, "txtDatabase").Text = m_fixture.Database;
+            FormDriver.Find<TextBox>(login, "txtServiceAddress").Text = address;
+            FormDriver.Find<NumericUpDown>(login, "numHttpPort").Value = StandInFixture.HttpPort;
+            FormDriver.Find<NumericUpDown>(login, "numHttpsPort").Value = StandInFixture.HttpsPort;
+            FormDriver.Find<CheckBox>(login, "chkHttpsOnly").Checked = httpsOnly;
+            FormDriver.Find<Button>(login, "btnLogin").PerformClick();
+        }
+
+        /// <summary>Starts the main window as Program.Main does and signs in at its login.</summary>
+        private MainForm StartSignedIn(FormDriver driver)
+        {
+            driver.OnDialog = login => FillLogin(login, m_fixture.Password, Address, true);
+            var main = new MainForm();
+            main.Show();
+            FormDriver.Pump();
+            return main;
+        }
+
+        private static string StatusText(MainForm main)
+        {
+            return FormDriver.Find<StatusStrip>(main, "mainStatusStrip").Items["stsLabel"].Text;
+        }
+
+        private static ToolStripMenuItem MenuItem(MainForm main, string menu, string item)
+        {
+            var top = (ToolStripMenuItem)main.MainMenuStrip.Items[menu];
+            return (ToolStripMenuItem)top.DropDownItems[item];
+        }
+
+        private static void SignIn()
+        {
+            if (!AppContext.GetInstance().IsTokenValid())
+            {
+                AppContext.GetInstance().Authenticate("demo", "demo", "DEMO", "YOUR_SCOPE_COMPONENT_SIGNATURE", Address,
+                    StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
+            }
+        }
+
+        private static RequestSecurityTokenResponseDTO Token
+        {
+            get { return AppContext.GetInstance().Token; }
+        }
+
+        /// <summary>A name of letters only, unique to one test, to search for.</summary>
+        private static string UniqueName()
+        {
+            var random = new Random(Guid.NewGuid().GetHashCode());
+            return "Wf" + new string(Enumerable.Range(0, 8).Select(i => (char)('a' + random.Next(26))).ToArray());
+        }
+
+        private static int AddCandidate(string lastname)
+        {
+            return AppContext.GetInstance().CandidateService.CandidateCreate(
+                new CandidateExtendedDTO { Firstname = "Test", Lastname = lastname }, Token);
+        }
+
+        /// <summary>Hosts a tab's view in a window and shows it, which runs its Load.</summary>
+        private static Form Host(Control view)
+        {
+            var form = new Form { Width = 800, Height = 600 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            FormDriver.Pump();
+            return form;
+        }
+
+        private static void Search(Control listView, string field, string op, string phrase)
+        {
+            FormDriver.Find<ComboBox>(listView, "cbField").SelectedItem = field;
+            FormDriver.Find<ComboBox>(listView, "cbOperator").SelectedItem = op;
+            FormDriver.Find<TextBox>(listView, "txtSearch").Text = phrase;
+            FormDriver.Find<Button>(listView, "btnSearch").PerformClick();
+        }
+
+        private static DataGridView Grid(Control listView)
+        {
+            return FormDriver.Find<DataGridView>(listView, "grid");
+        }
+
+        private static List<object> Column(Control listView, string property)
+        {
+            var grid = Grid(listView);
+            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column.Index].Value).ToList();
+        }
+
+        private static void ClickHeader(Control listView, string property)
+        {
+            var grid = Grid(listView);
+            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
+            var args = new DataGridViewCellMouseEventArgs(column.Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
+        }
+
+        #endregion
+
+        #region Start and shell
+
+        [Fact]
+        public void Start_SignsInOverHttps_ShowsStatusAndBuildsTheCandidatesTab()
+        {
+            FormDriver.Run(driver =>
+            {
+                using (var main = StartSignedIn(driver))
+                {
+                    Assert.True(AppContext.GetInstance().IsTokenValid());
+                    Assert.Equal("User name: demo; Service Address: localhost/WebAPI; HTTPS only mode (port: 18443)", StatusText(main));
+                    var tabs = FormDriver.Find<TabControl>(main, "mainTabControl");
+                    Assert.IsType<CandidateListView>(tabs.SelectedTab.Controls.Cast<Control>().Single());
+                    Assert.Null(tabs.TabPages["contractsTabPage"]);
+                    Assert.Empty(driver.Messages);
+                }
+            });
+        }
+
+        [Fact]
+        public void CancelledLogin_ClosesTheMainWindowWithoutBuildingTabs()
+        {
+            FormDriver.Run(driver =>
+            {
+                driver.OnDialog = login => FormDriver.Find<Button>(login, "btnCancel").PerformClick();
+                var main = new MainForm();
+                int viewsAdded = 0;
+                FormDriver.Find<TabControl>(main, "mainTabControl").TabPages["candidatesTabPage"].ControlAdded += (s, e) => viewsAdded++;
+                main.Show();
+                FormDriver.Pump();
+
+                Assert.False(main.Visible);
+                Assert.Equal(0, viewsAdded);
+                main.Dispose();
+            });
+        }
+
+        [Fact]
+        public void WrongPassword_ShowsTheServiceMessage_AndKeepsTheDialog()
+        {
+            string expected = null;
+            try
+            {
+                new TokenHandler(new Uri(m_fixture.BaseAddress)).IssueToken(new RequestSecurityTokenDTO { AppliesTo = Address },
+                    m_fixture.User, "wrong", m_fixture.Database, "YOUR_SCOPE_COMPONENT_SIGNATURE");
+            }
+            catch (DorviFenAPIException ex)
+            {
+                expected = string.Format("Error {0}: {1}", ex.ErrorCode, ex.Message);
+            }
+            Assert.NotNull(expected);
+            SignIn();
+
+            FormDriver.Run(driver =>
+            {
+                using (var login = new LoginForm(true))
+                {
+                    login.Show();
+                    FillLogin(login, "wrong", Address, true);
+                    FormDriver.Pump();
+
+                    Assert.Equal(new[] { expected }, driver.Messages);
+                    Assert.True(login.Visible);
+                    Assert.NotEqual(DialogResult.OK, login.DialogResult);
+                }
+            });
+        }
+
+        [Fact]
+        public void MalformedAddress_ShowsAMessage_AndKeepsTheDialog()
+        {
+            FormDriver.Run(driver =>
+            {
+                using (var login = new LoginForm(true))
+                {
+                    login.Show();
+                    FillLogin(login, m_fixture.Password, "local host/WebAPI", true);
+                    FormDriver.Pump();
+
+                    Assert.Equal(new[] { "Wrong service address format." }, driver.Messages);
+                    Assert.True(login.Visible);
+                }
+            });
+        }
+
+        [Fact]
+        public void EditOptions_SignsInAgain_AndTheStatusShowsBothPorts()
+        {
+            FormDriver.Run(driver =>
+            {
+                using (var main = StartSignedIn(driver))
+                {
+                    driver.OnDialog = login => FillLogin(login, m_fixture.Password, Address, false);
+                    MenuItem(main, "editToolStripMenuItem", "optionsToolStripMenuItem").PerformClick();
+                    FormDriver.Pump();
+
+                    Assert.Equal("User name: demo; Service Address: localhost/WebAPI; HTTP + HTTPS mode (ports: 18080 and 18443)", StatusText(main));
+                    Assert.False(AppContext.GetInstance().IsHttpsOnly);
+                }
+            });
+        }
+
+        [Fact]
+        public void HelpAbout_ShowsTheVersion()
+        {
+            FormDriver.Run(driver =>
+            {
+                using (var main = StartSignedIn(driver))
+                {
+                    MenuItem(main, "helpToolStripMenuItem", "aboutToolStripMenuItem").PerformClick();
+
+                    Assert.Equal(new[] { "dorviFen sample Windows application for REST API.\r\nVersion: 1.0.0.0" }, driver.Messages.Select(m => m.Replace(Environment.NewLine, "\r\n")));
+                }
+            });
+        }
+
+        [Fact]
+        public void FileExit_ClosesTheMainWindow()
+        {
+            FormDriver.Run(driver =>
+            {
+                var main = StartSignedIn(driver);
+                MenuItem(main, "fileToolStripMenuItem", "exitToolStripMenuItem").PerformClick();
+                FormDriver.Pump();
+
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        #endregion
+
+        #region System list tabs
+
+        [Fact]
+        public void SystemListsTabs_ShowTheListsOfTheChosenLanguage()
+        {
+            SignIn();
+            var system = AppContext.GetInstance().SystemService;
+            var german = system.SysListsGetAll("DE", Token).Select(l => l.Text).ToList();
+            var germanSkills = system.SysListsSkillsGetAll("DE", Token).Select(s => s.SkillName + "/" + s.Country).ToList();
+            Assert.NotEqual(german, system.SysListsGetAll("US", Token).Select(l => l.Text).ToList());
+            Assert.NotEqual(germanSkills, system.SysListsSkillsGetAll("US", Token).Select(s => s.SkillName + "/" + s.Country).ToList());
+
+            FormDriver.Run(driver =>
+            {
+                AppContext.GetInstance().ListsLanguage = ListLanguage.DE;
+                try
+                {
+                    using (var lists = Host(new SysListsView()))
+                    using (var skills = Host(new SysListsSkillsView()))
+                    {
+                        var listsGrid = FormDriver.Find<DataGridView>(lists, "gridSysLists");
+                        var skillsGrid = FormDriver.Find<DataGridView>(skills, "gridSysListsSkills");
+                        Assert.Equal(german, listsGrid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Text"].Value).ToList());
+                        Assert.Equal(germanSkills, skillsGrid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colSkillName"].Value + "/" + r.Cells["colCountry"].Value).ToList());
+                        Assert.Empty(driver.Messages);
+                    }
+                }
+                finally
+                {
+                    AppContext.GetInstance().ListsLanguage = ListLanguage.US;
+                }
+            });
+        }
+
+        #endregion
+
+        #region List tabs
+
+        [Fact]
+        public void CandidatesTab_SearchesByFieldOperatorAndPhrase()
+        {
+            SignIn();
+            string name = UniqueName();
+            int id = AddCandidate(name);
+            AddCandidate(name + "x");
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "=", name);
+                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    Assert.Equal(2, Grid(view).Rows.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void CandidatesTab_PagesThroughTheResults()
+        {
+            SignIn();
+            string name = UniqueName();
+            for (int i = 0; i < 12; i++)
+            {
+                AddCandidate(name + (char)('a' + i));
+            }
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    Assert.Equal(10, Grid(view).Rows.Count);
+                    Assert.Equal("Page 1 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
+                    Assert.False(FormDriver.Find<Button>(view, "btnPrevious").Enabled);
+
+                    FormDriver.Find<Button>(view, "btnNext").PerformClick();
+                    Assert.Equal(2, Grid(view).Rows.Count);
+                    Assert.Equal("Page 2 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
+                    Assert.False(FormDriver.Find<Button>(view, "btnNext").Enabled);
+
+                    FormDriver.Find<Button>(view, "btnFirst").PerformClick();
+                    Assert.Equal(10, Grid(view).Rows.Count);
+                }
+            });
+        }
+
+        [Fact]
+        public void CandidatesTab_SortsByTheClickedColumn()
+        {
+            SignIn();
+            string name = UniqueName();
+            foreach (var suffix in new[] { "b", "c", "a" })
+            {
+                AddCandidate(name + suffix);
+            }
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    ClickHeader(view, "Lastname");
+                    Assert.Equal(new object[] { name + "a", name + "b", name + "c" }, Column(view, "Lastname"));
+
+                    ClickHeader(view, "Lastname");
+                    Assert.Equal(new object[] { name + "c", name + "b", name + "a" }, Column(view, "Lastname"));
+                }
+            });
+        }
+
+        [Fact]
+        public void CandidatesTab_DeletesTheSelectedRowOnlyAfterConfirmation()
+        {
+            SignIn();
+            string name = UniqueName();
+            int id = AddCandidate(name);
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "=", name);
+                    view.SelectedId = id;
+
+                    driver.Answer = DialogResult.No;
+                    FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+                    Assert.Equal(1, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", Token));
+
+                    driver.Answer = DialogResult.Yes;
+                    FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+                    Assert.Equal(0, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", Token));
+                    Assert.Equal(0, Grid(view).Rows.Count);
+                    Assert.Equal(new[] { "Are you sure you want to delete?", "Are you sure you want to delete?" }, driver.Messages);
+                }
+            });
+        }
+
+        [Fact]
+        public void CandidatesTab_WithNoRowSelected_EditAndDeleteSaySo()
+        {
+            SignIn();
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    FormDriver.Find<Button>(view, "btnEdit").PerformClick();
+                    FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+
+                    Assert.Equal(new[] { "No candidate has been chosen.", "Are you sure you want to delete?", "No candidate is selected" }, driver.Messages);
+                }
+            });
+        }
+
+        [Fact]
+        public void ClientsTab_SearchesAndDeletes()
+        {
+            SignIn();
+            string name = UniqueName();
+            int id = AppContext.GetInstance().ClientService.ClientCreate(new ClientDTO { Lastname = name, User = "ADM" }, Token);
+
+            FormDriver.Run(driver =>
+            {
+                var view = new ClientListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "=", name);
+                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+
+                    view.SelectedId = id;
+                    FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+                    Assert.Equal(0, Grid(view).Rows.Count);
+                    Assert.Equal(0, AppContext.GetInstance().ClientService.ClientCountSearch("Lastname = '" + name + "'", Token));
+                }
+            });
+        }
+
+        [Fact]
+        public void PositionsTab_SearchesAndDeletes()
+        {
+            SignIn();
+            string title = UniqueName();
+            int id = AppContext.GetInstance().PositionService.PositionCreate(new PositionDTO { JobTitle = title, User = "ADM", AmountNeeded = 2 }, Token);
+
+            FormDriver.Run(driver =>
+            {
+                var view = new PositionListView();
+                using (Host(view))
+                {
+                    Search(view, "JobTitle", "=", title);
+                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+
+                    view.SelectedId = id;
+                    FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+                    Assert.Equal(0, Grid(view).Rows.Count);
+                    Assert.Equal(0, AppContext.GetInstance().PositionService.PositionCountSearch("JobTitle = '" + title + "'", Token));
+                }
+            });
+        }
+
+        #endregion
+
+        #region Rules the list tabs rest on
+
+        [Fact]
+        public void SearchPhrase_QuotesAndEscapesText_AndLeavesNumbersBare()
+        {
+            SignIn();
+            string name = UniqueName() + "'s\\";
+            int id = AddCandidate(name);
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "=", "  " + name + " ");
+                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+
+                    Search(view, "Id", "=", id.ToString());
+                    Assert.Equal(new object[] { name }, Column(view, "Lastname"));
+                    Assert.Empty(driver.Messages);
+                }
+            });
+        }
+
+        [Fact]
+        public void SearchPhrase_IncompleteSearch_SendsNothingAndKeepsTheRows()
+        {
+            SignIn();
+            string name = UniqueName();
+            int id = AddCandidate(name);
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "=", name);
+                    Search(view, "Lastname", "=", "");
+
+                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal("Page 1 of 1 (1 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
+                }
+            });
+        }
+
+        [Fact]
+        public void Paging_NewSearchStartsAtTheFirstPage()
+        {
+            SignIn();
+            string name = UniqueName();
+            for (int i = 0; i < 11; i++)
+            {
+                AddCandidate(name + (char)('a' + i));
+            }
+
+            FormDriver.Run(driver =>
+            {
+                var view = new CandidateListView();
+                using (Host(view))
+                {
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    FormDriver.Find<Button>(view, "btnLast").PerformClick();
+                    Assert.Single(Grid(view).Rows.Cast<DataGridViewRow>());
+
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    Assert.Equal("Page 1 of 2 (11 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
+                    Assert.Equal(10, Grid(view).Rows.Count);
+                }
+            });
+        }
+
+        #endregion
+    }
+}
