@@ -9,7 +9,6 @@ using DorviFen.Client.API;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Enums;
 using DorviFen.Common.DTO.Token;
-using DorviFen.Common.DTO.Universal;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Enums;
@@ -59,13 +58,9 @@ namespace DorviFen.Tests.WinForms
             get { return AppContext.GetInstance().CommonService; }
         }
 
-        /// <summary>A candidate with the custom fields of its tabs, as the dialog saves one.</summary>
         private static int NewCandidate()
         {
-            var fields = Common.UserDefinedTabGetByModule(DorviFenModule.Candidate, Token)
-                .SelectMany(tab => Common.UserDefinedFieldGetByTabId((short)tab.Id, Token))
-                .Select(field => new UserDefinedFieldValueDTO(field)).ToList();
-            return Candidates.CandidateCreate(new CandidateExtendedDTO { Firstname = "Ada", Lastname = "Lovelace", Salutation = "Ms.", CustomFields = fields }, Token);
+            return Candidates.CandidateCreate(new CandidateExtendedDTO { Firstname = "Ada", Lastname = "Lovelace", Salutation = "Ms." }, Token);
         }
 
         /// <summary>Opens the dialog as the Candidates tab's Add (no id) or Edit does, without blocking.</summary>

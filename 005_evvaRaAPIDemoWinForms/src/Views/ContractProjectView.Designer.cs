@@ -167,7 +167,6 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.lstCandidatesAssignedToProject.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lstCandidatesAssignedToProject.Name = "lstCandidatesAssignedToProject";
             this.lstCandidatesAssignedToProject.TabIndex = 11;
-            this.lstCandidatesAssignedToProject.SelectionMode = System.Windows.Forms.SelectionMode.None;
             // 
             // flpButtons
             // 
