@@ -149,7 +149,7 @@ namespace DorviFen.Tests.WinForms
                     Assert.Equal("User name: demo; Service Address: localhost/WebAPI; HTTPS only mode (port: 18443)", StatusText(main));
                     var tabs = FormDriver.Find<TabControl>(main, "mainTabControl");
                     Assert.IsType<CandidateListView>(tabs.SelectedTab.Controls.Cast<Control>().Single());
-                    Assert.Null(tabs.TabPages["contractsTabPage"]);
+                    Assert.NotNull(tabs.TabPages["contractsTabPage"]);
                     Assert.Empty(driver.Messages);
                 }
             });

@@ -14,10 +14,8 @@ namespace evvaRa.API.Demo.WinForms.Views
 
         protected override void BtnAdd_Click(object sender, EventArgs e)
         {
-#if CANDIDATE_DIALOG
             var frmCandidateAdd = new AddEditCandidateForm();
             frmCandidateAdd.ShowDialog();
-#endif
             // The grid is reloaded however the dialog closes, including a cancel.
             gridMain.Presenter.GetData();
         }
@@ -28,10 +26,8 @@ namespace evvaRa.API.Demo.WinForms.Views
             // dialog.
             if (SelectedId != null)
             {
-#if CANDIDATE_DIALOG
                 var frmCandidateEdit = new AddEditCandidateForm((int)SelectedId);
                 frmCandidateEdit.ShowDialog();
-#endif
                 gridMain.Presenter.GetData();
             }
             else

@@ -16,10 +16,8 @@ namespace evvaRa.API.Demo.WinForms.Views
 
         protected override void BtnAdd_Click(object sender, EventArgs e)
         {
-#if CLIENT_DIALOG
             var f = new AddEditClientForm();
             f.ShowDialog();
-#endif
             // ShowDialog blocks until the dialog closes, so the grid reloads only after any add is
             // finished, even if the dialog was cancelled.
             gridMain.Presenter.GetData();
@@ -35,10 +33,8 @@ namespace evvaRa.API.Demo.WinForms.Views
             }
             else
             {
-#if CLIENT_DIALOG
                 var f = new AddEditClientForm(SelectedId.Value);
                 f.ShowDialog();
-#endif
                 gridMain.Presenter.GetData();
             }
         }

@@ -22,12 +22,10 @@ namespace evvaRa.API.Demo.WinForms.Views
 
         protected override void BtnAdd_Click(object sender, EventArgs e)
         {
-#if POSITION_DIALOG
             var form = new AddEditPositionForm();
             // ShowDialog blocks until the dialog closes, so the refresh below sees any saved
             // changes.
             form.ShowDialog();
-#endif
             this.gridMain.Presenter.GetData(); // Refresh list
         }
 
@@ -38,10 +36,8 @@ namespace evvaRa.API.Demo.WinForms.Views
         {
             if (this.SelectedId.HasValue)
             {
-#if POSITION_DIALOG
                 var form = new AddEditPositionForm(this.SelectedId.Value);
                 form.ShowDialog();
-#endif
                 // The list is reloaded even if the dialog was cancelled.
                 this.gridMain.Presenter.GetData(); // Refresh list
             }
