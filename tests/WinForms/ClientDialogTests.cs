@@ -7,7 +7,6 @@ using DorviFen.Client.API;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Enums;
 using DorviFen.Common.DTO.Token;
-using DorviFen.Common.DTO.Universal;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Views;
@@ -56,7 +55,7 @@ namespace DorviFen.Tests.WinForms
 
         private static int AddClient(string lastname, int? companyId)
         {
-            return Clients.ClientCreate(new ClientDTO { Lastname = lastname, User = "ADM", CompanyId = companyId, CustomFields = new List<UserDefinedFieldValueDTO>() }, Token);
+            return Clients.ClientCreate(new ClientDTO { Lastname = lastname, User = "ADM", CompanyId = companyId }, Token);
         }
 
         /// <summary>Opens the dialog of an existing client on one of its tabs.</summary>
