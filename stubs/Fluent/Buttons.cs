@@ -1,5 +1,5 @@
 // Stand-ins for the Fluent ribbon's Button and DropDownButton (Fluent ribbon library, not served):
-// WPF buttons that show their Header under their icon; the drop-down opens its items as a menu.
+// WPF buttons that show their Header, the drop-down under its icon, opening its items as a menu.
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
@@ -8,33 +8,22 @@ using System.Windows.Markup;
 
 namespace Fluent
 {
+    /// <summary>
+    /// A button that shows its Header.
+    /// </summary>
     public class Button : System.Windows.Controls.Button
     {
         public Button()
         {
-            RibbonContent.Show(this);
+            SetBinding(ContentProperty, new Binding("Header") { Source = this });
         }
 
         public static readonly DependencyProperty HeaderProperty = RibbonContent.Register("Header", typeof(Button));
-        public static readonly DependencyProperty IconProperty = RibbonContent.Register("Icon", typeof(Button));
-        public static readonly DependencyProperty LargeIconProperty = RibbonContent.Register("LargeIcon", typeof(Button));
 
         public object Header
         {
             get { return GetValue(HeaderProperty); }
             set { SetValue(HeaderProperty, value); }
-        }
-
-        public object Icon
-        {
-            get { return GetValue(IconProperty); }
-            set { SetValue(IconProperty, value); }
-        }
-
-        public object LargeIcon
-        {
-            get { return GetValue(LargeIconProperty); }
-            set { SetValue(LargeIconProperty, value); }
         }
     }
 

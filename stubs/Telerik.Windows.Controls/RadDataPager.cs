@@ -64,7 +64,7 @@ namespace Telerik.Windows.Controls
             set { SetValue(ItemCountProperty, value); }
         }
 
-        public int PageCount
+        private int PageCount
         {
             get { return PageSize > 0 ? (int)Math.Ceiling((double)ItemCount / PageSize) : 0; }
         }

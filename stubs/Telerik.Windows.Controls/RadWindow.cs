@@ -6,11 +6,10 @@ using System.Windows;
 namespace Telerik.Windows.Controls
 {
     /// <summary>
-    /// Arguments of RadWindow.Closed; DialogResult is the window's result when it closed.
+    /// Arguments of RadWindow.Closed.
     /// </summary>
     public class WindowClosedEventArgs : EventArgs
     {
-        public bool? DialogResult { get; set; }
     }
 
     public class RadWindow : Window
@@ -26,7 +25,7 @@ namespace Telerik.Windows.Controls
             EventHandler<WindowClosedEventArgs> closed = Closed;
             if (closed != null)
             {
-                closed(this, new WindowClosedEventArgs { DialogResult = DialogResult });
+                closed(this, new WindowClosedEventArgs());
             }
         }
     }

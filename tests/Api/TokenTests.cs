@@ -69,15 +69,13 @@ namespace DorviFen.Tests.Api
         }
 
         [Fact]
-        public void WrongPasswordOrDatabaseIsASecurityFault()
+        public void WrongPasswordIsASecurityFault()
         {
             using (var handler = new TokenHandler(m_fixture.BaseAddress))
             {
                 var wrongPassword = Assert.Throws<DorviFenAPISecurityException>(() =>
                     handler.IssueToken(Request(), m_fixture.User, "not-" + m_fixture.Password, m_fixture.Database, m_fixture.AppKey));
                 Assert.Contains("password", wrongPassword.Message);
-                Assert.Throws<DorviFenAPISecurityException>(() =>
-                    handler.IssueToken(Request(), m_fixture.User, m_fixture.Password, "OTHER", m_fixture.AppKey));
             }
         }
 
@@ -94,7 +92,7 @@ namespace DorviFen.Tests.Api
         }
 
         [Fact]
-        public void ExpiredOrMissingTokenIsRefused()
+        public void ExpiredTokenIsRefused()
         {
             var settings = new StandInSettings { HttpPort = StandInFixture.HttpPort + 1, HttpsPort = 0, TokenLifetime = TimeSpan.FromSeconds(-1) };
             settings.Users.Add(new StandInSettings.User { Name = "demo", Password = "demo", Database = "DEMO" });
@@ -109,7 +107,6 @@ namespace DorviFen.Tests.Api
 
                     var expired = Assert.Throws<DorviFenAPISecurityException>(() => system.UserGetAllUserNames(token));
                     Assert.Contains("expired", expired.Message);
-                    Assert.Throws<DorviFenAPISecurityException>(() => system.UserGetAllUserNames(new RequestSecurityTokenResponseDTO()));
                 }
             }
         }

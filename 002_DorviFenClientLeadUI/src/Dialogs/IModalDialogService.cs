@@ -13,9 +13,6 @@ namespace DorviFen.Client.Lead.UI.Dialogs
         void ShowDialog<TDialogViewModel>(IModalWindow view)
             where TDialogViewModel : class;
 
-        void ShowDialog<TDialogViewModel>(IModalWindow view, TDialogViewModel viewModel, Action<TDialogViewModel> onDialogClose)
-            where TDialogViewModel : class;
-
         void ShowDialog<TDialogViewModel>(IModalWindow view, TDialogViewModel viewModel)
             where TDialogViewModel : class;
     }

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using Telerik.Windows;
 using Telerik.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Telerik.Windows.Data;
