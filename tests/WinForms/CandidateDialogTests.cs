@@ -221,7 +221,7 @@ namespace DorviFen.Tests.WinForms
         }
 
         [Fact]
-        public void Photo_IsUploadedFromAFile_AndShown()
+        public void Photo_IsSavedFromAFileWithTheCandidate_AndShown()
         {
             int id = NewCandidate();
             string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
@@ -233,10 +233,10 @@ namespace DorviFen.Tests.WinForms
             FormDriver.Run(driver =>
             {
                 var form = Open(id);
-                var tab = Tab(form, "tpPhoto");
-                Find<TextBox>(tab, "txtPath").Text = file;
-                Click(tab, "btnSavePhoto");
-                var shown = Find<PictureBox>(tab, "pbPhoto").Image;
+                Find<TextBox>(Tab(form, "tpPhoto"), "txtPath").Text = file;
+                Click(form, "btnSave");
+                form = Open(id);
+                var shown = Find<PictureBox>(Tab(form, "tpPhoto"), "pbPhoto").Image;
                 using (var copy = new Bitmap(shown))
                 {
                     Assert.Equal(Color.Red.ToArgb(), copy.GetPixel(1, 1).ToArgb());

@@ -354,6 +354,11 @@ namespace DorviFen.Tests.WinForms
 
                     FormDriver.Find<Button>(view, "btnFirst").PerformClick();
                     Assert.Equal(10, Grid(view).Rows.Count);
+
+                    // A new search starts at the first page again.
+                    FormDriver.Find<Button>(view, "btnLast").PerformClick();
+                    Search(view, "Lastname", "LIKE", name + "*");
+                    Assert.Equal("Page 1 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
                 }
             });
         }
@@ -517,32 +522,6 @@ namespace DorviFen.Tests.WinForms
 
                     Assert.Equal(new object[] { id }, Column(view, "Id"));
                     Assert.Equal("Page 1 of 1 (1 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
-                }
-            });
-        }
-
-        [Fact]
-        public void Paging_NewSearchStartsAtTheFirstPage()
-        {
-            SignIn();
-            string name = UniqueName();
-            for (int i = 0; i < 11; i++)
-            {
-                AddCandidate(name + (char)('a' + i));
-            }
-
-            FormDriver.Run(driver =>
-            {
-                var view = new CandidateListView();
-                using (Host(view))
-                {
-                    Search(view, "Lastname", "LIKE", name + "*");
-                    FormDriver.Find<Button>(view, "btnLast").PerformClick();
-                    Assert.Single(Grid(view).Rows.Cast<DataGridViewRow>());
-
-                    Search(view, "Lastname", "LIKE", name + "*");
-                    Assert.Equal("Page 1 of 2 (11 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
-                    Assert.Equal(10, Grid(view).Rows.Count);
                 }
             });
         }

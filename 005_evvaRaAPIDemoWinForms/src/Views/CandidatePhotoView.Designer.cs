@@ -32,7 +32,6 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.pbPhoto = new System.Windows.Forms.PictureBox();
             this.txtPath = new System.Windows.Forms.TextBox();
             this.btnBrowse = new System.Windows.Forms.Button();
-            this.btnSavePhoto = new System.Windows.Forms.Button();
             this.ofdPhoto = new System.Windows.Forms.OpenFileDialog();
             this.tlpMain.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pbPhoto)).BeginInit();
@@ -40,15 +39,13 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             // tlpMain
             // 
-            this.tlpMain.ColumnCount = 3;
+            this.tlpMain.ColumnCount = 2;
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tlpMain.Controls.Add(this.pbPhoto, 0, 0);
             this.tlpMain.Controls.Add(this.txtPath, 0, 1);
             this.tlpMain.Controls.Add(this.btnBrowse, 1, 1);
-            this.tlpMain.Controls.Add(this.btnSavePhoto, 2, 1);
-            this.tlpMain.SetColumnSpan(this.pbPhoto, 3);
+            this.tlpMain.SetColumnSpan(this.pbPhoto, 2);
             this.tlpMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpMain.Location = new System.Drawing.Point(0, 0);
             this.tlpMain.Name = "tlpMain";
@@ -73,29 +70,18 @@ namespace evvaRa.API.Demo.WinForms.Views
             this.txtPath.Dock = System.Windows.Forms.DockStyle.Fill;
             this.txtPath.Location = new System.Drawing.Point(3, 574);
             this.txtPath.Name = "txtPath";
-            this.txtPath.Size = new System.Drawing.Size(632, 20);
+            this.txtPath.Size = new System.Drawing.Size(713, 20);
             this.txtPath.TabIndex = 1;
             // 
             // btnBrowse
             // 
-            this.btnBrowse.Location = new System.Drawing.Point(641, 574);
+            this.btnBrowse.Location = new System.Drawing.Point(722, 574);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(75, 23);
             this.btnBrowse.TabIndex = 2;
             this.btnBrowse.Text = "Browse...";
             this.btnBrowse.UseVisualStyleBackColor = true;
             this.btnBrowse.Click += new System.EventHandler(this.btnBrowse_Click);
-            // 
-            // btnSavePhoto
-            // 
-            this.btnSavePhoto.Enabled = false;
-            this.btnSavePhoto.Location = new System.Drawing.Point(722, 574);
-            this.btnSavePhoto.Name = "btnSavePhoto";
-            this.btnSavePhoto.Size = new System.Drawing.Size(75, 23);
-            this.btnSavePhoto.TabIndex = 3;
-            this.btnSavePhoto.Text = "Save photo";
-            this.btnSavePhoto.UseVisualStyleBackColor = true;
-            this.btnSavePhoto.Click += new System.EventHandler(this.btnSavePhoto_Click);
             // 
             // ofdPhoto
             // 
@@ -122,7 +108,6 @@ namespace evvaRa.API.Demo.WinForms.Views
         private System.Windows.Forms.PictureBox pbPhoto;
         private System.Windows.Forms.TextBox txtPath;
         private System.Windows.Forms.Button btnBrowse;
-        private System.Windows.Forms.Button btnSavePhoto;
         private System.Windows.Forms.OpenFileDialog ofdPhoto;
     }
 }

@@ -7,18 +7,21 @@ using evvaRa.API.Demo.WinForms.Views.Interface;
 namespace evvaRa.API.Demo.WinForms.Views
 {
     /// <summary>
-    /// Photo tab of the candidate dialog. The dialog's Save does not reach it, so the photo is
-    /// uploaded with this tab's own button.
+    /// Photo tab of the candidate dialog. CandidateTabsView saves it through Presenter.
     /// </summary>
     public partial class CandidatePhotoView : UserControl, ICandidatePhotoView
     {
         private CandidatePhotoPresenter m_presenter;
-        private int? m_candidateId;
 
         public CandidatePhotoView()
         {
             InitializeComponent();
             m_presenter = new CandidatePhotoPresenter(this);
+        }
+
+        public CandidatePhotoPresenter Presenter
+        {
+            get { return m_presenter; }
         }
 
         private void CandidatePhotoView_Load(object sender, EventArgs e)
@@ -37,29 +40,9 @@ namespace evvaRa.API.Demo.WinForms.Views
             }
         }
 
-        /// <summary>
-        /// Uploads the chosen file, then shows the photo as the service now holds it.
-        /// </summary>
-        private void btnSavePhoto_Click(object sender, EventArgs e)
-        {
-            m_presenter.Save();
-            m_presenter.PrepareScreen();
-        }
-
         #region ICandidatePhotoView Members
 
-        /// <summary>
-        /// Uploading needs a candidate, so the button is usable only while one is set.
-        /// </summary>
-        public int? CandidateId
-        {
-            get { return m_candidateId; }
-            set
-            {
-                m_candidateId = value;
-                btnSavePhoto.Enabled = value.HasValue;
-            }
-        }
+        public int? CandidateId { get; set; }
 
         public Image Image
         {

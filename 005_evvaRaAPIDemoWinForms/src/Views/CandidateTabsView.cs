@@ -34,12 +34,13 @@ namespace evvaRa.API.Demo.WinForms.Views
         public override int? Save()
         {
             // The basic data tab's save yields the candidate id, which every tab gets before the
-            // resume is saved with it; the tabs' id changes only when an id comes back.
+            // resume and photo are saved with it; the tabs' id changes only when an id comes back.
             int? candidateId = this.cvBasicData.Presenter.Save(this.GetCustomFieldsAndValues());
             if (candidateId.HasValue) {
                 this.Id = candidateId.Value;
             }
             this.crvResume.Presenter.Save();
+            this.cpvPhoto.Presenter.Save();
             return candidateId;
         }
 

@@ -387,7 +387,7 @@ namespace ServiceStandIn
         }
 
         /// <summary>
-        /// Sorts by sortField ("Prop", "Prop DESC", "Id.Part ASC, Other"), then takes the 1-based
+        /// Sorts by sortField ("Prop", "Prop DESC", "Id.Part Descending"), then takes the 1-based
         /// page pageNumber of pageSize rows (all rows without a page size).
         /// </summary>
         public IList Page(EntitySet set, IEnumerable<object> rows, StandInRequest request)
@@ -404,23 +404,19 @@ namespace ServiceStandIn
 
         public IEnumerable<object> Sort(EntitySet set, IEnumerable<object> rows, string sortField)
         {
-            IOrderedEnumerable<object> sorted = null;
-            foreach (var part in (sortField ?? string.Empty).Split(',').Select(p => p.Trim()).Where(p => p.Length > 0))
+            var words = (sortField ?? string.Empty).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 0)
             {
-                var words = part.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-                var path = Unqualify(set, words[0]);
-                var descending = words.Length > 1 && words[1].StartsWith("desc", StringComparison.OrdinalIgnoreCase);
-                if (Dto.PathType(set.RowType, path) == null)
-                {
-                    throw StandInFault.WrongArgument("Cannot sort by the unknown field '" + words[0] + "'.");
-                }
-                Func<object, object> key = row => Dto.Get(row, path);
-                var comparer = Comparer<object>.Create((a, b) => a == null ? (b == null ? 0 : -1) : b == null ? 1 : WhereClause.Order(a, b));
-                sorted = sorted == null
-                    ? (descending ? rows.OrderByDescending(key, comparer) : rows.OrderBy(key, comparer))
-                    : (descending ? sorted.ThenByDescending(key, comparer) : sorted.ThenBy(key, comparer));
+                return rows;
             }
-            return sorted ?? rows;
+            var path = Unqualify(set, words[0]);
+            if (Dto.PathType(set.RowType, path) == null)
+            {
+                throw StandInFault.WrongArgument("Cannot sort by the unknown field '" + words[0] + "'.");
+            }
+            Func<object, object> key = row => Dto.Get(row, path);
+            var comparer = Comparer<object>.Create((a, b) => a == null ? (b == null ? 0 : -1) : b == null ? 1 : WhereClause.Order(a, b));
+            return words.Length > 1 && words[1].StartsWith("desc", StringComparison.OrdinalIgnoreCase) ? rows.OrderByDescending(key, comparer) : rows.OrderBy(key, comparer);
         }
 
         /// <summary>

@@ -314,7 +314,7 @@ namespace ServiceStandIn
         private object HandleToken(StandInRequest request, Dictionary<string, string> auth)
         {
             var tail = request.Segments.Skip(1).ToArray();
-            if (request.Method == "POST" && auth.ContainsKey("ott") && (tail.Length == 0 || (tail.Length == 1 && tail[0].Equals("OTT", StringComparison.OrdinalIgnoreCase))))
+            if (request.Method == "POST" && auth.ContainsKey("ott") && tail.Length == 1 && tail[0].Equals("OTT", StringComparison.OrdinalIgnoreCase))
             {
                 var ott = auth["ott"];
                 var owner = m_settings.Users.FirstOrDefault(u => !string.IsNullOrEmpty(u.OneTimeToken) && u.OneTimeToken == ott);
