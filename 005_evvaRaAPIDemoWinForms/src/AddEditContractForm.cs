@@ -1,56 +1,20 @@
-using System;
-using System.Windows.Forms;
+using evvaRa.API.Demo.WinForms.Views;
 
 namespace evvaRa.API.Demo.WinForms
 {
     /// <summary>
-    /// The contract dialog of the Contracts tab: the contract's tabs with Save, Apply and Cancel.
+    /// The contract dialog of the Contracts tab.
     /// </summary>
-    public partial class AddEditContractForm : SIPFormBase
+    public class AddEditContractForm : AddEditTabsForm
     {
-        /// <summary>
-        /// Create mode. The tabs view gets no id, so it saves as a new contract.
-        /// </summary>
         public AddEditContractForm()
+            : base(new ContractTabsView(), "Contract", null)
         {
-            InitializeComponent();
-            Text = "New Contract";
         }
 
         public AddEditContractForm(int contractId)
+            : base(new ContractTabsView(), "Contract", contractId)
         {
-            InitializeComponent();
-            Text = "Contract: " + contractId;
-            ctvTabs.Id = contractId;
-        }
-
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-            Close();
-        }
-
-        private void BtnApply_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        /// <summary>
-        /// After the first successful save the title shows the returned id. A null result means the
-        /// error is already on the view and the title stays.
-        /// </summary>
-        private void Save()
-        {
-            var result = ctvTabs.Save();
-            if (result != null)
-            {
-                Text = "Contract: " + result.Value;
-            }
         }
     }
 }

@@ -1,55 +1,20 @@
-using System;
-using System.Windows.Forms;
+using evvaRa.API.Demo.WinForms.Views;
 
 namespace evvaRa.API.Demo.WinForms
 {
     /// <summary>
-    /// The position dialog: the position's tabs with Save, Apply and Cancel.
+    /// The position dialog of the Positions tab.
     /// </summary>
-    public partial class AddEditPositionForm : SIPFormBase
+    public class AddEditPositionForm : AddEditTabsForm
     {
-        /// <summary>
-        /// Create mode. The tabs view gets no id, so it saves as a new position.
-        /// </summary>
         public AddEditPositionForm()
+            : base(new PositionTabsView(), "Position", null)
         {
-            InitializeComponent();
-            Text = "New Position";
         }
 
         public AddEditPositionForm(int positionId)
+            : base(new PositionTabsView(), "Position", positionId)
         {
-            InitializeComponent();
-            Text = "Position: " + positionId;
-            ptvTabs.Id = positionId;
-        }
-
-        private void BtnSave_Click(object sender, EventArgs e)
-        {
-            Save();
-            Close();
-        }
-
-        private void BtnApply_Click(object sender, EventArgs e)
-        {
-            Save();
-        }
-
-        private void BtnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
-        /// <summary>
-        /// After the first successful save the title shows the returned id.
-        /// </summary>
-        private void Save()
-        {
-            var result = ptvTabs.Save();
-            if (result != null)
-            {
-                Text = "Position: " + result.Value;
-            }
         }
     }
 }

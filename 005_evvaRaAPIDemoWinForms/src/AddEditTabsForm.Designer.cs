@@ -1,6 +1,6 @@
 namespace evvaRa.API.Demo.WinForms
 {
-    partial class AddEditClientForm
+    partial class AddEditTabsForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -23,7 +23,6 @@ namespace evvaRa.API.Demo.WinForms
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.bgInformationStatus = new System.Windows.Forms.GroupBox();
-            this.ctvTabs = new evvaRa.API.Demo.WinForms.Views.ClientTabsView();
             this.maintableLayoutPanel.SuspendLayout();
             this.pnlBottom.SuspendLayout();
             this.SuspendLayout();
@@ -104,7 +103,7 @@ namespace evvaRa.API.Demo.WinForms
             this.ctvTabs.Size = new System.Drawing.Size(808, 630);
             this.ctvTabs.TabIndex = 2;
             // 
-            // AddEditClientForm
+            // AddEditTabsForm
             // 
             this.AcceptButton = this.btnSave;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -115,9 +114,9 @@ namespace evvaRa.API.Demo.WinForms
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "AddEditClientForm";
+            this.Name = "AddEditTabsForm";
             this.ShowInTaskbar = false;
-            this.Text = "AddEditClientForm";
+            this.Text = "AddEditTabsForm";
             this.maintableLayoutPanel.ResumeLayout(false);
             this.pnlBottom.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -131,6 +130,6 @@ namespace evvaRa.API.Demo.WinForms
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.GroupBox bgInformationStatus;
-        private evvaRa.API.Demo.WinForms.Views.ClientTabsView ctvTabs;
+        private evvaRa.API.Demo.WinForms.Views.Base.TabsViewBase ctvTabs;
     }
 }
