@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Enums;
-using DorviFen.Common.DTO.Token;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Enums;
@@ -27,26 +26,14 @@ namespace DorviFen.Tests.WinForms
     {
         private const string Confirm = "Are you sure you want to delete?";
 
-        private Exception m_dialogFailure;
-
         public CandidateDialogTests(StandInFixture fixture)
         {
             // Signed in as LoginPresenter does it, with the lists in the program's first language.
-            var context = AppContext.GetInstance();
-            if (!context.IsTokenValid())
-            {
-                context.Authenticate(fixture.User, fixture.Password, fixture.Database, "YOUR_SCOPE_COMPONENT_SIGNATURE",
-                    "localhost/WebAPI", StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
-            context.ListsLanguage = ListLanguage.US;
+            FormDriver.SignIn(fixture.User, fixture.Password, fixture.Database);
+            AppContext.GetInstance().ListsLanguage = ListLanguage.US;
         }
 
         #region Helpers
-
-        private static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
 
         private static CandidateHandler Candidates
         {
@@ -60,7 +47,7 @@ namespace DorviFen.Tests.WinForms
 
         private static int NewCandidate()
         {
-            return Candidates.CandidateCreate(new CandidateExtendedDTO { Firstname = "Ada", Lastname = "Lovelace", Salutation = "Ms." }, Token);
+            return Candidates.CandidateCreate(new CandidateExtendedDTO { Firstname = "Ada", Lastname = "Lovelace", Salutation = "Ms." }, FormDriver.Token);
         }
 
         /// <summary>Opens the dialog as the Candidates tab's Add (no id) or Edit does, without blocking.</summary>
@@ -81,62 +68,19 @@ namespace DorviFen.Tests.WinForms
             return tabs.SelectedTab;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return FormDriver.Find<T>(parent, name);
-        }
-
-        /// <summary>
-        /// Clicks a button, and rethrows what went wrong in a dialog that the click opened.
-        /// </summary>
-        private void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
-            FormDriver.Pump();
-            if (m_dialogFailure != null)
-            {
-                throw new InvalidOperationException("The dialog failed.", m_dialogFailure);
-            }
-        }
-
-        /// <summary>
-        /// Fills in the next dialog as a user would; a failure closes the dialog instead of
-        /// leaving the run waiting on it.
-        /// </summary>
-        private void OnDialog(FormDriver driver, Action<Form> fill)
-        {
-            driver.OnDialog = dialog =>
-            {
-                try
-                {
-                    fill(dialog);
-                }
-                catch (Exception ex)
-                {
-                    m_dialogFailure = ex;
-                    dialog.Close();
-                }
-            };
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
         private static int Rows(Control tab)
         {
-            return Descendants(tab).OfType<DataGridView>().Single().Rows.Count;
+            return FormDriver.Descendants(tab).OfType<DataGridView>().Single().Rows.Count;
         }
 
         private static void Select(Control tab, int id)
         {
-            Descendants(tab).OfType<DataGridViewEx>().Single().SelectedId = id;
+            FormDriver.Descendants(tab).OfType<DataGridViewEx>().Single().SelectedId = id;
         }
 
         private static List<string> Items(Control parent, string comboBox)
         {
-            return Find<ComboBox>(parent, comboBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
+            return FormDriver.Find<ComboBox>(parent, comboBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
         }
 
         #endregion
@@ -154,19 +98,19 @@ namespace DorviFen.Tests.WinForms
                 Assert.Contains("Mrs.", Items(basic, "cbSalutation"));
                 Assert.Contains("Prof.", Items(basic, "cbTitle"));
                 Assert.Contains("female", Items(basic, "cbGender"));
-                Find<ComboBox>(basic, "cbSalutation").Text = "Mrs.";
-                Find<ComboBox>(basic, "cbTitle").Text = "Prof.";
-                Find<ComboBox>(basic, "cbGender").Text = "female";
-                Find<TextBox>(basic, "txtFirstname").Text = "Grace";
-                Find<TextBox>(basic, "txtLastname").Text = "Hopper";
-                Find<TextBox>(form, "Hobbies").Text = "Sailing";
-                Click(form, "btnApply");
+                FormDriver.Find<ComboBox>(basic, "cbSalutation").Text = "Mrs.";
+                FormDriver.Find<ComboBox>(basic, "cbTitle").Text = "Prof.";
+                FormDriver.Find<ComboBox>(basic, "cbGender").Text = "female";
+                FormDriver.Find<TextBox>(basic, "txtFirstname").Text = "Grace";
+                FormDriver.Find<TextBox>(basic, "txtLastname").Text = "Hopper";
+                FormDriver.Find<TextBox>(form, "Hobbies").Text = "Sailing";
+                driver.Click(form, "btnApply");
                 id = int.Parse(form.Text.Substring("Candidate: ".Length));
                 form.Close();
                 Assert.Empty(driver.Messages);
             });
 
-            var stored = Candidates.CandidateGetById(id, Token);
+            var stored = Candidates.CandidateGetById(id, FormDriver.Token);
             Assert.Equal(new[] { "Mrs.", "Prof.", "female", "Grace", "Hopper" },
                 new[] { stored.Salutation, stored.Title, stored.Gender, stored.Firstname, stored.Lastname });
             Assert.Equal("Sailing", stored.CustomFields.Single(f => f.ColumnName == "Hobbies").Value);
@@ -180,14 +124,14 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var basic = Tab(form, "tpBasicData");
-                Assert.Equal("Lovelace", Find<TextBox>(basic, "txtLastname").Text);
-                Assert.Equal("Ms.", Find<ComboBox>(basic, "cbSalutation").Text);
-                Find<TextBox>(basic, "txtLastname").Text = "King";
-                Click(form, "btnSave");
+                Assert.Equal("Lovelace", FormDriver.Find<TextBox>(basic, "txtLastname").Text);
+                Assert.Equal("Ms.", FormDriver.Find<ComboBox>(basic, "cbSalutation").Text);
+                FormDriver.Find<TextBox>(basic, "txtLastname").Text = "King";
+                driver.Click(form, "btnSave");
                 Assert.False(form.Visible);
             });
 
-            var stored = Candidates.CandidateGetById(id, Token);
+            var stored = Candidates.CandidateGetById(id, FormDriver.Token);
             Assert.Equal("King", stored.Lastname);
             Assert.Equal("Ada", stored.Firstname);
         }
@@ -203,21 +147,21 @@ namespace DorviFen.Tests.WinForms
             FormDriver.Run(driver =>
             {
                 var form = Open(null);
-                Find<TextBox>(Tab(form, "tpBasicData"), "txtLastname").Text = "Turing";
-                Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text = "Codebreaker";
-                Click(form, "btnApply");
+                FormDriver.Find<TextBox>(Tab(form, "tpBasicData"), "txtLastname").Text = "Turing";
+                FormDriver.Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text = "Codebreaker";
+                driver.Click(form, "btnApply");
                 id = int.Parse(form.Text.Substring("Candidate: ".Length));
                 form.Close();
 
                 // Saved again without opening the Resume tab, which must not clear the resume.
                 form = Open(id);
-                Click(form, "btnSave");
+                driver.Click(form, "btnSave");
                 form = Open(id);
-                Assert.Equal("Codebreaker", Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text);
+                Assert.Equal("Codebreaker", FormDriver.Find<TextBox>(Tab(form, "tpResume"), "txtResume").Text);
                 form.Close();
             });
 
-            Assert.Equal("Codebreaker", Candidates.CandidateResumeGet(id, Token).CVText);
+            Assert.Equal("Codebreaker", Candidates.CandidateResumeGet(id, FormDriver.Token).CVText);
         }
 
         [Fact]
@@ -233,10 +177,10 @@ namespace DorviFen.Tests.WinForms
             FormDriver.Run(driver =>
             {
                 var form = Open(id);
-                Find<TextBox>(Tab(form, "tpPhoto"), "txtPath").Text = file;
-                Click(form, "btnSave");
+                FormDriver.Find<TextBox>(Tab(form, "tpPhoto"), "txtPath").Text = file;
+                driver.Click(form, "btnSave");
                 form = Open(id);
-                var shown = Find<PictureBox>(Tab(form, "tpPhoto"), "pbPhoto").Image;
+                var shown = FormDriver.Find<PictureBox>(Tab(form, "tpPhoto"), "pbPhoto").Image;
                 using (var copy = new Bitmap(shown))
                 {
                     Assert.Equal(Color.Red.ToArgb(), copy.GetPixel(1, 1).ToArgb());
@@ -245,7 +189,7 @@ namespace DorviFen.Tests.WinForms
                 Assert.Empty(driver.Messages);
             });
 
-            Assert.Equal(File.ReadAllBytes(file), Candidates.CandidatePhotoGet(id, Token).Photo);
+            Assert.Equal(File.ReadAllBytes(file), Candidates.CandidatePhotoGet(id, FormDriver.Token).Photo);
             File.Delete(file);
         }
 
@@ -261,31 +205,31 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpEducation");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     Assert.Contains("University", Items(dialog, "cbInstitute"));
-                    Find<ComboBox>(dialog, "cbInstitute").Text = "University";
-                    Find<NumericUpDown>(dialog, "nudToYear").Value = 2005;
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbInstitute").Text = "University";
+                    FormDriver.Find<NumericUpDown>(dialog, "nudToYear").Value = 2005;
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Candidates.CandidateEducationGetAll(id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Candidates.CandidateEducationGetAll(id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { "University", 2005, 1 }, new object[] { entry.Institute, entry.ToYear, Rows(tab) });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("University", Find<ComboBox>(dialog, "cbInstitute").Text);
-                    Find<ComboBox>(dialog, "cbDegree").Text = "Master";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("University", FormDriver.Find<ComboBox>(dialog, "cbInstitute").Text);
+                    FormDriver.Find<ComboBox>(dialog, "cbDegree").Text = "Master";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Candidates.CandidateEducationGetById(entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Candidates.CandidateEducationGetById(entry.Id, FormDriver.Token);
                 Assert.Equal(new object[] { "University", "Master", 2005 }, new object[] { entry.Institute, entry.Degree, entry.ToYear });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Candidates.CandidateEducationCountGetAll(id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateEducationCountGetAll(id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -299,30 +243,30 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpExperience");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Find<TextBox>(dialog, "txtCompany").Text = "Analytical Engines Ltd";
-                    Find<NumericUpDown>(dialog, "nudFromYear").Value = 1843;
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<TextBox>(dialog, "txtCompany").Text = "Analytical Engines Ltd";
+                    FormDriver.Find<NumericUpDown>(dialog, "nudFromYear").Value = 1843;
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Candidates.CandidateExperienceGetAll(id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Candidates.CandidateExperienceGetAll(id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { "Analytical Engines Ltd", 1843, 1 }, new object[] { entry.Company, entry.FromYear, Rows(tab) });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("Analytical Engines Ltd", Find<TextBox>(dialog, "txtCompany").Text);
-                    Find<TextBox>(dialog, "txtIndustry").Text = "Computing";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("Analytical Engines Ltd", FormDriver.Find<TextBox>(dialog, "txtCompany").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtIndustry").Text = "Computing";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Candidates.CandidateExperienceGetById(entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Candidates.CandidateExperienceGetById(entry.Id, FormDriver.Token);
                 Assert.Equal(new object[] { "Analytical Engines Ltd", "Computing", 1843 }, new object[] { entry.Company, entry.Industry, entry.FromYear });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Candidates.CandidateExperienceCountGetAll(id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateExperienceCountGetAll(id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -336,31 +280,31 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpReference");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     Assert.Contains("Dr.", Items(dialog, "cbSalutation"));
-                    Find<ComboBox>(dialog, "cbSalutation").Text = "Dr.";
-                    Find<TextBox>(dialog, "txtLastName").Text = "Babbage";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbSalutation").Text = "Dr.";
+                    FormDriver.Find<TextBox>(dialog, "txtLastName").Text = "Babbage";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Candidates.CandidateReferenceGetAll(id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Candidates.CandidateReferenceGetAll(id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { "Dr.", "Babbage", 1 }, new object[] { entry.Salutation, entry.Lastname, Rows(tab) });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("Babbage", Find<TextBox>(dialog, "txtLastName").Text);
-                    Find<TextBox>(dialog, "txtCompany").Text = "Difference Engines";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("Babbage", FormDriver.Find<TextBox>(dialog, "txtLastName").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtCompany").Text = "Difference Engines";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Candidates.CandidateReferenceGetById(entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Candidates.CandidateReferenceGetById(entry.Id, FormDriver.Token);
                 Assert.Equal(new[] { "Dr.", "Babbage", "Difference Engines" }, new[] { entry.Salutation, entry.Lastname, entry.Company });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Candidates.CandidateReferenceCountGetAll(id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Candidates.CandidateReferenceCountGetAll(id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -374,31 +318,31 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpContacts");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     Assert.Contains("Meeting", Items(dialog, "cbType"));
-                    Find<ComboBox>(dialog, "cbType").Text = "Meeting";
-                    Find<CheckBox>(dialog, "chkPrivate").Checked = true;
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbType").Text = "Meeting";
+                    FormDriver.Find<CheckBox>(dialog, "chkPrivate").Checked = true;
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Common.ContactGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Common.ContactGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { "Meeting", (byte)1, "ADM", 1 }, new object[] { entry.Type, entry.Private, entry.User, Rows(tab) });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("Meeting", Find<ComboBox>(dialog, "cbType").Text);
-                    Find<TextBox>(dialog, "txtDescription").Text = "First interview";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("Meeting", FormDriver.Find<ComboBox>(dialog, "cbType").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtDescription").Text = "First interview";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Common.ContactGetById(DorviFenModule.Candidate, entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Common.ContactGetById(DorviFenModule.Candidate, entry.Id, FormDriver.Token);
                 Assert.Equal(new object[] { "Meeting", (byte)1, "First interview" }, new object[] { entry.Type, entry.Private, entry.Description });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Common.ContactCountGetAll(DorviFenModule.Candidate, id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Common.ContactCountGetAll(DorviFenModule.Candidate, id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -413,34 +357,34 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpReminders");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    var reminder = Find<DateTimePicker>(dialog, "dtpReminder");
+                    var reminder = FormDriver.Find<DateTimePicker>(dialog, "dtpReminder");
                     reminder.Value = time;
                     reminder.Checked = true;
-                    Find<ComboBox>(dialog, "cbStatus").SelectedItem = "Editing";
-                    var others = Find<CheckedListBox>(dialog, "clbOtherUsers");
+                    FormDriver.Find<ComboBox>(dialog, "cbStatus").SelectedItem = "Editing";
+                    var others = FormDriver.Find<CheckedListBox>(dialog, "clbOtherUsers");
                     others.SetItemChecked(others.Items.IndexOf("TEP"), true);
-                    Click(dialog, "btnSave");
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Common.ReminderGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Common.ReminderGetAll(DorviFenModule.Candidate, id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { time, (byte)1, (byte)1, "TEP", 1 }, new object[] { entry.Reminder, entry.Status, entry.Type, entry.LinkedUsers, Rows(tab) });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("Editing", Find<ComboBox>(dialog, "cbStatus").Text);
-                    Find<TextBox>(dialog, "txtDescription").Text = "Call back";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("Editing", FormDriver.Find<ComboBox>(dialog, "cbStatus").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtDescription").Text = "Call back";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Common.ReminderGetById(DorviFenModule.Candidate, entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Common.ReminderGetById(DorviFenModule.Candidate, entry.Id, FormDriver.Token);
                 Assert.Equal(new object[] { time, (byte)1, "TEP", "Call back" }, new object[] { entry.Reminder, entry.Status, entry.LinkedUsers, entry.Description });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Common.ReminderCountGetAll(DorviFenModule.Candidate, id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Common.ReminderCountGetAll(DorviFenModule.Candidate, id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -457,20 +401,20 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpDocuments");
-                Find<TextBox>(tab, "txtUploadPath").Text = file;
-                Click(tab, "btnUpload");
-                var document = Common.DocumentGetDirList(DorviFenModule.Candidate, id, "Id", 1, 10, Token).Single();
+                FormDriver.Find<TextBox>(tab, "txtUploadPath").Text = file;
+                driver.Click(tab, "btnUpload");
+                var document = Common.DocumentGetDirList(DorviFenModule.Candidate, id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(Path.GetFileName(file), document.FileName);
                 Assert.Equal(1, Rows(tab));
 
                 Select(tab, document.Id);
-                Find<TextBox>(tab, "txtSavePath").Text = folder;
-                Click(tab, "btnGetFile");
+                FormDriver.Find<TextBox>(tab, "txtSavePath").Text = folder;
+                driver.Click(tab, "btnGetFile");
                 Assert.Equal("Curriculum vitae", File.ReadAllText(Path.Combine(folder, Path.GetFileName(file))));
 
                 Select(tab, document.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Common.DocumentCountGetByDirList(DorviFenModule.Candidate, id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Common.DocumentCountGetByDirList(DorviFenModule.Candidate, id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
                 form.Close();
             });
@@ -492,12 +436,12 @@ namespace DorviFen.Tests.WinForms
                 foreach (var page in new[] { "tpEducation", "tpReference", "tpContacts" })
                 {
                     var tab = Tab(form, page);
-                    Click(tab, "btnEdit");
-                    Click(tab, "btnDelete");
+                    driver.Click(tab, "btnEdit");
+                    driver.Click(tab, "btnDelete");
                 }
                 var documents = Tab(form, "tpDocuments");
-                Click(documents, "btnUpload");
-                Click(documents, "btnGetFile");
+                driver.Click(documents, "btnUpload");
+                driver.Click(documents, "btnGetFile");
                 form.Close();
 
                 Assert.Equal(new[]

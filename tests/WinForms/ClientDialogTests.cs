@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Enums;
-using DorviFen.Common.DTO.Token;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Views;
@@ -29,20 +28,6 @@ namespace DorviFen.Tests.WinForms
 
         #region Helpers
 
-        private static void SignIn()
-        {
-            if (!AppContext.GetInstance().IsTokenValid())
-            {
-                AppContext.GetInstance().Authenticate("demo", "demo", "DEMO", "YOUR_SCOPE_COMPONENT_SIGNATURE", "localhost/WebAPI",
-                    StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
-        }
-
-        private static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
-
         private static ClientHandler Clients
         {
             get { return AppContext.GetInstance().ClientService; }
@@ -55,7 +40,7 @@ namespace DorviFen.Tests.WinForms
 
         private static int AddClient(string lastname, int? companyId)
         {
-            return Clients.ClientCreate(new ClientDTO { Lastname = lastname, User = "ADM", CompanyId = companyId }, Token);
+            return Clients.ClientCreate(new ClientDTO { Lastname = lastname, User = "ADM", CompanyId = companyId }, FormDriver.Token);
         }
 
         /// <summary>Opens the dialog of an existing client on one of its tabs.</summary>
@@ -70,21 +55,15 @@ namespace DorviFen.Tests.WinForms
             return form;
         }
 
-        private static void Click(Control parent, string button)
-        {
-            FormDriver.Find<Button>(parent, button).PerformClick();
-            FormDriver.Pump();
-        }
-
         private static void Fill(Control parent, string textBox, string text)
         {
             FormDriver.Find<TextBox>(parent, textBox).Text = text;
         }
 
         /// <summary>Selects a row of a list's grid, going to the last page, where new rows are.</summary>
-        private static void Select(Control list, string grid, int id)
+        private static void Select(FormDriver driver, Control list, string grid, int id)
         {
-            Click(list, "btnLast");
+            driver.Click(list, "btnLast");
             FormDriver.Find<DataGridViewEx>(list, grid).SelectedId = id;
         }
 
@@ -98,9 +77,9 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientsTab_AddsAClientWithBasicDataAndCustomFields_AndEditsIt()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
-            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name + "Co" }, Token);
+            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name + "Co" }, FormDriver.Token);
             string company = companyId + " " + name + "Co";
             var shown = new List<string>();
 
@@ -125,10 +104,10 @@ namespace DorviFen.Tests.WinForms
                         FormDriver.Find<NumericUpDown>(dialog, "Employees").Value = 42;
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnAdd");
+                    driver.Click(list, "btnAdd");
 
-                    var added = Clients.ClientSearch("Lastname = '" + name + "'", "Id", 1, 10, Token).Single();
-                    var stored = Clients.ClientGetById(added.Id, Token);
+                    var added = Clients.ClientSearch("Lastname = '" + name + "'", "Id", 1, 10, FormDriver.Token).Single();
+                    var stored = Clients.ClientGetById(added.Id, FormDriver.Token);
                     Assert.Equal(new[] { "AddEditClientForm" }, shown);
                     Assert.Equal(companyId, stored.CompanyId);
                     Assert.Equal("Mr.", stored.Salutation);
@@ -139,7 +118,7 @@ namespace DorviFen.Tests.WinForms
                     FormDriver.Find<ComboBox>(list, "cbField").SelectedItem = "Lastname";
                     FormDriver.Find<ComboBox>(list, "cbOperator").SelectedItem = "=";
                     Fill(list, "txtSearch", name);
-                    Click(list, "btnSearch");
+                    driver.Click(list, "btnSearch");
                     list.SelectedId = added.Id;
                     driver.OnDialog = dialog =>
                     {
@@ -151,12 +130,12 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "AccountManager", "Joe");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnEdit");
+                    driver.Click(list, "btnEdit");
                 }
                 Assert.Empty(driver.Messages);
             });
 
-            var edited = Clients.ClientGetById(Clients.ClientSearch("Lastname = '" + name + "'", "Id", 1, 10, Token).Single().Id, Token);
+            var edited = Clients.ClientGetById(Clients.ClientSearch("Lastname = '" + name + "'", "Id", 1, 10, FormDriver.Token).Single().Id, FormDriver.Token);
             Assert.Equal(new[] { "AddEditClientForm", "Client: " + edited.Id, name, company, "Jane" }, shown);
             Assert.Equal("Ann", edited.Firstname);
             Assert.Equal(companyId, edited.CompanyId);
@@ -166,7 +145,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientDialog_AddsEditsAndDeletesTheClientsSocialNetworks()
         {
-            SignIn();
+            FormDriver.SignIn();
             int clientId = AddClient(UniqueName(), null);
             string loaded = null;
 
@@ -182,25 +161,25 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtIX", "3");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnAdd");
-                    var added = Clients.SocialNetworkGetAll(clientId, "Id", 1, 10, Token).Single();
+                    driver.Click(list, "btnAdd");
+                    var added = Clients.SocialNetworkGetAll(clientId, "Id", 1, 10, FormDriver.Token).Single();
                     Assert.Equal(new object[] { "LinkedIn", "https://example.org/ann", 3 }, new object[] { added.Name, added.URL, added.IX });
                     Assert.Equal(1, FormDriver.Find<DataGridView>(list, "grid").Rows.Count);
 
-                    Select(list, "gridSocialNetworks", added.Id);
+                    Select(driver, list, "gridSocialNetworks", added.Id);
                     driver.OnDialog = dialog =>
                     {
                         loaded = FormDriver.Find<TextBox>(dialog, "txtName").Text;
                         Fill(dialog, "txtName", "Xing");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnEdit");
+                    driver.Click(list, "btnEdit");
                     Assert.Equal("LinkedIn", loaded);
-                    Assert.Equal("Xing", Clients.SocialNetworkGetById(added.Id, Token).Name);
+                    Assert.Equal("Xing", Clients.SocialNetworkGetById(added.Id, FormDriver.Token).Name);
 
-                    Select(list, "gridSocialNetworks", added.Id);
-                    Click(list, "btnDelete");
-                    Assert.Equal(0, Clients.SocialNetworkCountGetAll(clientId, Token));
+                    Select(driver, list, "gridSocialNetworks", added.Id);
+                    driver.Click(list, "btnDelete");
+                    Assert.Equal(0, Clients.SocialNetworkCountGetAll(clientId, FormDriver.Token));
                 }
                 Assert.Equal(new[] { "Are you sure you want to delete?" }, driver.Messages);
             });
@@ -209,9 +188,9 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientDialog_AddsEditsAndDeletesDepartments()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
-            int locationId = Clients.LocationCreate(new LocationDTO { City = name }, Token);
+            int locationId = Clients.LocationCreate(new LocationDTO { City = name }, FormDriver.Token);
             int clientId = AddClient(name, null);
             string loaded = null;
 
@@ -227,24 +206,24 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtLocationId", locationId.ToString());
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnAdd");
-                    var added = All(() => Clients.DepartmentCountGetAll(Token), n => Clients.DepartmentGetAll("Id", 1, n, Token)).Single(d => d.Name == name);
+                    driver.Click(list, "btnAdd");
+                    var added = All(() => Clients.DepartmentCountGetAll(FormDriver.Token), n => Clients.DepartmentGetAll("Id", 1, n, FormDriver.Token)).Single(d => d.Name == name);
                     Assert.Equal(new object[] { "Sales", locationId }, new object[] { added.Type, added.LocationId });
 
-                    Select(list, "gridDepartments", added.Id);
+                    Select(driver, list, "gridDepartments", added.Id);
                     driver.OnDialog = dialog =>
                     {
                         loaded = FormDriver.Find<TextBox>(dialog, "txtName").Text + " " + FormDriver.Find<TextBox>(dialog, "txtLocationId").Text;
                         Fill(dialog, "txtName", name + "x");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnEdit");
+                    driver.Click(list, "btnEdit");
                     Assert.Equal(name + " " + locationId, loaded);
-                    Assert.Equal(name + "x", Clients.DepartmentGetById(added.Id, Token).Name);
+                    Assert.Equal(name + "x", Clients.DepartmentGetById(added.Id, FormDriver.Token).Name);
 
-                    Select(list, "gridDepartments", added.Id);
-                    Click(list, "btnDelete");
-                    Assert.DoesNotContain(All(() => Clients.DepartmentCountGetAll(Token), n => Clients.DepartmentGetAll("Id", 1, n, Token)), d => d.Id == added.Id);
+                    Select(driver, list, "gridDepartments", added.Id);
+                    driver.Click(list, "btnDelete");
+                    Assert.DoesNotContain(All(() => Clients.DepartmentCountGetAll(FormDriver.Token), n => Clients.DepartmentGetAll("Id", 1, n, FormDriver.Token)), d => d.Id == added.Id);
                 }
             });
         }
@@ -252,9 +231,9 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientDialog_AddsEditsAndDeletesLocations()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
-            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name }, Token);
+            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name }, FormDriver.Token);
             int clientId = AddClient(name, companyId);
             string loaded = null;
 
@@ -270,24 +249,24 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtCity", name);
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnAdd");
-                    var added = All(() => Clients.LocationCountGetAll(Token), n => Clients.LocationGetAll("Id", 1, n, Token)).Single(l => l.City == name);
+                    driver.Click(list, "btnAdd");
+                    var added = All(() => Clients.LocationCountGetAll(FormDriver.Token), n => Clients.LocationGetAll("Id", 1, n, FormDriver.Token)).Single(l => l.City == name);
                     Assert.Equal(new object[] { companyId, "1 Main Street" }, new object[] { added.CompanyId, added.Street });
 
-                    Select(list, "gridLocations", added.Id);
+                    Select(driver, list, "gridLocations", added.Id);
                     driver.OnDialog = dialog =>
                     {
                         loaded = FormDriver.Find<TextBox>(dialog, "txtCity").Text + " " + FormDriver.Find<TextBox>(dialog, "txtCompanyId").Text;
                         Fill(dialog, "txtStreet", "2 Main Street");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnEdit");
+                    driver.Click(list, "btnEdit");
                     Assert.Equal(name + " " + companyId, loaded);
-                    Assert.Equal("2 Main Street", Clients.LocationGetById(added.Id, Token).Street);
+                    Assert.Equal("2 Main Street", Clients.LocationGetById(added.Id, FormDriver.Token).Street);
 
-                    Select(list, "gridLocations", added.Id);
-                    Click(list, "btnDelete");
-                    Assert.Equal(0, Clients.LocationCountGetByCompany(companyId, Token));
+                    Select(driver, list, "gridLocations", added.Id);
+                    driver.Click(list, "btnDelete");
+                    Assert.Equal(0, Clients.LocationCountGetByCompany(companyId, FormDriver.Token));
                 }
             });
         }
@@ -301,13 +280,13 @@ namespace DorviFen.Tests.WinForms
         [InlineData("tpCompanies", "cglvCompanies", false)]
         public void ClientDialog_AddsEditsAndDeletesCorporateGroupsAndCompanies(string tabPage, string listName, bool isGroup)
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
-            int parentId = Clients.CorporateGroupCreate(new CorporateGroupDTO { Name = name + "Parent" }, Token);
+            int parentId = Clients.CorporateGroupCreate(new CorporateGroupDTO { Name = name + "Parent" }, FormDriver.Token);
             int clientId = AddClient(name, null);
             Func<List<ClientGroupDTOBase>> all = () => isGroup
-                ? All(() => Clients.CorporateGroupCountGetAll(Token), n => Clients.CorporateGroupGetAll("Id", 1, n, Token)).Cast<ClientGroupDTOBase>().ToList()
-                : All(() => Clients.CompanyCountGetAll(Token), n => Clients.CompanyGetAll("Id", 1, n, Token)).Cast<ClientGroupDTOBase>().ToList();
+                ? All(() => Clients.CorporateGroupCountGetAll(FormDriver.Token), n => Clients.CorporateGroupGetAll("Id", 1, n, FormDriver.Token)).Cast<ClientGroupDTOBase>().ToList()
+                : All(() => Clients.CompanyCountGetAll(FormDriver.Token), n => Clients.CompanyGetAll("Id", 1, n, FormDriver.Token)).Cast<ClientGroupDTOBase>().ToList();
             var shown = new List<object>();
             int addedId = 0;
 
@@ -325,12 +304,12 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtIndustry", "Retail");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnAdd");
+                    driver.Click(list, "btnAdd");
                     var added = all().Single(g => g.Name == name);
                     addedId = added.Id;
                     Assert.Equal(new object[] { parentId, 120, "Retail" }, new object[] { added.GroupId, added.NumberOfEmployees, added.Industry });
 
-                    Select(list, "gridClientGroups", added.Id);
+                    Select(driver, list, "gridClientGroups", added.Id);
                     var row = FormDriver.Find<DataGridView>(list, "grid").SelectedRows[0];
                     Assert.Equal(120, row.Cells["noOfEmployeesColumn"].Value);
                     driver.OnDialog = dialog =>
@@ -340,11 +319,11 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtName", name + "x");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(list, "btnEdit");
+                    driver.Click(list, "btnEdit");
                     Assert.Equal(name + "x", all().Single(g => g.Id == added.Id).Name);
 
-                    Select(list, "gridClientGroups", added.Id);
-                    Click(list, "btnDelete");
+                    Select(driver, list, "gridClientGroups", added.Id);
+                    driver.Click(list, "btnDelete");
                     Assert.DoesNotContain(all(), g => g.Id == added.Id);
                 }
             });
@@ -355,7 +334,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientDialog_AddsContactsRemindersAndDocumentsToTheClient()
         {
-            SignIn();
+            FormDriver.SignIn();
             int clientId = AddClient(UniqueName(), null);
             string file = Path.Combine(Path.GetTempPath(), UniqueName() + ".txt");
             File.WriteAllText(file, "offer");
@@ -369,27 +348,27 @@ namespace DorviFen.Tests.WinForms
                         Fill(dialog, "txtDescription", "called");
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(FormDriver.Find<ContactListView>(form, "clvContacts"), "btnAdd");
+                    driver.Click(FormDriver.Find<ContactListView>(form, "clvContacts"), "btnAdd");
 
                     var tabs = FormDriver.Find<TabControl>(form, "tcClients");
                     tabs.SelectedTab = tabs.TabPages["tpReminders"];
                     FormDriver.Pump();
-                    Click(FormDriver.Find<ReminderListView>(form, "rlvReminders"), "btnAdd");
+                    driver.Click(FormDriver.Find<ReminderListView>(form, "rlvReminders"), "btnAdd");
 
                     tabs.SelectedTab = tabs.TabPages["tpDocuments"];
                     FormDriver.Pump();
                     var documents = FormDriver.Find<DocumentListView>(form, "dlvDocuments");
                     Fill(documents, "txtUploadPath", file);
-                    Click(documents, "btnUpload");
+                    driver.Click(documents, "btnUpload");
                     Assert.Equal(1, FormDriver.Find<DataGridView>(documents, "grid").Rows.Count);
                 }
                 Assert.Empty(driver.Messages);
             });
 
             var common = AppContext.GetInstance().CommonService;
-            Assert.Equal("called", common.ContactGetAll(DorviFenModule.Client, clientId, "Id", 1, 10, Token).Single().Description);
-            Assert.Equal("called", common.ReminderGetAll(DorviFenModule.Client, clientId, "Id", 1, 10, Token).Single().Description);
-            Assert.Equal(Path.GetFileName(file), common.DocumentGetDirList(DorviFenModule.Client, clientId, "Id", 1, 10, Token).Single().FileName);
+            Assert.Equal("called", common.ContactGetAll(DorviFenModule.Client, clientId, "Id", 1, 10, FormDriver.Token).Single().Description);
+            Assert.Equal("called", common.ReminderGetAll(DorviFenModule.Client, clientId, "Id", 1, 10, FormDriver.Token).Single().Description);
+            Assert.Equal(Path.GetFileName(file), common.DocumentGetDirList(DorviFenModule.Client, clientId, "Id", 1, 10, FormDriver.Token).Single().FileName);
         }
 
         /// <summary>
@@ -399,13 +378,13 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void GroupDialog_OffersEveryCorporateGroupAsParent()
         {
-            SignIn();
-            int clientId = AddClient(UniqueName(), Clients.CompanyCreate(new CompanyDTO { Name = UniqueName() }, Token));
-            for (int i = Clients.CorporateGroupCountGetAll(Token); i <= Clients.CompanyCountGetAll(Token); i++)
+            FormDriver.SignIn();
+            int clientId = AddClient(UniqueName(), Clients.CompanyCreate(new CompanyDTO { Name = UniqueName() }, FormDriver.Token));
+            for (int i = Clients.CorporateGroupCountGetAll(FormDriver.Token); i <= Clients.CompanyCountGetAll(FormDriver.Token); i++)
             {
-                Clients.CorporateGroupCreate(new CorporateGroupDTO { Name = UniqueName() }, Token);
+                Clients.CorporateGroupCreate(new CorporateGroupDTO { Name = UniqueName() }, FormDriver.Token);
             }
-            var groups = All(() => Clients.CorporateGroupCountGetAll(Token), n => Clients.CorporateGroupGetAll("Id", 1, n, Token)).Select(g => (object)g.Id);
+            var groups = All(() => Clients.CorporateGroupCountGetAll(FormDriver.Token), n => Clients.CorporateGroupGetAll("Id", 1, n, FormDriver.Token)).Select(g => (object)g.Id);
             var offered = new List<object>();
 
             FormDriver.Run(driver =>
@@ -417,7 +396,7 @@ namespace DorviFen.Tests.WinForms
                         offered.AddRange(FormDriver.Find<ComboBox>(dialog, "cbParentGroup").Items.Cast<object>());
                         FormDriver.Find<Button>(dialog, "btnCancel").PerformClick();
                     };
-                    Click(FormDriver.Find<ClientGroupListView>(form, "corporateGroupListView1"), "btnAdd");
+                    driver.Click(FormDriver.Find<ClientGroupListView>(form, "corporateGroupListView1"), "btnAdd");
                 }
             });
 
@@ -431,13 +410,13 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void BasicData_KeepsTheClientsCompany()
         {
-            SignIn();
-            for (int i = Clients.CompanyCountGetAll(Token); i < 100; i++)
+            FormDriver.SignIn();
+            for (int i = Clients.CompanyCountGetAll(FormDriver.Token); i < 100; i++)
             {
-                Clients.CompanyCreate(new CompanyDTO { Name = UniqueName() }, Token);
+                Clients.CompanyCreate(new CompanyDTO { Name = UniqueName() }, FormDriver.Token);
             }
             string name = UniqueName();
-            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name }, Token);
+            int companyId = Clients.CompanyCreate(new CompanyDTO { Name = name }, FormDriver.Token);
             int withCompany = AddClient(name, companyId);
             int withoutCompany = AddClient(name, null);
             var shown = new List<string>();
@@ -450,15 +429,15 @@ namespace DorviFen.Tests.WinForms
                     {
                         shown.Add(FormDriver.Find<ComboBox>(form, "cbCompany").Text);
                         Fill(form, "txtFirstname", "Ann");
-                        Click(form, "btnApply");
+                        driver.Click(form, "btnApply");
                     }
                 }
                 Assert.Empty(driver.Messages);
             });
 
             Assert.Equal(new[] { companyId + " " + name, "" }, shown);
-            Assert.Equal(new int?[] { companyId, null }, new[] { withCompany, withoutCompany }.Select(id => Clients.ClientGetById(id, Token).CompanyId));
-            Assert.Equal(new[] { "Ann", "Ann" }, new[] { withCompany, withoutCompany }.Select(id => Clients.ClientGetById(id, Token).Firstname));
+            Assert.Equal(new int?[] { companyId, null }, new[] { withCompany, withoutCompany }.Select(id => Clients.ClientGetById(id, FormDriver.Token).CompanyId));
+            Assert.Equal(new[] { "Ann", "Ann" }, new[] { withCompany, withoutCompany }.Select(id => Clients.ClientGetById(id, FormDriver.Token).Firstname));
         }
 
         /// <summary>
@@ -467,7 +446,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientDialogLists_WithNoRowChosen_ShowAMessage()
         {
-            SignIn();
+            FormDriver.SignIn();
             int clientId = AddClient(UniqueName(), null);
             var lists = new[]
             {
@@ -490,8 +469,8 @@ namespace DorviFen.Tests.WinForms
                         FormDriver.Pump();
                         var view = FormDriver.Find<Control>(form, list[1]);
                         FormDriver.Find<DataGridViewEx>(view, list[2]).SelectedId = null;
-                        Click(view, "btnEdit");
-                        Click(view, "btnDelete");
+                        driver.Click(view, "btnEdit");
+                        driver.Click(view, "btnDelete");
                     }
                 }
                 messages.AddRange(driver.Messages);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Contract;
 using DorviFen.Common.DTO.Enums;
-using DorviFen.Common.DTO.Token;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
@@ -27,27 +26,16 @@ namespace DorviFen.Tests.WinForms
         private const string Confirm = "Are you sure you want to delete?";
 
         private readonly StandInFixture m_fixture;
-        private Exception m_dialogFailure;
 
         public ContractDialogTests(StandInFixture fixture)
         {
             m_fixture = fixture;
             // Signed in as LoginPresenter does it, with the lists in the program's first language.
-            var context = AppContext.GetInstance();
-            if (!context.IsTokenValid())
-            {
-                context.Authenticate(fixture.User, fixture.Password, fixture.Database, "YOUR_SCOPE_COMPONENT_SIGNATURE",
-                    "localhost/WebAPI", StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
-            context.ListsLanguage = ListLanguage.US;
+            FormDriver.SignIn(fixture.User, fixture.Password, fixture.Database);
+            AppContext.GetInstance().ListsLanguage = ListLanguage.US;
         }
 
         #region Helpers
-
-        private static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
 
         private static ContractHandler Contracts
         {
@@ -63,15 +51,15 @@ namespace DorviFen.Tests.WinForms
         private static int NewContract(string title, string invoiceCycle = "monthly")
         {
             var common = AppContext.GetInstance().CommonService;
-            var fields = common.UserDefinedTabGetByModule(DorviFenModule.Contract, Token)
-                .SelectMany(tab => common.UserDefinedFieldGetByTabId((short)tab.Id, Token))
+            var fields = common.UserDefinedTabGetByModule(DorviFenModule.Contract, FormDriver.Token)
+                .SelectMany(tab => common.UserDefinedFieldGetByTabId((short)tab.Id, FormDriver.Token))
                 .Select(field => new UserDefinedFieldValueDTO(field) { Value = invoiceCycle }).ToList();
             var day = new DateTime(2024, 1, 1);
             return Contracts.ContractCreate(new ContractDTO
             {
                 ContractTitleClient = title, Type = 1, OrderId = "O-" + title,
                 BeginClient = day, EndClient = day, BeginCandidate = day, EndCandidate = day, CustomFields = fields
-            }, Token);
+            }, FormDriver.Token);
         }
 
         /// <summary>Opens the dialog as the Contracts tab's Add (no id) or Edit does, without blocking.</summary>
@@ -92,53 +80,15 @@ namespace DorviFen.Tests.WinForms
             return tabs.SelectedTab;
         }
 
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return FormDriver.Find<T>(parent, name);
-        }
-
-        /// <summary>Clicks a button, and rethrows what went wrong in a dialog that the click opened.</summary>
-        private void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
-            FormDriver.Pump();
-            if (m_dialogFailure != null)
-            {
-                throw new InvalidOperationException("The dialog failed.", m_dialogFailure);
-            }
-        }
-
-        /// <summary>Fills in the next dialog as a user would; a failure closes it instead of leaving the run waiting.</summary>
-        private void OnDialog(FormDriver driver, Action<Form> fill)
-        {
-            driver.OnDialog = dialog =>
-            {
-                try
-                {
-                    fill(dialog);
-                }
-                catch (Exception ex)
-                {
-                    m_dialogFailure = ex;
-                    dialog.Close();
-                }
-            };
-        }
-
-        private static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
-        }
-
         private static DataGridView Grid(Control tab)
         {
-            return Descendants(tab).OfType<DataGridView>().Single();
+            return FormDriver.Descendants(tab).OfType<DataGridView>().Single();
         }
 
         /// <summary>The ids the list shows on its last page, where a new row of a shared list lands.</summary>
         private static List<string> LastPageIds(Control tab)
         {
-            Find<Button>(tab, "btnLast").PerformClick();
+            FormDriver.Find<Button>(tab, "btnLast").PerformClick();
             FormDriver.Pump();
             return Grid(tab).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["idColumn"].Value.ToString()).ToList();
         }
@@ -159,7 +109,7 @@ namespace DorviFen.Tests.WinForms
 
         private static List<string> Items(Control parent, string comboBox)
         {
-            return Find<ComboBox>(parent, comboBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
+            return FormDriver.Find<ComboBox>(parent, comboBox).Items.Cast<object>().Select(i => i.ToString()).ToList();
         }
 
         #endregion
@@ -176,43 +126,43 @@ namespace DorviFen.Tests.WinForms
                 // Started as Program.Main does, signed in at its login.
                 driver.OnDialog = login =>
                 {
-                    Find<TextBox>(login, "txtUserName").Text = m_fixture.User;
-                    Find<TextBox>(login, "txtPassword").Text = m_fixture.Password;
-                    Find<TextBox>(login, "txtDatabase").Text = m_fixture.Database;
-                    Find<TextBox>(login, "txtServiceAddress").Text = "localhost/WebAPI";
-                    Find<NumericUpDown>(login, "numHttpPort").Value = StandInFixture.HttpPort;
-                    Find<NumericUpDown>(login, "numHttpsPort").Value = StandInFixture.HttpsPort;
-                    Find<CheckBox>(login, "chkHttpsOnly").Checked = true;
-                    Find<Button>(login, "btnLogin").PerformClick();
+                    FormDriver.Find<TextBox>(login, "txtUserName").Text = m_fixture.User;
+                    FormDriver.Find<TextBox>(login, "txtPassword").Text = m_fixture.Password;
+                    FormDriver.Find<TextBox>(login, "txtDatabase").Text = m_fixture.Database;
+                    FormDriver.Find<TextBox>(login, "txtServiceAddress").Text = "localhost/WebAPI";
+                    FormDriver.Find<NumericUpDown>(login, "numHttpPort").Value = StandInFixture.HttpPort;
+                    FormDriver.Find<NumericUpDown>(login, "numHttpsPort").Value = StandInFixture.HttpsPort;
+                    FormDriver.Find<CheckBox>(login, "chkHttpsOnly").Checked = true;
+                    FormDriver.Find<Button>(login, "btnLogin").PerformClick();
                 };
                 var main = new MainForm();
                 main.Show();
                 FormDriver.Pump();
-                var tabs = Find<TabControl>(main, "mainTabControl");
+                var tabs = FormDriver.Find<TabControl>(main, "mainTabControl");
                 tabs.SelectedTab = tabs.TabPages["contractsTabPage"];
                 FormDriver.Pump();
                 var list = tabs.SelectedTab.Controls.OfType<ContractListView>().Single();
 
-                Find<ComboBox>(list, "cbField").SelectedItem = "ContractTitleClient";
-                Find<ComboBox>(list, "cbOperator").SelectedItem = "=";
-                Find<TextBox>(list, "txtSearch").Text = title;
-                Click(list, "btnSearch");
+                FormDriver.Find<ComboBox>(list, "cbField").SelectedItem = "ContractTitleClient";
+                FormDriver.Find<ComboBox>(list, "cbOperator").SelectedItem = "=";
+                FormDriver.Find<TextBox>(list, "txtSearch").Text = title;
+                driver.Click(list, "btnSearch");
                 Assert.Equal(new[] { id.ToString() }, LastPageIds(list));
 
                 string opened = null;
-                OnDialog(driver, dialog => { opened = dialog.Text; dialog.Close(); });
+                driver.FillDialogs(dialog => { opened = dialog.Text; dialog.Close(); });
                 list.SelectedId = id;
-                Click(list, "btnEdit");
+                driver.Click(list, "btnEdit");
                 Assert.Equal("Contract: " + id, opened);
 
                 list.SelectedId = id;
-                Click(list, "btnDelete");
+                driver.Click(list, "btnDelete");
                 Assert.Equal(0, Grid(list).Rows.Count);
                 main.Close();
                 Assert.Equal(new[] { Confirm }, driver.Messages);
             });
 
-            Assert.Equal(0, Contracts.ContractCountSearch("ContractTitleClient = '" + title + "'", Token));
+            Assert.Equal(0, Contracts.ContractCountSearch("ContractTitleClient = '" + title + "'", FormDriver.Token));
         }
 
         [Fact]
@@ -227,23 +177,23 @@ namespace DorviFen.Tests.WinForms
                 host.Controls.Add(list);
                 host.Show();
                 FormDriver.Pump();
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     var basic = Tab(dialog, "tpBasicData");
                     Assert.Equal(new[] { "0", "1", "2", "3" }, Items(basic, "cbTypes"));
                     Assert.Contains("O-" + existing, Items(basic, "cbOrdersId"));
-                    Find<ComboBox>(basic, "cbTypes").Text = "2";
-                    Find<ComboBox>(basic, "cbOrdersId").Text = "O-" + existing;
-                    Find<TextBox>(basic, "txtContractTitleClient").Text = title;
-                    Find<TextBox>(dialog, "InvoiceCycle").Text = "weekly";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(basic, "cbTypes").Text = "2";
+                    FormDriver.Find<ComboBox>(basic, "cbOrdersId").Text = "O-" + existing;
+                    FormDriver.Find<TextBox>(basic, "txtContractTitleClient").Text = title;
+                    FormDriver.Find<TextBox>(dialog, "InvoiceCycle").Text = "weekly";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(list, "btnAdd");
+                driver.Click(list, "btnAdd");
                 host.Close();
                 Assert.Empty(driver.Messages);
             });
 
-            var stored = Contracts.ContractSearch("ContractTitleClient = '" + title + "'", "Id", 1, 10, Token).Single();
+            var stored = Contracts.ContractSearch("ContractTitleClient = '" + title + "'", "Id", 1, 10, FormDriver.Token).Single();
             Assert.Equal(new object[] { (short)2, "O-" + existing }, new object[] { stored.Type, stored.OrderId });
             Assert.Equal("weekly", stored.CustomFields.Single(f => f.ColumnName == "InvoiceCycle").Value);
         }
@@ -257,17 +207,17 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var basic = Tab(form, "tpBasicData");
-                Assert.Equal(title, Find<TextBox>(basic, "txtContractTitleClient").Text);
-                Assert.Equal("1", Find<ComboBox>(basic, "cbTypes").Text);
-                Assert.Equal("quarterly", Find<TextBox>(form, "InvoiceCycle").Text);
-                Find<TextBox>(basic, "txtComments").Text = "Renewed";
-                Find<TextBox>(form, "InvoiceCycle").Text = "yearly";
-                Click(form, "btnSave");
+                Assert.Equal(title, FormDriver.Find<TextBox>(basic, "txtContractTitleClient").Text);
+                Assert.Equal("1", FormDriver.Find<ComboBox>(basic, "cbTypes").Text);
+                Assert.Equal("quarterly", FormDriver.Find<TextBox>(form, "InvoiceCycle").Text);
+                FormDriver.Find<TextBox>(basic, "txtComments").Text = "Renewed";
+                FormDriver.Find<TextBox>(form, "InvoiceCycle").Text = "yearly";
+                driver.Click(form, "btnSave");
                 Assert.False(form.Visible);
                 Assert.Empty(driver.Messages);
             });
 
-            var stored = Contracts.ContractGetById(id, Token);
+            var stored = Contracts.ContractGetById(id, FormDriver.Token);
             Assert.Equal(new object[] { title, "Renewed", (short)1 }, new object[] { stored.ContractTitleClient, stored.Comments, stored.Type });
             Assert.Equal("yearly", stored.CustomFields.Single(f => f.ColumnName == "InvoiceCycle").Value);
         }
@@ -283,15 +233,15 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpDocuments");
-                Find<TextBox>(tab, "txtUploadPath").Text = file;
-                Click(tab, "btnUpload");
-                var document = common.DocumentGetDirList(DorviFenModule.Contract, id, "Id", 1, 10, Token).Single();
+                FormDriver.Find<TextBox>(tab, "txtUploadPath").Text = file;
+                driver.Click(tab, "btnUpload");
+                var document = common.DocumentGetDirList(DorviFenModule.Contract, id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(Path.GetFileName(file), document.FileName);
                 Assert.Equal(1, Grid(tab).Rows.Count);
 
                 Select(tab, document.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, common.DocumentCountGetByDirList(DorviFenModule.Contract, id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, common.DocumentCountGetByDirList(DorviFenModule.Contract, id, FormDriver.Token));
                 form.Close();
             });
             File.Delete(file);
@@ -309,33 +259,33 @@ namespace DorviFen.Tests.WinForms
             {
                 var form = Open(NewContract(UniqueName()));
                 var tab = Tab(form, "tpProjects");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Find<TextBox>(dialog, "txtTitle").Text = title;
-                    Find<TextBox>(dialog, "txtFromPos").Text = "7";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<TextBox>(dialog, "txtTitle").Text = title;
+                    FormDriver.Find<TextBox>(dialog, "txtFromPos").Text = "7";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var project = Contracts.ProjectGetAll("Id", 1, 1000, Token).Single(p => p.Title == title);
+                driver.Click(tab, "btnAdd");
+                var project = Contracts.ProjectGetAll("Id", 1, 1000, FormDriver.Token).Single(p => p.Title == title);
                 Assert.Equal(7, project.FromPos);
-                int assigned = Contracts.CandidateAssignedToProjectCreate(new CandidateAssignedToProjectDTO { ProjectId = project.Id, Position = "Dev" }, Token);
+                int assigned = Contracts.CandidateAssignedToProjectCreate(new CandidateAssignedToProjectDTO { ProjectId = project.Id, Position = "Dev" }, FormDriver.Token);
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal(title, Find<TextBox>(dialog, "txtTitle").Text);
-                    Assert.Equal(new[] { assigned.ToString() }, Find<ListBox>(dialog, "lstCandidatesAssignedToProject").Items.Cast<object>().Select(i => i.ToString()));
-                    Find<TextBox>(dialog, "txtClient").Text = "Acme";
-                    Click(dialog, "btnSave");
+                    Assert.Equal(title, FormDriver.Find<TextBox>(dialog, "txtTitle").Text);
+                    Assert.Equal(new[] { assigned.ToString() }, FormDriver.Find<ListBox>(dialog, "lstCandidatesAssignedToProject").Items.Cast<object>().Select(i => i.ToString()));
+                    FormDriver.Find<TextBox>(dialog, "txtClient").Text = "Acme";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, project.Id);
-                Click(tab, "btnEdit");
-                project = Contracts.ProjectGetById(project.Id, Token);
+                driver.Click(tab, "btnEdit");
+                project = Contracts.ProjectGetById(project.Id, FormDriver.Token);
                 Assert.Equal(new object[] { title, "Acme", 7 }, new object[] { project.Title, project.Client, project.FromPos });
 
                 Select(tab, project.Id);
-                Click(tab, "btnDelete");
+                driver.Click(tab, "btnDelete");
                 Assert.DoesNotContain(project.Id.ToString(), LastPageIds(tab));
-                Assert.DoesNotContain(Contracts.ProjectGetAll("Id", 1, 1000, Token), p => p.Id == project.Id);
+                Assert.DoesNotContain(Contracts.ProjectGetAll("Id", 1, 1000, FormDriver.Token), p => p.Id == project.Id);
                 form.Close();
                 Assert.Equal(new[] { Confirm }, driver.Messages);
             });
@@ -344,38 +294,38 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidateAssignedToProject_IsAddedEditedAndDeleted()
         {
-            int projectId = Contracts.ProjectCreate(new ProjectDTO { Title = UniqueName() }, Token);
+            int projectId = Contracts.ProjectCreate(new ProjectDTO { Title = UniqueName() }, FormDriver.Token);
             string position = UniqueName();
             FormDriver.Run(driver =>
             {
                 var form = Open(NewContract(UniqueName()));
                 var tab = Tab(form, "tpCandidatesATP");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     Assert.Contains(projectId.ToString(), Items(dialog, "cbProjects"));
-                    Find<ComboBox>(dialog, "cbProjects").SelectedItem = projectId;
-                    Find<TextBox>(dialog, "txtPosition").Text = position;
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbProjects").SelectedItem = projectId;
+                    FormDriver.Find<TextBox>(dialog, "txtPosition").Text = position;
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var entry = Contracts.CandidateAssignedToProjectGetByProject(projectId, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var entry = Contracts.CandidateAssignedToProjectGetByProject(projectId, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(position, entry.Position);
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal(projectId, Find<ComboBox>(dialog, "cbProjects").SelectedItem);
-                    Assert.Equal(position, Find<TextBox>(dialog, "txtPosition").Text);
-                    Find<TextBox>(dialog, "txtProjectEmail").Text = "team@acme.example";
-                    Click(dialog, "btnSave");
+                    Assert.Equal(projectId, FormDriver.Find<ComboBox>(dialog, "cbProjects").SelectedItem);
+                    Assert.Equal(position, FormDriver.Find<TextBox>(dialog, "txtPosition").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtProjectEmail").Text = "team@acme.example";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, entry.Id);
-                Click(tab, "btnEdit");
-                entry = Contracts.CandidateAssignedToProjectGetById(entry.Id, Token);
+                driver.Click(tab, "btnEdit");
+                entry = Contracts.CandidateAssignedToProjectGetById(entry.Id, FormDriver.Token);
                 Assert.Equal(new object[] { projectId, position, "team@acme.example" }, new object[] { entry.ProjectId, entry.Position, entry.ProjectEmail });
 
                 Select(tab, entry.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Contracts.CandidateAssignedToProjectCountGetByProject(projectId, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Contracts.CandidateAssignedToProjectCountGetByProject(projectId, FormDriver.Token));
                 form.Close();
             });
         }
@@ -385,83 +335,83 @@ namespace DorviFen.Tests.WinForms
         {
             int id = NewContract(UniqueName());
             int other = NewContract(UniqueName());
-            Contracts.TableOfHoursCreate(new TableOfHoursDTO { ContractId = other, Month = 1, Year = 2024 }, Token);
+            Contracts.TableOfHoursCreate(new TableOfHoursDTO { ContractId = other, Month = 1, Year = 2024 }, FormDriver.Token);
             FormDriver.Run(driver =>
             {
                 var form = Open(id);
                 var tab = Tab(form, "tpTablesOfHours");
                 Assert.Equal(0, Grid(tab).Rows.Count);
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Find<TextBox>(dialog, "txtMonth").Text = "3";
-                    Find<TextBox>(dialog, "txtYear").Text = "2024";
-                    Find<TextBox>(dialog, "txtHours").Text = "160";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<TextBox>(dialog, "txtMonth").Text = "3";
+                    FormDriver.Find<TextBox>(dialog, "txtYear").Text = "2024";
+                    FormDriver.Find<TextBox>(dialog, "txtHours").Text = "160";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var table = Contracts.TableOfHoursGetByContract(id, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var table = Contracts.TableOfHoursGetByContract(id, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { id, (short)3, (short)2024, 160m }, new object[] { table.ContractId, table.Month, table.Year, table.Hours });
                 Assert.Equal(1, Grid(tab).Rows.Count);
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal("160", Find<TextBox>(dialog, "txtHours").Text);
-                    Find<TextBox>(dialog, "txtHoursPrint").Text = "160 h";
-                    Click(dialog, "btnSave");
+                    Assert.Equal("160", FormDriver.Find<TextBox>(dialog, "txtHours").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtHoursPrint").Text = "160 h";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, table.Id);
-                Click(tab, "btnEdit");
-                table = Contracts.TableOfHoursGetById(table.Id, Token);
+                driver.Click(tab, "btnEdit");
+                table = Contracts.TableOfHoursGetById(table.Id, FormDriver.Token);
                 Assert.Equal(new object[] { id, "160 h", 160m }, new object[] { table.ContractId, table.HoursPrint, table.Hours });
 
                 Select(tab, table.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Contracts.TableOfHoursCountGetByContract(id, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Contracts.TableOfHoursCountGetByContract(id, FormDriver.Token));
                 Assert.Equal(0, Grid(tab).Rows.Count);
                 form.Close();
             });
-            Assert.Equal(1, Contracts.TableOfHoursCountGetByContract(other, Token));
+            Assert.Equal(1, Contracts.TableOfHoursCountGetByContract(other, FormDriver.Token));
         }
 
         [Fact]
         public void Timesheet_IsAddedToItsDocument_EditedWithItsKeyLocked_AndDeleted()
         {
-            int documentId = Contracts.TimesheetDocumentOnlyCreate(new TimesheetDocumentOnlyDTO { Year = 2024, Month = 5 }, Token);
+            int documentId = Contracts.TimesheetDocumentOnlyCreate(new TimesheetDocumentOnlyDTO { Year = 2024, Month = 5 }, FormDriver.Token);
             var key = new TimesheetDTO.Identificator { TimesheetDocumentOnlyId = documentId, Year = 2024, Month = 5, Day = 6 };
             FormDriver.Run(driver =>
             {
                 var form = Open(NewContract(UniqueName()));
                 var tab = Tab(form, "tbTimesheets");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Find<ComboBox>(dialog, "cbTimesheetDocumentOnly").SelectedItem = documentId;
-                    Find<TextBox>(dialog, "txtDay").Text = "6";
-                    Find<TextBox>(dialog, "txtMonth").Text = "5";
-                    Find<TextBox>(dialog, "txtYear").Text = "2024";
-                    Find<TextBox>(dialog, "txtActionCode").Text = "WRK";
-                    Find<TextBox>(dialog, "txtTotal").Text = "8";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbTimesheetDocumentOnly").SelectedItem = documentId;
+                    FormDriver.Find<TextBox>(dialog, "txtDay").Text = "6";
+                    FormDriver.Find<TextBox>(dialog, "txtMonth").Text = "5";
+                    FormDriver.Find<TextBox>(dialog, "txtYear").Text = "2024";
+                    FormDriver.Find<TextBox>(dialog, "txtActionCode").Text = "WRK";
+                    FormDriver.Find<TextBox>(dialog, "txtTotal").Text = "8";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var timesheet = Contracts.TimesheetGetById(key, Token);
+                driver.Click(tab, "btnAdd");
+                var timesheet = Contracts.TimesheetGetById(key, FormDriver.Token);
                 Assert.Equal(new object[] { "WRK", 8 }, new object[] { timesheet.ActionCode, timesheet.Total });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.False(Find<TextBox>(dialog, "txtDay").Enabled);
-                    Assert.Equal("WRK", Find<TextBox>(dialog, "txtActionCode").Text);
-                    Find<TextBox>(dialog, "txtManager").Text = "Ada";
-                    Find<CheckBox>(dialog, "ckCK0").Checked = true;
-                    Click(dialog, "btnSave");
+                    Assert.False(FormDriver.Find<TextBox>(dialog, "txtDay").Enabled);
+                    Assert.Equal("WRK", FormDriver.Find<TextBox>(dialog, "txtActionCode").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtManager").Text = "Ada";
+                    FormDriver.Find<CheckBox>(dialog, "ckCK0").Checked = true;
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, key);
-                Click(tab, "btnEdit");
-                timesheet = Contracts.TimesheetGetById(key, Token);
+                driver.Click(tab, "btnEdit");
+                timesheet = Contracts.TimesheetGetById(key, FormDriver.Token);
                 Assert.Equal(new object[] { "WRK", "Ada", true }, new object[] { timesheet.ActionCode, timesheet.Manager, timesheet.CK0 });
 
                 Select(tab, key);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Contracts.TimesheetCountGetByTimesheetDocumentOnly(documentId, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Contracts.TimesheetCountGetByTimesheetDocumentOnly(documentId, FormDriver.Token));
                 form.Close();
             });
         }
@@ -469,39 +419,39 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void TimesheetDocument_IsAddedForAnAssignedCandidate_EditedAndDeleted()
         {
-            int assigned = Contracts.CandidateAssignedToProjectCreate(new CandidateAssignedToProjectDTO { Position = "Dev" }, Token);
+            int assigned = Contracts.CandidateAssignedToProjectCreate(new CandidateAssignedToProjectDTO { Position = "Dev" }, FormDriver.Token);
             FormDriver.Run(driver =>
             {
                 var form = Open(NewContract(UniqueName()));
                 var tab = Tab(form, "tbTimesheetDocumentOnly");
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
                     Assert.Contains(assigned.ToString(), Items(dialog, "cbCandidates"));
-                    Find<ComboBox>(dialog, "cbCandidates").SelectedItem = assigned;
-                    Find<ComboBox>(dialog, "cbStatuses").SelectedItem = (byte)2;
-                    Find<TextBox>(dialog, "txtYear").Text = "2024";
-                    Find<TextBox>(dialog, "txtTotalHours").Text = "120";
-                    Click(dialog, "btnSave");
+                    FormDriver.Find<ComboBox>(dialog, "cbCandidates").SelectedItem = assigned;
+                    FormDriver.Find<ComboBox>(dialog, "cbStatuses").SelectedItem = (byte)2;
+                    FormDriver.Find<TextBox>(dialog, "txtYear").Text = "2024";
+                    FormDriver.Find<TextBox>(dialog, "txtTotalHours").Text = "120";
+                    driver.Click(dialog, "btnSave");
                 });
-                Click(tab, "btnAdd");
-                var document = Contracts.TimesheetDocumentOnlyGetByCandidateAssignedToProject(assigned, "Id", 1, 10, Token).Single();
+                driver.Click(tab, "btnAdd");
+                var document = Contracts.TimesheetDocumentOnlyGetByCandidateAssignedToProject(assigned, "Id", 1, 10, FormDriver.Token).Single();
                 Assert.Equal(new object[] { (byte)2, (short)2024, 120, null }, new object[] { document.Status, document.Year, document.TotalHours, document.ModifiedWeb });
 
-                OnDialog(driver, dialog =>
+                driver.FillDialogs(dialog =>
                 {
-                    Assert.Equal(assigned, Find<ComboBox>(dialog, "cbCandidates").SelectedItem);
-                    Assert.Equal("120", Find<TextBox>(dialog, "txtTotalHours").Text);
-                    Find<TextBox>(dialog, "txtAttachment").Text = "may.pdf";
-                    Click(dialog, "btnSave");
+                    Assert.Equal(assigned, FormDriver.Find<ComboBox>(dialog, "cbCandidates").SelectedItem);
+                    Assert.Equal("120", FormDriver.Find<TextBox>(dialog, "txtTotalHours").Text);
+                    FormDriver.Find<TextBox>(dialog, "txtAttachment").Text = "may.pdf";
+                    driver.Click(dialog, "btnSave");
                 });
                 Select(tab, document.Id);
-                Click(tab, "btnEdit");
-                document = Contracts.TimesheetDocumentOnlyGetById(document.Id, Token);
+                driver.Click(tab, "btnEdit");
+                document = Contracts.TimesheetDocumentOnlyGetById(document.Id, FormDriver.Token);
                 Assert.Equal(new object[] { (byte)2, 120, "may.pdf" }, new object[] { document.Status, document.TotalHours, document.Attachment });
 
                 Select(tab, document.Id);
-                Click(tab, "btnDelete");
-                Assert.Equal(0, Contracts.TimesheetDocumentOnlyCountGetByCandidateAssignedToProject(assigned, Token));
+                driver.Click(tab, "btnDelete");
+                Assert.Equal(0, Contracts.TimesheetDocumentOnlyCountGetByCandidateAssignedToProject(assigned, FormDriver.Token));
                 form.Close();
             });
         }
@@ -514,7 +464,7 @@ namespace DorviFen.Tests.WinForms
         public void NoSelection_IsToldInAMessage_AndNothingIsCalled()
         {
             int id = NewContract(UniqueName());
-            int projects = Contracts.ProjectCountGetAll(Token);
+            int projects = Contracts.ProjectCountGetAll(FormDriver.Token);
             FormDriver.Run(driver =>
             {
                 var list = new ContractListView { Dock = DockStyle.Fill };
@@ -522,17 +472,17 @@ namespace DorviFen.Tests.WinForms
                 host.Controls.Add(list);
                 host.Show();
                 FormDriver.Pump();
-                Click(list, "btnEdit");
-                Click(list, "btnDelete");
+                driver.Click(list, "btnEdit");
+                driver.Click(list, "btnDelete");
                 host.Close();
 
                 var form = Open(id);
                 foreach (var page in new[] { "tpProjects", "tpCandidatesATP", "tpTablesOfHours", "tbTimesheets", "tbTimesheetDocumentOnly" })
                 {
                     var tab = Tab(form, page);
-                    Descendants(tab).OfType<DataGridViewEx>().Single().SelectedId = null;
-                    Click(tab, "btnEdit");
-                    Click(tab, "btnDelete");
+                    FormDriver.Descendants(tab).OfType<DataGridViewEx>().Single().SelectedId = null;
+                    driver.Click(tab, "btnEdit");
+                    driver.Click(tab, "btnDelete");
                 }
                 form.Close();
 
@@ -546,7 +496,7 @@ namespace DorviFen.Tests.WinForms
                     "No timesheet document only has been chosen.", "No timesheet document only is selected",
                 }, driver.Messages.Where(m => m != Confirm));
             });
-            Assert.Equal(projects, Contracts.ProjectCountGetAll(Token));
+            Assert.Equal(projects, Contracts.ProjectCountGetAll(FormDriver.Token));
         }
 
         #endregion

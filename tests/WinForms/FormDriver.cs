@@ -4,6 +4,9 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DorviFen.Common.DTO.Token;
+using DorviFen.Tests.Support;
+using AppContext = evvaRa.API.Demo.WinForms.AppContext;
 using Timer = System.Windows.Forms.Timer;
 
 namespace DorviFen.Tests.WinForms
@@ -22,6 +25,7 @@ namespace DorviFen.Tests.WinForms
 
         public readonly List<string> Messages = new List<string>();
         private readonly List<Exception> m_errors = new List<Exception>();
+        private Exception m_dialogFailure;
         public DialogResult Answer = DialogResult.Yes;
         public Action<Form> OnDialog;
 
@@ -80,6 +84,71 @@ namespace DorviFen.Tests.WinForms
         public static T Find<T>(Control parent, string name) where T : Control
         {
             return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        /// <summary>The grid of a list view.</summary>
+        public static DataGridView Grid(Control listView)
+        {
+            return Find<DataGridView>(listView, "grid");
+        }
+
+        /// <summary>The values of a list view's grid in the column bound to a property, row by row.</summary>
+        public static List<object> Column(Control listView, string property)
+        {
+            var grid = Grid(listView);
+            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column.Index].Value).ToList();
+        }
+
+        public static RequestSecurityTokenResponseDTO Token
+        {
+            get { return AppContext.GetInstance().Token; }
+        }
+
+        /// <summary>Signs in as LoginPresenter does it, unless the program holds a valid token.</summary>
+        public static void SignIn(string user = "demo", string password = "demo", string database = "DEMO")
+        {
+            if (!AppContext.GetInstance().IsTokenValid())
+            {
+                AppContext.GetInstance().Authenticate(user, password, database, "YOUR_SCOPE_COMPONENT_SIGNATURE", "localhost/WebAPI",
+                    StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
+            }
+        }
+
+        /// <summary>Clicks a button, and rethrows what went wrong in a dialog that the click opened.</summary>
+        public void Click(Control parent, string button)
+        {
+            Find<Button>(parent, button).PerformClick();
+            Pump();
+            if (m_dialogFailure != null)
+            {
+                throw new InvalidOperationException("The dialog failed.", m_dialogFailure);
+            }
+        }
+
+        /// <summary>
+        /// Fills in the next dialog as a user would; a failure closes the dialog instead of
+        /// leaving the run waiting on it, and the next Click rethrows it.
+        /// </summary>
+        public void FillDialogs(Action<Form> fill)
+        {
+            OnDialog = dialog =>
+            {
+                try
+                {
+                    fill(dialog);
+                }
+                catch (Exception ex)
+                {
+                    m_dialogFailure = ex;
+                    dialog.Close();
+                }
+            };
         }
 
         private void AnswerOpenWindows()

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Lead;
-using DorviFen.Common.DTO.Token;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Views;
@@ -27,20 +26,6 @@ namespace DorviFen.Tests.WinForms
         }
 
         #region Helpers
-
-        internal static void SignIn()
-        {
-            if (!AppContext.GetInstance().IsTokenValid())
-            {
-                AppContext.GetInstance().Authenticate("demo", "demo", "DEMO", "YOUR_SCOPE_COMPONENT_SIGNATURE", Address,
-                    StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
-        }
-
-        internal static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
 
         private static string UniqueName()
         {
@@ -72,25 +57,12 @@ namespace DorviFen.Tests.WinForms
             return tabs.SelectedTab.Controls.Cast<Control>().Single();
         }
 
-        private static void Search(Control listView, string field, string op, string phrase)
+        private static void Search(FormDriver driver, Control listView, string field, string op, string phrase)
         {
             FormDriver.Find<ComboBox>(listView, "cbField").SelectedItem = field;
             FormDriver.Find<ComboBox>(listView, "cbOperator").SelectedItem = op;
             FormDriver.Find<TextBox>(listView, "txtSearch").Text = phrase;
-            Click(listView, "btnSearch");
-        }
-
-        private static void Click(Control parent, string button)
-        {
-            FormDriver.Find<Button>(parent, button).PerformClick();
-            FormDriver.Pump();
-        }
-
-        private static List<object> Column(Control listView, string property)
-        {
-            var grid = FormDriver.Find<DataGridView>(listView, "grid");
-            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column.Index].Value).ToList();
+            driver.Click(listView, "btnSearch");
         }
 
         private static List<string> Items(Control dialog, string comboBox)
@@ -100,7 +72,7 @@ namespace DorviFen.Tests.WinForms
 
         private static List<string> SysList(string list)
         {
-            return AppContext.GetInstance().SystemService.SysListsGetById("US", list, Token).Select(l => l.Text).ToList();
+            return AppContext.GetInstance().SystemService.SysListsGetById("US", list, FormDriver.Token).Select(l => l.Text).ToList();
         }
 
         #endregion
@@ -108,11 +80,11 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void LeadsTab_ListsSearchesAndDeletesLeads()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             var leads = AppContext.GetInstance().LeadService;
-            int first = leads.LeadCreate(new LeadDTO { Lastname = name + "a", Phone = "555-0101", Email = name + "a@mail.example" }, Token);
-            leads.LeadCreate(new LeadDTO { Lastname = name + "b", Phone = "555-0102", Email = name + "b@mail.example" }, Token);
+            int first = leads.LeadCreate(new LeadDTO { Lastname = name + "a", Phone = "555-0101", Email = name + "a@mail.example" }, FormDriver.Token);
+            leads.LeadCreate(new LeadDTO { Lastname = name + "b", Phone = "555-0102", Email = name + "b@mail.example" }, FormDriver.Token);
 
             FormDriver.Run(driver =>
             {
@@ -120,15 +92,15 @@ namespace DorviFen.Tests.WinForms
                 var view = (LeadListView)OpenTab(driver, out main, "leadsTabPage");
                 using (main)
                 {
-                    Search(view, "Lastname", "LIKE", name + "*");
-                    Assert.Equal(new object[] { name + "a", name + "b" }, Column(view, "Lastname"));
-                    Assert.Equal(new object[] { "555-0101", "555-0102" }, Column(view, "Phone"));
-                    Assert.Equal(new object[] { name + "a@mail.example", name + "b@mail.example" }, Column(view, "Email"));
+                    Search(driver, view, "Lastname", "LIKE", name + "*");
+                    Assert.Equal(new object[] { name + "a", name + "b" }, FormDriver.Column(view, "Lastname"));
+                    Assert.Equal(new object[] { "555-0101", "555-0102" }, FormDriver.Column(view, "Phone"));
+                    Assert.Equal(new object[] { name + "a@mail.example", name + "b@mail.example" }, FormDriver.Column(view, "Email"));
 
                     view.SelectedId = first;
-                    Click(view, "btnDelete");
-                    Assert.Equal(new object[] { name + "b" }, Column(view, "Lastname"));
-                    Assert.Equal(0, leads.LeadCountSearch("Lastname = '" + name + "a'", Token));
+                    driver.Click(view, "btnDelete");
+                    Assert.Equal(new object[] { name + "b" }, FormDriver.Column(view, "Lastname"));
+                    Assert.Equal(0, leads.LeadCountSearch("Lastname = '" + name + "a'", FormDriver.Token));
                     Assert.Equal(new[] { "Are you sure you want to delete?" }, driver.Messages);
                 }
             });
@@ -137,7 +109,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void LeadsTab_AddsALead_AndEditsIt()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             var salutations = SysList("L_ANREDE");
             var titles = SysList("L_TITEL");
@@ -165,10 +137,10 @@ namespace DorviFen.Tests.WinForms
                         FormDriver.Find<TextBox>(dialog, "txtEmail").Text = "jane@acme.example";
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Click(view, "btnAdd");
+                    driver.Click(view, "btnAdd");
 
                     var leads = AppContext.GetInstance().LeadService;
-                    var added = leads.LeadSearch("Lastname = '" + name + "'", "Id", 1, 10, Token).Single();
+                    var added = leads.LeadSearch("Lastname = '" + name + "'", "Id", 1, 10, FormDriver.Token).Single();
                     Assert.Equal(new[] { salutations, titles, new List<string> { "ADM", "TEP" } }, shown);
                     Assert.Equal(new[] { "TEP", salutations[1], titles[0], "Jane", "Buyer", "Acme", "555-0199", "jane@acme.example" },
                         new[] { added.User, added.Salutation, added.Title, added.Firstname, added.Function, added.Company, added.Phone, added.Email });
@@ -182,15 +154,15 @@ namespace DorviFen.Tests.WinForms
                         FormDriver.Find<TextBox>(dialog, "txtPhone").Text = "555-0200";
                         FormDriver.Find<Button>(dialog, "btnSave").PerformClick();
                     };
-                    Search(view, "Lastname", "=", name);
+                    Search(driver, view, "Lastname", "=", name);
                     ((LeadListView)view).SelectedId = added.Id;
-                    Click(view, "btnEdit");
+                    driver.Click(view, "btnEdit");
 
-                    var edited = leads.LeadGetById(added.Id, Token);
+                    var edited = leads.LeadGetById(added.Id, FormDriver.Token);
                     Assert.Equal(new List<string> { "TEP", salutations[1], titles[0], "Jane", name, "Buyer", "Acme", "555-0199", "jane@acme.example" }, shown.Single());
                     Assert.Equal(new[] { titles[1], "555-0200", "Jane", "jane@acme.example" }, new[] { edited.Title, edited.Phone, edited.Firstname, edited.Email });
-                    Assert.Equal(new object[] { "555-0200" }, Column(view, "Phone"));
-                    Assert.Equal(1, leads.LeadCountSearch("Lastname = '" + name + "'", Token));
+                    Assert.Equal(new object[] { "555-0200" }, FormDriver.Column(view, "Phone"));
+                    Assert.Equal(1, leads.LeadCountSearch("Lastname = '" + name + "'", FormDriver.Token));
                     Assert.Empty(driver.Messages);
                 }
             });
@@ -199,10 +171,10 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void LeadsTab_SaysWhenNoLeadIsChosen_OrTheChosenLeadIsGone()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             var leads = AppContext.GetInstance().LeadService;
-            int id = leads.LeadCreate(new LeadDTO { Lastname = name }, Token);
+            int id = leads.LeadCreate(new LeadDTO { Lastname = name }, FormDriver.Token);
             string gone = null;
 
             FormDriver.Run(driver =>
@@ -211,16 +183,16 @@ namespace DorviFen.Tests.WinForms
                 var view = (LeadListView)OpenTab(driver, out main, "leadsTabPage");
                 using (main)
                 {
-                    Click(view, "btnEdit");
-                    Click(view, "btnDelete");
+                    driver.Click(view, "btnEdit");
+                    driver.Click(view, "btnDelete");
                     Assert.Equal(new[] { "No lead has been chosen.", "Are you sure you want to delete?", "No leads is selected" }, driver.Messages);
 
-                    Search(view, "Lastname", "=", name);
+                    Search(driver, view, "Lastname", "=", name);
                     view.SelectedId = id;
-                    leads.LeadDelete(id, Token);
+                    leads.LeadDelete(id, FormDriver.Token);
                     try
                     {
-                        leads.LeadGetById(id, Token);
+                        leads.LeadGetById(id, FormDriver.Token);
                     }
                     catch (DorviFenAPIException ex)
                     {
@@ -228,7 +200,7 @@ namespace DorviFen.Tests.WinForms
                     }
                     driver.Messages.Clear();
                     driver.OnDialog = dialog => FormDriver.Find<Button>(dialog, "btnCancel").PerformClick();
-                    Click(view, "btnEdit");
+                    driver.Click(view, "btnEdit");
 
                     Assert.NotNull(gone);
                     Assert.Equal(new[] { gone }, driver.Messages);

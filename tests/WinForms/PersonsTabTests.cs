@@ -21,10 +21,10 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void PersonsTab_ShowsTheSearchedPersons_ThenTheOneExtractedFromText()
         {
-            LeadTabTests.SignIn();
+            FormDriver.SignIn();
             string name = "Pt" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
-            AppContext.GetInstance().LeadService.LeadCreate(new LeadDTO { Firstname = "Jo", Lastname = name, Email = "jdoe@company.example" }, LeadTabTests.Token);
-            var found = AppContext.GetInstance().CommonService.PersonSearch("jdoe@company.example,jdoe@mail.example", "Id", 1, 100, LeadTabTests.Token)
+            AppContext.GetInstance().LeadService.LeadCreate(new LeadDTO { Firstname = "Jo", Lastname = name, Email = "jdoe@company.example" }, FormDriver.Token);
+            var found = AppContext.GetInstance().CommonService.PersonSearch("jdoe@company.example,jdoe@mail.example", "Id", 1, 100, FormDriver.Token)
                 .Select(p => p.Lastname).ToList();
             Assert.Contains(name, found);
 

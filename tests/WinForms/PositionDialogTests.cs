@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Enums;
 using DorviFen.Common.DTO.Position;
-using DorviFen.Common.DTO.Token;
 using DorviFen.Common.DTO.Universal;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
@@ -25,19 +24,10 @@ namespace DorviFen.Tests.WinForms
         public PositionDialogTests(StandInFixture fixture)
         {
             // Signed in as LoginPresenter does it.
-            if (!AppContext.GetInstance().IsTokenValid())
-            {
-                AppContext.GetInstance().Authenticate(fixture.User, fixture.Password, fixture.Database, "YOUR_SCOPE_COMPONENT_SIGNATURE",
-                    "localhost/WebAPI", StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
+            FormDriver.SignIn(fixture.User, fixture.Password, fixture.Database);
         }
 
         #region Helpers
-
-        private static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
 
         private static PositionHandler Positions
         {
@@ -48,10 +38,10 @@ namespace DorviFen.Tests.WinForms
         private static int NewPosition(string title)
         {
             var common = AppContext.GetInstance().CommonService;
-            var fields = common.UserDefinedTabGetByModule(DorviFenModule.Position, Token)
-                .SelectMany(tab => common.UserDefinedFieldGetByTabId((short)tab.Id, Token))
+            var fields = common.UserDefinedTabGetByModule(DorviFenModule.Position, FormDriver.Token)
+                .SelectMany(tab => common.UserDefinedFieldGetByTabId((short)tab.Id, FormDriver.Token))
                 .Select(field => new UserDefinedFieldValueDTO(field)).ToList();
-            return Positions.PositionCreate(new PositionDTO { JobTitle = title, User = "ADM", CustomFields = fields }, Token);
+            return Positions.PositionCreate(new PositionDTO { JobTitle = title, User = "ADM", CustomFields = fields }, FormDriver.Token);
         }
 
         private static object Field(PositionDTO position, string column)
@@ -80,20 +70,9 @@ namespace DorviFen.Tests.WinForms
             FormDriver.Find<CheckBox>(parent, name).Checked = value;
         }
 
-        private static void Click(Control parent, string button)
-        {
-            FormDriver.Find<Button>(parent, button).PerformClick();
-            FormDriver.Pump();
-        }
-
-        private static DataGridView Grid(Control listView)
-        {
-            return FormDriver.Find<DataGridView>(listView, "grid");
-        }
-
         private static void SelectFirstRow(Control listView)
         {
-            Grid(listView).Rows[0].Selected = true;
+            FormDriver.Grid(listView).Rows[0].Selected = true;
         }
 
         #endregion
@@ -111,18 +90,18 @@ namespace DorviFen.Tests.WinForms
                     Type(dialog, "cbUser", "TEP");
                     Check(dialog, "Remote", true);
                     FormDriver.Find<NumericUpDown>(dialog, "Budget").Value = 42.5m;
-                    Click(dialog, "btnSave");
+                    driver.Click(dialog, "btnSave");
                 };
                 using (var host = new Form())
                 {
                     var list = new PositionListView { Dock = DockStyle.Fill };
                     host.Controls.Add(list);
                     host.Show();
-                    Click(list, "btnAdd");
+                    driver.Click(list, "btnAdd");
                 }
             });
 
-            var position = Positions.PositionSearch("JobTitle = '" + title + "'", "Id", 1, 10, Token).Single();
+            var position = Positions.PositionSearch("JobTitle = '" + title + "'", "Id", 1, 10, FormDriver.Token).Single();
             Assert.Equal(3, position.AmountNeeded);
             Assert.Equal("TEP", position.User);
             Assert.True(Convert.ToBoolean(Field(position, "Remote")));
@@ -143,11 +122,11 @@ namespace DorviFen.Tests.WinForms
                     Type(basicData, "txtJobTitle", "New title");
                     Type(basicData, "txtJobLocation", "Berlin");
                     Check(form, "Remote", true);
-                    Click(form, "btnSave");
+                    driver.Click(form, "btnSave");
                 }
             });
 
-            var position = Positions.PositionGetById(id, Token);
+            var position = Positions.PositionGetById(id, FormDriver.Token);
             Assert.Equal("Old title", shownTitle);
             Assert.Equal("New title", position.JobTitle);
             Assert.Equal("Berlin", position.JobLocation);
@@ -170,28 +149,28 @@ namespace DorviFen.Tests.WinForms
                         Type(dialog, "txtTitle", "First offer");
                         FormDriver.Find<ComboBox>(dialog, "cbStatus").SelectedItem = "Won";
                         Type(dialog, "cbStage", "Sent");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
-                    Click(offers, "btnAdd");
-                    var offer = Positions.PositionOfferGetAll(positionId, "Id", 1, 10, Token).Single();
+                    driver.Click(offers, "btnAdd");
+                    var offer = Positions.PositionOfferGetAll(positionId, "Id", 1, 10, FormDriver.Token).Single();
                     Assert.Equal(new object[] { "First offer", (byte)5, "Sent" }, new object[] { offer.Title, offer.Status, offer.Stage });
-                    Assert.Equal(offer.Id, Grid(offers).Rows.Cast<DataGridViewRow>().Single().Cells["idColumn"].Value);
+                    Assert.Equal(offer.Id, FormDriver.Grid(offers).Rows.Cast<DataGridViewRow>().Single().Cells["idColumn"].Value);
 
                     driver.OnDialog = dialog =>
                     {
                         shownTitle = FormDriver.Find<TextBox>(dialog, "txtTitle").Text;
                         shownStatus = FormDriver.Find<ComboBox>(dialog, "cbStatus").Text;
                         Type(dialog, "txtTitle", "Second offer");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
                     SelectFirstRow(offers);
-                    Click(offers, "btnEdit");
-                    Assert.Equal("Second offer", Positions.PositionOfferGetById(offer.Id, Token).Title);
+                    driver.Click(offers, "btnEdit");
+                    Assert.Equal("Second offer", Positions.PositionOfferGetById(offer.Id, FormDriver.Token).Title);
 
                     SelectFirstRow(offers);
-                    Click(offers, "btnDelete");
-                    Assert.Equal(0, Positions.PositionOfferCountGetAll(positionId, Token));
-                    Assert.Equal(0, Grid(offers).Rows.Count);
+                    driver.Click(offers, "btnDelete");
+                    Assert.Equal(0, Positions.PositionOfferCountGetAll(positionId, FormDriver.Token));
+                    Assert.Equal(0, FormDriver.Grid(offers).Rows.Count);
                 }
             });
 
@@ -204,7 +183,7 @@ namespace DorviFen.Tests.WinForms
         public void OfferCandidates_AreAddedEditedAndDeleted_WhereAnExistingOfferIsEdited()
         {
             int positionId = NewPosition("Offer candidates");
-            int offerId = Positions.PositionOfferCreate(new PositionOfferDTO { PositionId = positionId, Title = "Offer", Status = 0 }, Token);
+            int offerId = Positions.PositionOfferCreate(new PositionOfferDTO { PositionId = positionId, Title = "Offer", Status = 0 }, FormDriver.Token);
             string shownPrice = null;
             bool? shownWin = null;
             FormDriver.Run(driver =>
@@ -225,29 +204,29 @@ namespace DorviFen.Tests.WinForms
                         Type(dialog, "txtCandidateId", "7");
                         Type(dialog, "txtSalesPrice", "120.5");
                         FormDriver.Find<CheckBox>(dialog, "chkWin").CheckState = CheckState.Checked;
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
-                    Click(candidates, "btnAdd");
-                    var added = Positions.PositionOfferCandidateGetById(offerId, 7, Token);
+                    driver.Click(candidates, "btnAdd");
+                    var added = Positions.PositionOfferCandidateGetById(offerId, 7, FormDriver.Token);
                     Assert.Equal(120.5m, added.SalesPrice);
                     Assert.True(added.Win);
                     Assert.Null(added.Checked);
-                    Assert.Single(Grid(candidates).Rows.Cast<DataGridViewRow>());
+                    Assert.Single(FormDriver.Grid(candidates).Rows.Cast<DataGridViewRow>());
 
                     driver.OnDialog = dialog =>
                     {
                         shownPrice = FormDriver.Find<TextBox>(dialog, "txtSalesPrice").Text;
                         shownWin = FormDriver.Find<CheckBox>(dialog, "chkWin").Checked;
                         Type(dialog, "txtSalesPrice", "99");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
                     SelectFirstRow(candidates);
-                    Click(candidates, "btnEdit");
-                    Assert.Equal(99m, Positions.PositionOfferCandidateGetById(offerId, 7, Token).SalesPrice);
+                    driver.Click(candidates, "btnEdit");
+                    Assert.Equal(99m, Positions.PositionOfferCandidateGetById(offerId, 7, FormDriver.Token).SalesPrice);
 
                     SelectFirstRow(candidates);
-                    Click(candidates, "btnDelete");
-                    Assert.Equal(0, Positions.PositionOfferCandidateCountGetAll(offerId, Token));
+                    driver.Click(candidates, "btnDelete");
+                    Assert.Equal(0, Positions.PositionOfferCandidateCountGetAll(offerId, FormDriver.Token));
                 }
             });
 
@@ -272,25 +251,25 @@ namespace DorviFen.Tests.WinForms
                         Type(dialog, "cbUser", "TEP");
                         Type(dialog, "txtAction", "Called");
                         Type(dialog, "txtRating", "4");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
-                    Click(partners, "btnAdd");
-                    var partner = Positions.PositionAssignedPartnerGetById(positionId, 10003, Token);
+                    driver.Click(partners, "btnAdd");
+                    var partner = Positions.PositionAssignedPartnerGetById(positionId, 10003, FormDriver.Token);
                     Assert.Equal(new object[] { "TEP", "Called", (short)4 }, new object[] { partner.User, partner.Action, partner.Rating });
 
                     driver.OnDialog = dialog =>
                     {
                         shownAction = FormDriver.Find<TextBox>(dialog, "txtAction").Text;
                         Type(dialog, "txtRemarks", "Keen");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
                     SelectFirstRow(partners);
-                    Click(partners, "btnEdit");
-                    Assert.Equal("Keen", Positions.PositionAssignedPartnerGetById(positionId, 10003, Token).Remarks);
+                    driver.Click(partners, "btnEdit");
+                    Assert.Equal("Keen", Positions.PositionAssignedPartnerGetById(positionId, 10003, FormDriver.Token).Remarks);
 
                     SelectFirstRow(partners);
-                    Click(partners, "btnDelete");
-                    Assert.Equal(0, Positions.PositionAssignedPartnerCountGetAll(positionId, Token));
+                    driver.Click(partners, "btnDelete");
+                    Assert.Equal(0, Positions.PositionAssignedPartnerCountGetAll(positionId, FormDriver.Token));
                 }
             });
 
@@ -318,10 +297,10 @@ namespace DorviFen.Tests.WinForms
                         }
                         // As a user leaving each box, which hands its value to the view.
                         dialog.ValidateChildren();
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
-                    Click(candidates, "btnAdd");
-                    var added = Positions.PositionAssignedCandidateGetAll(positionId, "Id", 1, 10, Token).Single();
+                    driver.Click(candidates, "btnAdd");
+                    var added = Positions.PositionAssignedCandidateGetAll(positionId, "Id", 1, 10, FormDriver.Token).Single();
                     Assert.Equal(5, added.CandidateId);
                     Assert.True(added.ActionCall && added.ActionWrite && added.ActionFax && added.ActionLetter && added.ActionResume && added.ActionSmartCV == true);
 
@@ -330,17 +309,17 @@ namespace DorviFen.Tests.WinForms
                         shown = boxes.Select(box => FormDriver.Find<CheckBox>(dialog, box).Checked).ToArray();
                         Check(dialog, "actionFaxCheckBox", false);
                         dialog.ValidateChildren();
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
                     SelectFirstRow(candidates);
-                    Click(candidates, "btnEdit");
-                    var edited = Positions.PositionAssignedCandidateGetById(added.Id, Token);
+                    driver.Click(candidates, "btnEdit");
+                    var edited = Positions.PositionAssignedCandidateGetById(added.Id, FormDriver.Token);
                     Assert.False(edited.ActionFax);
                     Assert.True(edited.ActionLetter);
 
                     SelectFirstRow(candidates);
-                    Click(candidates, "btnDelete");
-                    Assert.Equal(0, Positions.PositionAssignedCandidateCountGetAll(positionId, Token));
+                    driver.Click(candidates, "btnDelete");
+                    Assert.Equal(0, Positions.PositionAssignedCandidateCountGetAll(positionId, FormDriver.Token));
                 }
             });
 
@@ -360,28 +339,28 @@ namespace DorviFen.Tests.WinForms
                     driver.OnDialog = dialog =>
                     {
                         Type(dialog, "txtDescription", "Met the client");
-                        Click(dialog, "btnSave");
+                        driver.Click(dialog, "btnSave");
                     };
-                    Click(ShowTab(form, "tpContacts"), "btnAdd");
-                    Click(ShowTab(form, "tpReminders"), "btnAdd");
+                    driver.Click(ShowTab(form, "tpContacts"), "btnAdd");
+                    driver.Click(ShowTab(form, "tpReminders"), "btnAdd");
 
                     var documents = ShowTab(form, "tpDocuments");
                     Type(documents, "txtUploadPath", file);
-                    Click(documents, "btnUpload");
+                    driver.Click(documents, "btnUpload");
                 }
             });
 
             var common = AppContext.GetInstance().CommonService;
-            Assert.Equal(1, common.ContactCountGetAll(DorviFenModule.Position, positionId, Token));
-            Assert.Equal(1, common.ReminderCountGetAll(DorviFenModule.Position, positionId, Token));
-            Assert.Equal(1, common.DocumentCountGetByDirList(DorviFenModule.Position, positionId, Token));
+            Assert.Equal(1, common.ContactCountGetAll(DorviFenModule.Position, positionId, FormDriver.Token));
+            Assert.Equal(1, common.ReminderCountGetAll(DorviFenModule.Position, positionId, FormDriver.Token));
+            Assert.Equal(1, common.DocumentCountGetByDirList(DorviFenModule.Position, positionId, FormDriver.Token));
         }
 
         [Fact]
         public void PositionTabs_WithNothingSelected_SaySo()
         {
             int positionId = NewPosition("Nothing selected");
-            int offerId = Positions.PositionOfferCreate(new PositionOfferDTO { PositionId = NewPosition("Offer"), Title = "Offer", Status = 0 }, Token);
+            int offerId = Positions.PositionOfferCreate(new PositionOfferDTO { PositionId = NewPosition("Offer"), Title = "Offer", Status = 0 }, FormDriver.Token);
             const string Confirm = "Are you sure you want to delete?";
             string[] messages = null;
             FormDriver.Run(driver =>
@@ -391,8 +370,8 @@ namespace DorviFen.Tests.WinForms
                     foreach (var page in new[] { "tpPositionOffers", "tpPositionAssignedPartner", "tpPosAsignCandidates" })
                     {
                         var list = ShowTab(form, page);
-                        Click(list, "btnEdit");
-                        Click(list, "btnDelete");
+                        driver.Click(list, "btnEdit");
+                        driver.Click(list, "btnDelete");
                     }
                 }
                 using (var offer = new AddEditPositionOfferForm(positionId, offerId))
@@ -400,14 +379,14 @@ namespace DorviFen.Tests.WinForms
                     offer.Show();
                     FormDriver.Pump();
                     var candidates = FormDriver.Find<PositionOfferCandidateListView>(offer, "pocvCandidates");
-                    Click(candidates, "btnEdit");
-                    Click(candidates, "btnDelete");
+                    driver.Click(candidates, "btnEdit");
+                    driver.Click(candidates, "btnDelete");
                 }
                 using (var offerCandidate = new AddEditPositionOfferCandidateForm(offerId))
                 {
                     offerCandidate.Show();
                     FormDriver.Pump();
-                    Click(offerCandidate, "btnSave");
+                    driver.Click(offerCandidate, "btnSave");
                 }
                 messages = driver.Messages.ToArray();
             });
@@ -420,7 +399,7 @@ namespace DorviFen.Tests.WinForms
                 "No position offer candidate has been chosen.", Confirm, "No position offer is selected",
                 "Client ID cannot be empty."
             }, messages);
-            Assert.Equal(0, Positions.PositionOfferCandidateCountGetAll(offerId, Token));
+            Assert.Equal(0, Positions.PositionOfferCandidateCountGetAll(offerId, FormDriver.Token));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -68,20 +67,6 @@ namespace DorviFen.Tests.WinForms
             return (ToolStripMenuItem)top.DropDownItems[item];
         }
 
-        private static void SignIn()
-        {
-            if (!AppContext.GetInstance().IsTokenValid())
-            {
-                AppContext.GetInstance().Authenticate("demo", "demo", "DEMO", "YOUR_SCOPE_COMPONENT_SIGNATURE", Address,
-                    StandInFixture.HttpPort, StandInFixture.HttpsPort, false);
-            }
-        }
-
-        private static RequestSecurityTokenResponseDTO Token
-        {
-            get { return AppContext.GetInstance().Token; }
-        }
-
         /// <summary>A name of letters only, unique to one test, to search for.</summary>
         private static string UniqueName()
         {
@@ -92,7 +77,7 @@ namespace DorviFen.Tests.WinForms
         private static int AddCandidate(string lastname)
         {
             return AppContext.GetInstance().CandidateService.CandidateCreate(
-                new CandidateExtendedDTO { Firstname = "Test", Lastname = lastname }, Token);
+                new CandidateExtendedDTO { Firstname = "Test", Lastname = lastname }, FormDriver.Token);
         }
 
         /// <summary>Hosts a tab's view in a window and shows it, which runs its Load.</summary>
@@ -114,21 +99,9 @@ namespace DorviFen.Tests.WinForms
             FormDriver.Find<Button>(listView, "btnSearch").PerformClick();
         }
 
-        private static DataGridView Grid(Control listView)
-        {
-            return FormDriver.Find<DataGridView>(listView, "grid");
-        }
-
-        private static List<object> Column(Control listView, string property)
-        {
-            var grid = Grid(listView);
-            var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column.Index].Value).ToList();
-        }
-
         private static void ClickHeader(Control listView, string property)
         {
-            var grid = Grid(listView);
+            var grid = FormDriver.Grid(listView);
             var column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == property);
             var args = new DataGridViewCellMouseEventArgs(column.Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
             typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { args });
@@ -187,7 +160,7 @@ namespace DorviFen.Tests.WinForms
                 expected = string.Format("Error {0}: {1}", ex.ErrorCode, ex.Message);
             }
             Assert.NotNull(expected);
-            SignIn();
+            FormDriver.SignIn();
 
             FormDriver.Run(driver =>
             {
@@ -272,12 +245,12 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void SystemListsTabs_ShowTheListsOfTheChosenLanguage()
         {
-            SignIn();
+            FormDriver.SignIn();
             var system = AppContext.GetInstance().SystemService;
-            var german = system.SysListsGetAll("DE", Token).Select(l => l.Text).ToList();
-            var germanSkills = system.SysListsSkillsGetAll("DE", Token).Select(s => s.SkillName + "/" + s.Country).ToList();
-            Assert.NotEqual(german, system.SysListsGetAll("US", Token).Select(l => l.Text).ToList());
-            Assert.NotEqual(germanSkills, system.SysListsSkillsGetAll("US", Token).Select(s => s.SkillName + "/" + s.Country).ToList());
+            var german = system.SysListsGetAll("DE", FormDriver.Token).Select(l => l.Text).ToList();
+            var germanSkills = system.SysListsSkillsGetAll("DE", FormDriver.Token).Select(s => s.SkillName + "/" + s.Country).ToList();
+            Assert.NotEqual(german, system.SysListsGetAll("US", FormDriver.Token).Select(l => l.Text).ToList());
+            Assert.NotEqual(germanSkills, system.SysListsSkillsGetAll("US", FormDriver.Token).Select(s => s.SkillName + "/" + s.Country).ToList());
 
             FormDriver.Run(driver =>
             {
@@ -308,7 +281,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidatesTab_SearchesByFieldOperatorAndPhrase()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             int id = AddCandidate(name);
             AddCandidate(name + "x");
@@ -319,10 +292,10 @@ namespace DorviFen.Tests.WinForms
                 using (Host(view))
                 {
                     Search(view, "Lastname", "=", name);
-                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal(new object[] { id }, FormDriver.Column(view, "Id"));
 
                     Search(view, "Lastname", "LIKE", name + "*");
-                    Assert.Equal(2, Grid(view).Rows.Count);
+                    Assert.Equal(2, FormDriver.Grid(view).Rows.Count);
                 }
             });
         }
@@ -330,7 +303,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidatesTab_PagesThroughTheResults()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             for (int i = 0; i < 12; i++)
             {
@@ -343,17 +316,17 @@ namespace DorviFen.Tests.WinForms
                 using (Host(view))
                 {
                     Search(view, "Lastname", "LIKE", name + "*");
-                    Assert.Equal(10, Grid(view).Rows.Count);
+                    Assert.Equal(10, FormDriver.Grid(view).Rows.Count);
                     Assert.Equal("Page 1 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
                     Assert.False(FormDriver.Find<Button>(view, "btnPrevious").Enabled);
 
                     FormDriver.Find<Button>(view, "btnNext").PerformClick();
-                    Assert.Equal(2, Grid(view).Rows.Count);
+                    Assert.Equal(2, FormDriver.Grid(view).Rows.Count);
                     Assert.Equal("Page 2 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
                     Assert.False(FormDriver.Find<Button>(view, "btnNext").Enabled);
 
                     FormDriver.Find<Button>(view, "btnFirst").PerformClick();
-                    Assert.Equal(10, Grid(view).Rows.Count);
+                    Assert.Equal(10, FormDriver.Grid(view).Rows.Count);
 
                     // A new search starts at the first page again.
                     FormDriver.Find<Button>(view, "btnLast").PerformClick();
@@ -366,7 +339,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidatesTab_SortsByTheClickedColumn()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             foreach (var suffix in new[] { "b", "c", "a" })
             {
@@ -380,10 +353,10 @@ namespace DorviFen.Tests.WinForms
                 {
                     Search(view, "Lastname", "LIKE", name + "*");
                     ClickHeader(view, "Lastname");
-                    Assert.Equal(new object[] { name + "a", name + "b", name + "c" }, Column(view, "Lastname"));
+                    Assert.Equal(new object[] { name + "a", name + "b", name + "c" }, FormDriver.Column(view, "Lastname"));
 
                     ClickHeader(view, "Lastname");
-                    Assert.Equal(new object[] { name + "c", name + "b", name + "a" }, Column(view, "Lastname"));
+                    Assert.Equal(new object[] { name + "c", name + "b", name + "a" }, FormDriver.Column(view, "Lastname"));
                 }
             });
         }
@@ -391,7 +364,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidatesTab_DeletesTheSelectedRowOnlyAfterConfirmation()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             int id = AddCandidate(name);
 
@@ -405,12 +378,12 @@ namespace DorviFen.Tests.WinForms
 
                     driver.Answer = DialogResult.No;
                     FormDriver.Find<Button>(view, "btnDelete").PerformClick();
-                    Assert.Equal(1, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", Token));
+                    Assert.Equal(1, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", FormDriver.Token));
 
                     driver.Answer = DialogResult.Yes;
                     FormDriver.Find<Button>(view, "btnDelete").PerformClick();
-                    Assert.Equal(0, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", Token));
-                    Assert.Equal(0, Grid(view).Rows.Count);
+                    Assert.Equal(0, AppContext.GetInstance().CandidateService.CandidateCountSearch("Lastname = '" + name + "'", FormDriver.Token));
+                    Assert.Equal(0, FormDriver.Grid(view).Rows.Count);
                     Assert.Equal(new[] { "Are you sure you want to delete?", "Are you sure you want to delete?" }, driver.Messages);
                 }
             });
@@ -419,7 +392,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void CandidatesTab_WithNoRowSelected_EditAndDeleteSaySo()
         {
-            SignIn();
+            FormDriver.SignIn();
             FormDriver.Run(driver =>
             {
                 var view = new CandidateListView();
@@ -436,9 +409,9 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void ClientsTab_SearchesAndDeletes()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
-            int id = AppContext.GetInstance().ClientService.ClientCreate(new ClientDTO { Lastname = name, User = "ADM" }, Token);
+            int id = AppContext.GetInstance().ClientService.ClientCreate(new ClientDTO { Lastname = name, User = "ADM" }, FormDriver.Token);
 
             FormDriver.Run(driver =>
             {
@@ -446,12 +419,12 @@ namespace DorviFen.Tests.WinForms
                 using (Host(view))
                 {
                     Search(view, "Lastname", "=", name);
-                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal(new object[] { id }, FormDriver.Column(view, "Id"));
 
                     view.SelectedId = id;
                     FormDriver.Find<Button>(view, "btnDelete").PerformClick();
-                    Assert.Equal(0, Grid(view).Rows.Count);
-                    Assert.Equal(0, AppContext.GetInstance().ClientService.ClientCountSearch("Lastname = '" + name + "'", Token));
+                    Assert.Equal(0, FormDriver.Grid(view).Rows.Count);
+                    Assert.Equal(0, AppContext.GetInstance().ClientService.ClientCountSearch("Lastname = '" + name + "'", FormDriver.Token));
                 }
             });
         }
@@ -459,9 +432,9 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void PositionsTab_SearchesAndDeletes()
         {
-            SignIn();
+            FormDriver.SignIn();
             string title = UniqueName();
-            int id = AppContext.GetInstance().PositionService.PositionCreate(new PositionDTO { JobTitle = title, User = "ADM", AmountNeeded = 2 }, Token);
+            int id = AppContext.GetInstance().PositionService.PositionCreate(new PositionDTO { JobTitle = title, User = "ADM", AmountNeeded = 2 }, FormDriver.Token);
 
             FormDriver.Run(driver =>
             {
@@ -469,12 +442,12 @@ namespace DorviFen.Tests.WinForms
                 using (Host(view))
                 {
                     Search(view, "JobTitle", "=", title);
-                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal(new object[] { id }, FormDriver.Column(view, "Id"));
 
                     view.SelectedId = id;
                     FormDriver.Find<Button>(view, "btnDelete").PerformClick();
-                    Assert.Equal(0, Grid(view).Rows.Count);
-                    Assert.Equal(0, AppContext.GetInstance().PositionService.PositionCountSearch("JobTitle = '" + title + "'", Token));
+                    Assert.Equal(0, FormDriver.Grid(view).Rows.Count);
+                    Assert.Equal(0, AppContext.GetInstance().PositionService.PositionCountSearch("JobTitle = '" + title + "'", FormDriver.Token));
                 }
             });
         }
@@ -486,7 +459,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void SearchPhrase_QuotesAndEscapesText_AndLeavesNumbersBare()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName() + "'s\\";
             int id = AddCandidate(name);
 
@@ -496,10 +469,10 @@ namespace DorviFen.Tests.WinForms
                 using (Host(view))
                 {
                     Search(view, "Lastname", "=", "  " + name + " ");
-                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal(new object[] { id }, FormDriver.Column(view, "Id"));
 
                     Search(view, "Id", "=", id.ToString());
-                    Assert.Equal(new object[] { name }, Column(view, "Lastname"));
+                    Assert.Equal(new object[] { name }, FormDriver.Column(view, "Lastname"));
                     Assert.Empty(driver.Messages);
                 }
             });
@@ -508,7 +481,7 @@ namespace DorviFen.Tests.WinForms
         [Fact]
         public void SearchPhrase_IncompleteSearch_SendsNothingAndKeepsTheRows()
         {
-            SignIn();
+            FormDriver.SignIn();
             string name = UniqueName();
             int id = AddCandidate(name);
 
@@ -520,7 +493,7 @@ namespace DorviFen.Tests.WinForms
                     Search(view, "Lastname", "=", name);
                     Search(view, "Lastname", "=", "");
 
-                    Assert.Equal(new object[] { id }, Column(view, "Id"));
+                    Assert.Equal(new object[] { id }, FormDriver.Column(view, "Id"));
                     Assert.Equal("Page 1 of 1 (1 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
                 }
             });
