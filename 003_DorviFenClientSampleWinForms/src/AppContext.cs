@@ -194,7 +194,8 @@ namespace evvaRa.API.Demo.WinForms
                     }
                 }
 
-                if(Uri.IsWellFormedUriString("prot://" + serviceBaseAddress, UriKind.Absolute) == false)
+                if(Uri.IsWellFormedUriString("prot://" + serviceBaseAddress, UriKind.Absolute) == false
+                    || new Uri("prot://" + serviceBaseAddress).Host.Length == 0)
                     throw new ArgumentException("Wrong service address format.");
 
                 Uri service_addr = new Uri("prot://" + serviceBaseAddress);

@@ -104,6 +104,7 @@ namespace DorviFen.Tests.WinForms
                 FormDriver.Find<TextBox>(basic, "txtFirstname").Text = "Grace";
                 FormDriver.Find<TextBox>(basic, "txtLastname").Text = "Hopper";
                 FormDriver.Find<TextBox>(form, "Hobbies").Text = "Sailing";
+                FormDriver.Find<NumericUpDown>(form, "SalaryExpectation").Value = 55000.5m;
                 driver.Click(form, "btnApply");
                 id = int.Parse(form.Text.Substring("Candidate: ".Length));
                 form.Close();
@@ -114,6 +115,7 @@ namespace DorviFen.Tests.WinForms
             Assert.Equal(new[] { "Mrs.", "Prof.", "female", "Grace", "Hopper" },
                 new[] { stored.Salutation, stored.Title, stored.Gender, stored.Firstname, stored.Lastname });
             Assert.Equal("Sailing", stored.CustomFields.Single(f => f.ColumnName == "Hobbies").Value);
+            Assert.Equal(55000.5m, Convert.ToDecimal(stored.CustomFields.Single(f => f.ColumnName == "SalaryExpectation").Value));
         }
 
         [Fact]
@@ -210,15 +212,17 @@ namespace DorviFen.Tests.WinForms
                     Assert.Contains("University", Items(dialog, "cbInstitute"));
                     FormDriver.Find<ComboBox>(dialog, "cbInstitute").Text = "University";
                     FormDriver.Find<NumericUpDown>(dialog, "nudToYear").Value = 2005;
+                    FormDriver.Find<TextBox>(dialog, "txtCity").Text = "Berlin";
                     driver.Click(dialog, "btnSave");
                 });
                 driver.Click(tab, "btnAdd");
                 var entry = Candidates.CandidateEducationGetAll(id, "Id", 1, 10, FormDriver.Token).Single();
-                Assert.Equal(new object[] { "University", 2005, 1 }, new object[] { entry.Institute, entry.ToYear, Rows(tab) });
+                Assert.Equal(new object[] { "University", 2005, "Berlin", 1 }, new object[] { entry.Institute, entry.ToYear, entry.City, Rows(tab) });
 
                 driver.FillDialogs(dialog =>
                 {
                     Assert.Equal("University", FormDriver.Find<ComboBox>(dialog, "cbInstitute").Text);
+                    Assert.Equal("Berlin", FormDriver.Find<TextBox>(dialog, "txtCity").Text);
                     FormDriver.Find<ComboBox>(dialog, "cbDegree").Text = "Master";
                     driver.Click(dialog, "btnSave");
                 });

@@ -182,6 +182,7 @@ namespace DorviFen.Tests.WinForms
                     var basic = Tab(dialog, "tpBasicData");
                     Assert.Equal(new[] { "0", "1", "2", "3" }, Items(basic, "cbTypes"));
                     Assert.Contains("O-" + existing, Items(basic, "cbOrdersId"));
+                    Assert.Equal("", FormDriver.Find<ComboBox>(basic, "cbOrdersId").Text);
                     FormDriver.Find<ComboBox>(basic, "cbTypes").Text = "2";
                     FormDriver.Find<ComboBox>(basic, "cbOrdersId").Text = "O-" + existing;
                     FormDriver.Find<TextBox>(basic, "txtContractTitleClient").Text = title;
@@ -209,6 +210,7 @@ namespace DorviFen.Tests.WinForms
                 var basic = Tab(form, "tpBasicData");
                 Assert.Equal(title, FormDriver.Find<TextBox>(basic, "txtContractTitleClient").Text);
                 Assert.Equal("1", FormDriver.Find<ComboBox>(basic, "cbTypes").Text);
+                Assert.Equal("O-" + title, FormDriver.Find<ComboBox>(basic, "cbOrdersId").Text);
                 Assert.Equal("quarterly", FormDriver.Find<TextBox>(form, "InvoiceCycle").Text);
                 FormDriver.Find<TextBox>(basic, "txtComments").Text = "Renewed";
                 FormDriver.Find<TextBox>(form, "InvoiceCycle").Text = "yearly";
@@ -218,7 +220,7 @@ namespace DorviFen.Tests.WinForms
             });
 
             var stored = Contracts.ContractGetById(id, FormDriver.Token);
-            Assert.Equal(new object[] { title, "Renewed", (short)1 }, new object[] { stored.ContractTitleClient, stored.Comments, stored.Type });
+            Assert.Equal(new object[] { title, "Renewed", (short)1, "O-" + title }, new object[] { stored.ContractTitleClient, stored.Comments, stored.Type, stored.OrderId });
             Assert.Equal("yearly", stored.CustomFields.Single(f => f.ColumnName == "InvoiceCycle").Value);
         }
 

@@ -177,15 +177,17 @@ namespace DorviFen.Tests.WinForms
             });
         }
 
-        [Fact]
-        public void MalformedAddress_ShowsAMessage_AndKeepsTheDialog()
+        [Theory]
+        [InlineData("local host/WebAPI")]
+        [InlineData("")]
+        public void MalformedOrEmptyAddress_ShowsAMessage_AndKeepsTheDialog(string address)
         {
             FormDriver.Run(driver =>
             {
                 using (var login = new LoginForm(true))
                 {
                     login.Show();
-                    FillLogin(login, m_fixture.Password, "local host/WebAPI", true);
+                    FillLogin(login, m_fixture.Password, address, true);
                     FormDriver.Pump();
 
                     Assert.Equal(new[] { "Wrong service address format." }, driver.Messages);
@@ -332,6 +334,16 @@ namespace DorviFen.Tests.WinForms
                     FormDriver.Find<Button>(view, "btnLast").PerformClick();
                     Search(view, "Lastname", "LIKE", name + "*");
                     Assert.Equal("Page 1 of 2 (12 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
+
+                    // Deleting the last rows of the last page goes to the page before it.
+                    FormDriver.Find<Button>(view, "btnLast").PerformClick();
+                    for (int i = 0; i < 2; i++)
+                    {
+                        FormDriver.Grid(view).Rows[0].Selected = true;
+                        FormDriver.Find<Button>(view, "btnDelete").PerformClick();
+                    }
+                    Assert.Equal(10, FormDriver.Grid(view).Rows.Count);
+                    Assert.Equal("Page 1 of 1 (10 records)", FormDriver.Find<Label>(view, "lblStatus").Text);
                 }
             });
         }

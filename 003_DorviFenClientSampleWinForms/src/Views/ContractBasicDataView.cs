@@ -167,8 +167,12 @@ namespace evvaRa.API.Demo.WinForms.Views
         public List<string> OrderIds
         {
             // Write-only; SelectedOrderId returns the box text, which need not be one of these
-            // ids.
-            set { cbOrdersId.DataSource = value; }
+            // ids. Binding selects the first id, so the box is cleared until an id is chosen.
+            set
+            {
+                cbOrdersId.DataSource = value;
+                cbOrdersId.SelectedIndex = -1;
+            }
         }
 
 

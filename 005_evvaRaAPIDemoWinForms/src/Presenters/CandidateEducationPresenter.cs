@@ -79,6 +79,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     m_view.SelectedInstitute = responseData.Institute;
                     m_view.SelectedProvince = responseData.State;
                     m_view.SelectedSpecialization = responseData.Specialization;
+                    m_view.City = responseData.City;
                 }
                 catch (DorviFenAPISecurityException ex)
                 {
@@ -106,6 +107,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 m_view.SelectedInstitute = string.Empty;
                 m_view.SelectedProvince = string.Empty;
                 m_view.SelectedSpecialization = string.Empty;
+                m_view.City = string.Empty;
             }
         }
 
@@ -138,6 +140,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 responseData.Institute = m_view.SelectedInstitute;
                 responseData.State = m_view.SelectedProvince;
                 responseData.Specialization = m_view.SelectedSpecialization;
+                responseData.City = m_view.City;
                 // CandidateId must have a value; a null throws InvalidOperationException, which is
                 // not caught here.
                 responseData.CandidateId = (int)m_view.CandidateId;

@@ -174,11 +174,17 @@ namespace evvaRa.API.Demo.WinForms.Views
 
         /// <summary>
         /// Works out the page count from the total and the page size (45 records at 20 a page
-        /// give 3 pages) and shows where the grid stands.
+        /// give 3 pages) and shows where the grid stands. A page past the last one (its last rows
+        /// were deleted) makes the presenter load the last page instead.
         /// </summary>
         public void SetGridStatus()
         {
             m_pageCount = m_pageSize > 0 ? (m_totalRecords + m_pageSize - 1) / m_pageSize : 0;
+            if (m_presenter != null && m_pageCount > 0 && m_currentPage > m_pageCount)
+            {
+                m_presenter.GoLast();
+                return;
+            }
 
             lblStatus.Text = string.Format("Page {0} of {1} ({2} records)", m_pageCount == 0 ? 0 : m_currentPage, m_pageCount, m_totalRecords);
             btnFirst.Enabled = btnPrevious.Enabled = m_currentPage > 1;

@@ -67,6 +67,8 @@ namespace evvaRa.API.Demo.WinForms.Views.Base
 
             ntbReturnValue.Name = field.ColumnName;
             ntbReturnValue.DecimalPlaces = decimalPlaces;
+            ntbReturnValue.Minimum = decimal.MinValue;
+            ntbReturnValue.Maximum = decimal.MaxValue;
 
             if (field.Value != null)
             {
@@ -149,8 +151,7 @@ namespace evvaRa.API.Demo.WinForms.Views.Base
                     cReturnValue = CreateNumericTextBox(field, 0);
                     break;
                 case "FLOAT":
-                    // FLOAT shows four decimals. A NumericUpDown keeps its default 0 to 100 range
-                    // here, and a value outside it throws when set.
+                    // FLOAT shows four decimals.
                     cReturnValue = CreateNumericTextBox(field, 4);
                     break;
                 default:
