@@ -531,7 +531,11 @@ namespace DorviFen.Client.Lead.UI.ViewModels
                             // for the same index reuses it.
                             m_pageCache[pageIndex] = new ObservableCollection<LeadClient>(results.Clients);
                             TotalClientCount = results.TotalCount;
-                            ClientsCurrentPage = m_pageCache[pageIndex];
+                            // Shown only if this index is still the selected page.
+                            if (pageIndex == m_pageIndex)
+                            {
+                                ClientsCurrentPage = m_pageCache[pageIndex];
+                            }
                         }
 
                         // This handler runs on the thread that started the worker. Dispose is
