@@ -52,9 +52,9 @@ namespace DorviFen.Client.Sample.WinForms.Helper
 
         public static Image ByteArrayToImage(byte[] imageBytes)
         {
-            // This stream is disposed before the caller uses the image, unlike Base64ToImage,
-            // which leaves its stream open.
-            using (MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length))
+            // As in Base64ToImage, the stream is left open because GDI+ reads from it for the
+            // image's whole lifetime.
+            MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
             {
                 ms.Write(imageBytes, 0, imageBytes.Length);
                 Image image = Image.FromStream(ms, true);
