@@ -112,9 +112,12 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             try
             {
                 // CreateCandidateEntity catches service errors itself and can return null; the
-                // property access inside the try then throws a NullReferenceException, which none
-                // of the catches below handle.
+                // message is then already set, so the save stops with a null result.
                 var entity = this.CreateCandidateEntity(fields);
+                if (entity == null)
+                {
+                    return savedId;
+                }
                 if (this.m_view.IsEdited)
                 {
                     service.CandidateUpdate(entity, AppContext.GetInstance().Token);
