@@ -38,7 +38,8 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 					// API errors are shown as the view message instead of propagating, so the
 					// screen stays open.
 					CandidateResumeDTO resumeDTO = candidateService.CandidateResumeGet(m_view.CandidateId.Value, AppContext.GetInstance().Token);
-					m_view.Resume = resumeDTO.CVText;
+					if (resumeDTO != null)
+						m_view.Resume = resumeDTO.CVText;
 				}
 				catch (DorviFenAPISecurityException ex)
 				{

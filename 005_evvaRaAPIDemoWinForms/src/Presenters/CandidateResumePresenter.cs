@@ -36,7 +36,8 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 try
                 {
                     CandidateResumeDTO candidateResume = service.CandidateResumeGet(m_view.CandidateId.Value, AppContext.GetInstance().Token);
-                    m_view.Resume = candidateResume.CVText;
+                    if (candidateResume != null)
+                        m_view.Resume = candidateResume.CVText;
                 }
                 catch (DorviFenAPISecurityException ex)
                 {
