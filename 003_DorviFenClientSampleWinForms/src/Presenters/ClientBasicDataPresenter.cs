@@ -89,9 +89,11 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 			int? id = null;
 			try
 			{
-                // CreateClientEntity swallows API errors itself and may then return null, which
-                // the calls below would dereference.
+                // CreateClientEntity swallows API errors itself and may then return null, in
+                // which case the error is already shown and nothing is saved.
                 ClientDTO existClients = this.CreateClientEntity(fields);
+                if (existClients == null)
+                    return id;
 
 				if (m_view.IsEdited)
 				{
