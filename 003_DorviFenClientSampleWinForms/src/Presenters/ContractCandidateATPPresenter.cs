@@ -60,9 +60,24 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             }
             else
             {
-                // New records still need the project list; this call has no try, so a service
-                // error here reaches the caller uncaught.
-                m_view.ProjectsId = GetProjectsId();
+                // New records still need the project list; a service error here is shown
+                // as a message, as on the edit path.
+                try
+                {
+                    m_view.ProjectsId = GetProjectsId();
+                }
+                catch (DorviFenAPISecurityException se)
+                {
+                    m_view.Message = se.Message;
+                }
+                catch (DorviFenAPIWrongArgumentException wae)
+                {
+                    m_view.Message = wae.Message;
+                }
+                catch (DorviFenAPIException e)
+                {
+                    m_view.Message = e.Message;
+                }
             }
         }
        
