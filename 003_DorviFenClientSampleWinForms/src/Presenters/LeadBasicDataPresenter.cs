@@ -108,6 +108,10 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 ///////////////////////////
                 ////// create entity
                 var toSave = this.CreateLeadEntity();
+                if (toSave == null)
+                {
+                    return id;
+                }
 
 
                 ///////////////////////////
