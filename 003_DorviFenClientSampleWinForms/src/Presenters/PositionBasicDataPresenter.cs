@@ -118,6 +118,11 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             try
             {
                 PositionDTO position = CreatePositionEntity(fields);
+                if (position == null)
+                {
+                    // The stored position could not be fetched; the message is already on the view.
+                    return retVal;
+                }
 
                 if (m_view.IsEdited)
                 {
