@@ -124,10 +124,9 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 dto.Title = m_view.Title;
                 dto.Man = m_view.SelectedUser;
                 dto.Stage = m_view.SelectedStage;
-                // First throws InvalidOperationException when the selected status is not a table
-                // name, including the empty string shown for a null status, so saving such an
-                // offer fails.
-                dto.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => x.Key).First();
+                // A selected status that is not a table name, including the empty string shown
+                // for a null status, is saved as a null status.
+                dto.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => (byte?)x.Key).FirstOrDefault();
                 dto.DateStart = m_view.DateStart;
                 dto.DateEnd = m_view.DateEnd;
                 dto.Subject = m_view.Subject;
