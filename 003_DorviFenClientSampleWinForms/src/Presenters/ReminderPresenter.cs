@@ -121,10 +121,10 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 reminder.Date = m_view.StartDate;
                 reminder.DueDate = m_view.DueDate;
                 reminder.Reminder = m_view.Reminder;                
-                // First() throws InvalidOperationException when the selected text matches no
-                // dictionary value, e.g. an empty status; this is not one of the caught API
-                // exceptions.
-                reminder.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => x.Key).First();
+                // An empty status maps back to null. For the type, First() throws
+                // InvalidOperationException when the selected text matches no dictionary value;
+                // this is not one of the caught API exceptions.
+                reminder.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => (byte?)x.Key).FirstOrDefault();
                 reminder.Type = Types.Where(x => x.Value == m_view.SelectedType).Select(x => x.Key).First();
                 reminder.Title = m_view.SelectedTitle;
                 reminder.Description = m_view.Description;
