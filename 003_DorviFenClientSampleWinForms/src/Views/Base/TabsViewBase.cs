@@ -170,6 +170,8 @@ namespace DorviFen.Client.Sample.WinForms.Views.Base
             NumericUpDown box = new NumericUpDown();
             box.Name = field.ColumnName;
             box.DecimalPlaces = decimalPlaces;
+            box.Minimum = Decimal.MinValue;
+            box.Maximum = Decimal.MaxValue;
             if (field.Value != null)
             { box.Value = Convert.ToDecimal(field.Value); }
             else if (field.ColumnDefaultValue != null)
