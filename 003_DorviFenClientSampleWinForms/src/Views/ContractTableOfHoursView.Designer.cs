@@ -223,6 +223,7 @@ namespace evvaRa.API.Demo.WinForms.Views
             // 
             this.dtpDateCharged.Location = new System.Drawing.Point(128, 123);
             this.dtpDateCharged.Name = "dtpDateCharged";
+            this.dtpDateCharged.ShowCheckBox = true;
             this.dtpDateCharged.Size = new System.Drawing.Size(200, 20);
             this.dtpDateCharged.TabIndex = 15;
             // 

@@ -129,7 +129,10 @@ namespace evvaRa.API.Demo.WinForms.Views
         {
             get
             {
-                return dtpDateCharged.Value;
+                if (dtpDateCharged.Checked)
+                    return dtpDateCharged.Value;
+                else
+                    return null;
             }
             set
             {
@@ -137,7 +140,10 @@ namespace evvaRa.API.Demo.WinForms.Views
                 if (value == null)
                     dtpDateCharged.Checked = false;
                 else
+                {
                     dtpDateCharged.Value = value.Value;
+                    dtpDateCharged.Checked = true;
+                }
             }
         }
 
