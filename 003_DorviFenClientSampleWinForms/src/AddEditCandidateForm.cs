@@ -24,9 +24,11 @@ namespace DorviFen.Client.Sample.WinForms
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            Save();
-            // The form closes even when Save returned no id.
-            Close();
+            // The form stays open when Save returned no id, so the error and the entries stay.
+            if (ctvTabs.Save() != null)
+            {
+                Close();
+            }
          }
 
         private void BtnApply_Click(object sender, EventArgs e)

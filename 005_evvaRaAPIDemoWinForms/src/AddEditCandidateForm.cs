@@ -23,8 +23,10 @@ namespace evvaRa.API.Demo.WinForms
 
         private void BtnSave_Click(object sender, EventArgs e)
         {
-            Save();
-            Close();
+            if (ctvTabs.Save() != null)
+            {
+                Close();
+            }
         }
 
         private void BtnApply_Click(object sender, EventArgs e)
