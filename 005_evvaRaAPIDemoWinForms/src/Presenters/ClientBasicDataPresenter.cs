@@ -50,7 +50,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     // The view selects companies by position, not id, so the client's company id
                     // is mapped to its index. If it is not among the loaded companies, the
                     // selection stays unchanged.
-                    CompanyDTO comp = companies.Find(x => x.Id == client.CompanyId);
+                    CompanyDTO comp = companies != null ? companies.Find(x => x.Id == client.CompanyId) : null;
                     if (comp != null)
                     {
                         m_view.SelectedCompany = companies.IndexOf(comp);
@@ -98,6 +98,10 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             try
             {
                 ClientDTO client = CreateClientEntity(fields);
+                if (client == null)
+                {
+                    return id;
+                }
                 if (m_view.IsEdited)
                 {
                     clntHandler.ClientUpdate(client, AppContext.GetInstance().Token);
