@@ -43,15 +43,15 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // getOrderIds runs outside its own try, so any service exception it raises is
                     // caught by the handlers below and leaves the remaining fields unset.
                     m_view.OrderIds = getOrderIds();
-                    // These casts assume the service returns every field filled; a null nullable
-                    // value throws InvalidOperationException, which the API catch blocks do not
-                    // cover.
+                    // These casts assume the service returns Type and Complete filled; a null
+                    // one throws InvalidOperationException, which the API catch blocks do not
+                    // cover. An unset date leaves the view's value as it is.
                     m_view.SelectedType = (short)dto.Type;
                     m_view.SelectedOrderId = (string)dto.OrderId;
-                    m_view.BeginClient = (DateTime)dto.BeginClient;
-                    m_view.EndClient = (DateTime)dto.EndClient;
-                    m_view.BeginCandidate = (DateTime)dto.BeginCandidate;
-                    m_view.EndCandidate = (DateTime)dto.EndCandidate;
+                    if (dto.BeginClient.HasValue) m_view.BeginClient = dto.BeginClient.Value;
+                    if (dto.EndClient.HasValue) m_view.EndClient = dto.EndClient.Value;
+                    if (dto.BeginCandidate.HasValue) m_view.BeginCandidate = dto.BeginCandidate.Value;
+                    if (dto.EndCandidate.HasValue) m_view.EndCandidate = dto.EndCandidate.Value;
                     m_view.Complete =  (bool )dto.Complete;
                     m_view.Comments = (string)dto.Comments;
                     m_view.ContractTitleClient = (string)dto.ContractTitleClient;
@@ -91,6 +91,10 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             try
             {
                 ContractDTO dto = CreateContractEntity(fields);
+                if (dto == null)
+                {
+                    return null;
+                }
                 if (m_view.IsEdited)
                 {
                     hndl.ContractUpdate(dto, AppContext.GetInstance().Token);
@@ -152,8 +156,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
         private ContractDTO CreateContractEntity(List<UserDefinedFieldValueDTO> fields)
         {
             DorviFen.Client.API.ContractHandler hndl = AppContext.GetInstance().ContractService;
-            // Stays null if loading the stored contract fails; Save then passes null to
-            // ContractUpdate.
+            // Stays null if loading the stored contract fails; Save then sends nothing.
             ContractDTO dto = null;
             try
             {

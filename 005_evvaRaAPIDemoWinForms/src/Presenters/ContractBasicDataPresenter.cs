@@ -53,12 +53,11 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     // Load contract data
                     m_view.SelectedType = entity.Type;
                     m_view.SelectedOrderId = entity.OrderId;
-                    // All four dates must be set on the stored contract. A null one throws
-                    // InvalidOperationException, which is not one of the caught types.
-                    m_view.BeginClient = entity.BeginClient.Value;
-                    m_view.EndClient = entity.EndClient.Value;
-                    m_view.BeginCandidate = entity.BeginCandidate.Value;
-                    m_view.EndCandidate = entity.EndCandidate.Value;
+                    // A date that is unset on the stored contract leaves the view's value as it is.
+                    if (entity.BeginClient.HasValue) m_view.BeginClient = entity.BeginClient.Value;
+                    if (entity.EndClient.HasValue) m_view.EndClient = entity.EndClient.Value;
+                    if (entity.BeginCandidate.HasValue) m_view.BeginCandidate = entity.BeginCandidate.Value;
+                    if (entity.EndCandidate.HasValue) m_view.EndCandidate = entity.EndCandidate.Value;
                     m_view.Complete = entity.Complete;
                     m_view.Comments = entity.Comments;
                     m_view.ContractTitleClient = entity.ContractTitleClient;
@@ -103,6 +102,10 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 // CreateContractEntity reports its own API errors through Message and can then
                 // return null.
                 ContractDTO entity = CreateContractEntity(fields);
+                if (entity == null)
+                {
+                    return null;
+                }
                 if (m_view.IsEdited)
                 {
                     sh.ContractUpdate(entity, AppContext.GetInstance().Token);
