@@ -86,7 +86,22 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             {
                 // A new assignment only needs the project list; every other field keeps whatever
                 // the view already holds.
-                m_view.ProjectsId = this.GetProjectsId();
+                try
+                {
+                    m_view.ProjectsId = this.GetProjectsId();
+                }
+                catch (DorviFenAPISecurityException ex)
+                {
+                    m_view.Message = ex.Message;
+                }
+                catch (DorviFenAPIWrongArgumentException ex)
+                {
+                    m_view.Message = ex.Message;
+                }
+                catch (DorviFenAPIException ex)
+                {
+                    m_view.Message = ex.Message;
+                }
             }
         }
 
