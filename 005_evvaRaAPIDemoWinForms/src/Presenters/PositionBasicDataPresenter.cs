@@ -92,9 +92,12 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             try
             {
                 // CreatePositionEntity catches the same exceptions itself and can return null. A
-                // null position then fails on the update or create call with an exception that is
-                // not caught here.
+                // null position is not sent; the message is already on the view.
                 PositionDTO position = CreatePositionEntity(fields);
+                if (position == null)
+                {
+                    return null;
+                }
                 if (m_view.IsEdited)
                 {
                     handler.PositionUpdate(position, AppContext.GetInstance().Token);
