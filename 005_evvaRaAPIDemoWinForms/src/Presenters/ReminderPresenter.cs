@@ -121,9 +121,9 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                 reminder.Date = m_view.StartDate;
                 reminder.DueDate = m_view.DueDate;
                 reminder.Reminder = m_view.Reminder;
-                // First() throws if the selected text matches no status, e.g. the empty string an
-                // unset status shows.
-                reminder.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => x.Key).First();
+                // A selected text that matches no status, e.g. the empty string an unset status
+                // shows, is stored as no status.
+                reminder.Status = Statuses.Where(x => x.Value == m_view.SelectedStatus).Select(x => (byte?)x.Key).FirstOrDefault();
                 reminder.Type = Types.Where(x => x.Value == m_view.SelectedType).Select(x => x.Key).First();
                 reminder.Title = m_view.SelectedTitle;
                 reminder.Description = m_view.Description;
