@@ -140,7 +140,7 @@ namespace evvaRa.API.Demo.WPF
         #region Function
         public void UpdateConfig()
         {
-            if (this.Token != null)
+            if (this.m_token != null)
             {
                 XmlSerializer ser = new XmlSerializer(typeof(Settings));
                 Settings settings = new Settings();
