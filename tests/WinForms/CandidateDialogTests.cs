@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DorviFen.Client.API;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Enums;
+using DorviFen.Common.DTO.Universal;
 using DorviFen.Tests.Support;
 using evvaRa.API.Demo.WinForms;
 using evvaRa.API.Demo.WinForms.Enums;
@@ -390,6 +391,13 @@ namespace DorviFen.Tests.WinForms
                 driver.Click(tab, "btnDelete");
                 Assert.Equal(0, Common.ReminderCountGetAll(DorviFenModule.Candidate, id, FormDriver.Token));
                 Assert.Equal(0, Rows(tab));
+
+                // A reminder stored without a status is saved again without one.
+                int unset = Common.ReminderCreate(new ReminderDTO { Module = DorviFenModule.Candidate, ParentId = id, Date = time, Type = 1 }, FormDriver.Token);
+                driver.FillDialogs(dialog => driver.Click(dialog, "btnSave"));
+                Select(tab, unset);
+                driver.Click(tab, "btnEdit");
+                Assert.Null(Common.ReminderGetById(DorviFenModule.Candidate, unset, FormDriver.Token).Status);
                 form.Close();
             });
         }

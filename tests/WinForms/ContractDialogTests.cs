@@ -204,6 +204,10 @@ namespace DorviFen.Tests.WinForms
         {
             string title = UniqueName();
             int id = NewContract(title, "quarterly");
+            // A date that another program left unset does not stop the dialog.
+            var unset = Contracts.ContractGetById(id, FormDriver.Token);
+            unset.EndCandidate = null;
+            Contracts.ContractUpdate(unset, FormDriver.Token);
             FormDriver.Run(driver =>
             {
                 var form = Open(id);
@@ -222,6 +226,21 @@ namespace DorviFen.Tests.WinForms
             var stored = Contracts.ContractGetById(id, FormDriver.Token);
             Assert.Equal(new object[] { title, "Renewed", (short)1, "O-" + title }, new object[] { stored.ContractTitleClient, stored.Comments, stored.Type, stored.OrderId });
             Assert.Equal("yearly", stored.CustomFields.Single(f => f.ColumnName == "InvoiceCycle").Value);
+        }
+
+        [Fact]
+        public void EditContract_DeletedMeanwhile_IsToldInAMessage_AndTheDialogStaysOpen()
+        {
+            int id = NewContract(UniqueName());
+            FormDriver.Run(driver =>
+            {
+                var form = Open(id);
+                Contracts.ContractDelete(id, FormDriver.Token);
+                driver.Click(form, "btnSave");
+                Assert.True(form.Visible);
+                Assert.Single(driver.Messages);
+                form.Close();
+            });
         }
 
         [Fact]
@@ -352,7 +371,7 @@ namespace DorviFen.Tests.WinForms
                 });
                 driver.Click(tab, "btnAdd");
                 var table = Contracts.TableOfHoursGetByContract(id, "Id", 1, 10, FormDriver.Token).Single();
-                Assert.Equal(new object[] { id, (short)3, (short)2024, 160m }, new object[] { table.ContractId, table.Month, table.Year, table.Hours });
+                Assert.Equal(new object[] { id, (short)3, (short)2024, 160m, null }, new object[] { table.ContractId, table.Month, table.Year, table.Hours, table.DateCharged });
                 Assert.Equal(1, Grid(tab).Rows.Count);
 
                 driver.FillDialogs(dialog =>

@@ -167,6 +167,15 @@ namespace DorviFen.Tests.WinForms
                     driver.Click(offers, "btnEdit");
                     Assert.Equal("Second offer", Positions.PositionOfferGetById(offer.Id, FormDriver.Token).Title);
 
+                    // An offer stored without a status is saved again without one.
+                    offer = Positions.PositionOfferGetById(offer.Id, FormDriver.Token);
+                    offer.Status = null;
+                    Positions.PositionOfferUpdate(offer, FormDriver.Token);
+                    driver.OnDialog = dialog => driver.Click(dialog, "btnSave");
+                    SelectFirstRow(offers);
+                    driver.Click(offers, "btnEdit");
+                    Assert.Null(Positions.PositionOfferGetById(offer.Id, FormDriver.Token).Status);
+
                     SelectFirstRow(offers);
                     driver.Click(offers, "btnDelete");
                     Assert.Equal(0, Positions.PositionOfferCountGetAll(positionId, FormDriver.Token));
