@@ -15,7 +15,7 @@ using AppContext = evvaRa.API.Demo.WinForms.AppContext;
 namespace DorviFen.Tests.WinForms
 {
     /// <summary>
-    /// The client dialog (issue 6) driven through its own forms, views and presenters against the
+    /// The client dialog driven through its own forms, views and presenters against the
     /// stand-in service. The dialogs that its lists open are filled in from FormDriver.OnDialog,
     /// and the message boxes it shows are answered and recorded by FormDriver.
     /// </summary>

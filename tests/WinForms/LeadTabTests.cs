@@ -13,7 +13,7 @@ using AppContext = evvaRa.API.Demo.WinForms.AppContext;
 namespace DorviFen.Tests.WinForms
 {
     /// <summary>
-    /// The Leads tab of the main window (issue 9): its list and lead dialog, driven through the
+    /// The Leads tab of the main window: its list and lead dialog, driven through the
     /// program's own views and presenters against the stand-in service.
     /// </summary>
     [Collection("StandIn")]

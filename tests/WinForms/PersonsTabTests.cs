@@ -9,7 +9,7 @@ using AppContext = evvaRa.API.Demo.WinForms.AppContext;
 namespace DorviFen.Tests.WinForms
 {
     /// <summary>
-    /// The Persons tab of the main window (issue 9) against the stand-in service.
+    /// The Persons tab of the main window against the stand-in service.
     /// </summary>
     [Collection("StandIn")]
     public class PersonsTabTests

@@ -23,7 +23,7 @@ using DorviFen.Common.DTO.Universal;
 namespace ServiceStandIn
 {
     /// <summary>
-    /// The route table of gaps/api.md §3: the entity routes served by the one Engine, and the
+    /// The route table of the service: the entity routes served by the one Engine, and the
     /// routes whose answer is computed from the store and the seed data.
     /// </summary>
     public sealed class Routes

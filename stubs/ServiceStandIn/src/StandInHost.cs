@@ -1,6 +1,6 @@
 // Stand-in for the remote recruiting-agency REST service that DorviFen.Client.API (001) talks to.
 // It is not the real service: a small HttpListener host that does the service's work in memory,
-// over the routes, bodies, headers and faults that 001 uses (gaps/api.md §3).
+// over the routes, bodies, headers and faults that 001 uses.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
