@@ -270,9 +270,9 @@ namespace DorviFen.Client.API
             using (HttpResponseMessage response = this.SendMessage<object>(Method.GET, requestUri, null, reqHeaders, ContentType.XML))
             {
                 this.EnsureIsSuccessful(response);
-                List<ComplianceAnswerDTO> retAnsewrs = response.Content.ReadAsDataContract<List<ComplianceAnswerDTO>>();
+                List<ComplianceAnswerDTO> retAnswers = response.Content.ReadAsDataContract<List<ComplianceAnswerDTO>>();
 
-                return retAnsewrs;
+                return retAnswers;
             }
         }
 

@@ -70,30 +70,30 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 				//if candidate id is not null and it is edite situation
 				if (m_view.CandidateId.HasValue)
 				{
-					CandidateResumeDTO contractResumeDTO = candidateService.CandidateResumeGet(m_view.CandidateId.Value, AppContext.GetInstance().Token);
+					CandidateResumeDTO resumeDTO = candidateService.CandidateResumeGet(m_view.CandidateId.Value, AppContext.GetInstance().Token);
 
 					// A null result or an Id of zero or less is treated as "no résumé yet", so a
 					// new one is created under the candidate's id.
-					if (contractResumeDTO == null
-						|| contractResumeDTO.Id <= 0)
+					if (resumeDTO == null
+						|| resumeDTO.Id <= 0)
 					{
-						contractResumeDTO = new CandidateResumeDTO();
-						contractResumeDTO.Id = m_view.CandidateId.Value;
+						resumeDTO = new CandidateResumeDTO();
+						resumeDTO.Id = m_view.CandidateId.Value;
 						exist = false;
 					}
 
 					//assign rest of properties
-					contractResumeDTO.CVText = m_view.Resume;
+					resumeDTO.CVText = m_view.Resume;
 
 					// Update for an existing résumé, create otherwise, decided by the fetch just
 					// above.
 					if (exist)
 					{
-						candidateService.CandidateResumeUpdate(contractResumeDTO, AppContext.GetInstance().Token);				
+						candidateService.CandidateResumeUpdate(resumeDTO, AppContext.GetInstance().Token);				
 					}
 					else
 					{
-						candidateService.CandidateResumeCreate(contractResumeDTO, AppContext.GetInstance().Token);				
+						candidateService.CandidateResumeCreate(resumeDTO, AppContext.GetInstance().Token);				
 					}
 				}
 			}

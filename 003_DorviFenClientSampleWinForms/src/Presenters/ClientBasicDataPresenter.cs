@@ -91,19 +91,19 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 			{
                 // CreateClientEntity swallows API errors itself and may then return null, in
                 // which case the error is already shown and nothing is saved.
-                ClientDTO existClients = this.CreateClientEntity(fields);
-                if (existClients == null)
+                ClientDTO client = this.CreateClientEntity(fields);
+                if (client == null)
                     return id;
 
 				if (m_view.IsEdited)
 				{
-					clientService.ClientUpdate(existClients, AppContext.GetInstance().Token);
+					clientService.ClientUpdate(client, AppContext.GetInstance().Token);
 					// Update returns nothing, so the id comes from the fetched entity.
-					id = existClients.Id;
+					id = client.Id;
 				}
 				else
 				{
-					id = clientService.ClientCreate(existClients, AppContext.GetInstance().Token);
+					id = clientService.ClientCreate(client, AppContext.GetInstance().Token);
 				}
 				return id;
 			}
@@ -140,7 +140,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
 				// The user list is fixed here rather than fetched.
 				List<string> users = new List<string> { "ADM", "TEP" };
 
-				List<string> geschlect = systemService.SysListsGetById("US", "L_GESCHLECHT", token).Select(x => x.Text).ToList();
+				List<string> genders = systemService.SysListsGetById("US", "L_GESCHLECHT", token).Select(x => x.Text).ToList();
 
 				m_view.Salutations = sal;
 				m_view.Titles = title;
@@ -167,7 +167,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
         private ClientDTO CreateClientEntity(List<UserDefinedFieldValueDTO> fields)
         {
             ClientHandler clientService = AppContext.GetInstance().ClientService;
-            ClientDTO existClients = null;
+            ClientDTO client = null;
 
             try
             {
@@ -175,24 +175,24 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 if (m_view.IsEdited)
                 {
                     // Editing starts from the server copy so fields not on this screen are kept.
-                    existClients = clientService.ClientGetById(m_view.EditedClientId.Value, AppContext.GetInstance().Token);
+                    client = clientService.ClientGetById(m_view.EditedClientId.Value, AppContext.GetInstance().Token);
                 }
                 else // new object
                 {
-                    existClients = new ClientDTO();
-                    existClients.CustomFields = fields;
+                    client = new ClientDTO();
+                    client.CustomFields = fields;
                 }
 
                 //fill properties
-                existClients.User = m_view.SelectedUser;
-                existClients.Salutation = m_view.SelectedSalutation;
-                existClients.Title = m_view.SelectedTitle;
-                existClients.Firstname = m_view.Firstname;
-                existClients.Lastname = m_view.Lastname;
-                existClients.Function = m_view.Function;
-                existClients.Room = m_view.Room;
+                client.User = m_view.SelectedUser;
+                client.Salutation = m_view.SelectedSalutation;
+                client.Title = m_view.SelectedTitle;
+                client.Firstname = m_view.Firstname;
+                client.Lastname = m_view.Lastname;
+                client.Function = m_view.Function;
+                client.Room = m_view.Room;
                 // Phone is loaded into the view but not written back here.
-                existClients.PhoneExtension = m_view.PhoneExt;
+                client.PhoneExtension = m_view.PhoneExt;
 
                 if (fields != null)
                 {
@@ -201,7 +201,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                         // Only custom fields already on the client are updated; unknown ids are
                         // skipped. SingleOrDefault throws if two share an id, and CustomFields
                         // must not be null when fields are given.
-                        var cField = existClients.CustomFields.Where(f => f.Id == field.Id).SingleOrDefault();
+                        var cField = client.CustomFields.Where(f => f.Id == field.Id).SingleOrDefault();
                         if (cField != null)
                         {
                             cField.Value = field.Value;
@@ -222,7 +222,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 m_view.Message = ex.Message;
             }
 
-            return existClients;
+            return client;
         }
 	}
 }

@@ -126,7 +126,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     document.FileName = Path.GetFileName(m_view.UploadPath);
                     document.Module = m_view.Module;
                     document.ParentId = m_view.EditedParentId.Value;
-                    document.FileLenght = document.File.Count();
+                    document.FileLength = document.File.Count();
                     document.SubPath = string.Empty;
 
                     documentId = commonService.DocumentCreate(document, AppContext.GetInstance().Token);

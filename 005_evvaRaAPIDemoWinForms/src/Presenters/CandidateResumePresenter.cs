@@ -59,7 +59,7 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             // Without a candidate id nothing is saved and no message is set.
             CandidateHandler service = AppContext.GetInstance().CandidateService;
 
-            bool isNew = true;
+            bool exists = true;
 
             try
             {
@@ -68,20 +68,19 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     CandidateResumeDTO candidateResume = service.CandidateResumeGet(m_view.CandidateId.Value, AppContext.GetInstance().Token);
 
                     // A missing resume or one with a non-positive id counts as absent; a new DTO
-                    // keyed by the candidate id is built and isNew is cleared.
+                    // keyed by the candidate id is built and exists is cleared.
                     if (candidateResume == null ||
                         candidateResume.Id <= 0)
                     {
                         candidateResume = new CandidateResumeDTO();
                         candidateResume.Id = m_view.CandidateId.Value;
-                        isNew = false;
+                        exists = false;
                     }
 
                     candidateResume.CVText = m_view.Resume;
 
-                    // isNew is true when a resume already exists, so that case calls update, and
-                    // the cleared flag leads to create.
-                    if (isNew)
+                    // An existing resume is updated, and a new one is created.
+                    if (exists)
                     {
                         service.CandidateResumeUpdate(candidateResume, AppContext.GetInstance().Token);
                     }
