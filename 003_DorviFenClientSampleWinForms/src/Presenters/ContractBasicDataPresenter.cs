@@ -43,18 +43,18 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // getOrderIds runs outside its own try, so any service exception it raises is
                     // caught by the handlers below and leaves the remaining fields unset.
                     m_view.OrderIds = getOrderIds();
-                    // These casts assume the service returns Type and Complete filled; a null
-                    // one throws InvalidOperationException, which the API catch blocks do not
-                    // cover. An unset date leaves the view's value as it is.
+                    // The cast assumes the service returns Type filled; a null one throws
+                    // InvalidOperationException, which the API catch blocks do not cover. An unset
+                    // date leaves the view's value as it is.
                     m_view.SelectedType = (short)dto.Type;
-                    m_view.SelectedOrderId = (string)dto.OrderId;
+                    m_view.SelectedOrderId = dto.OrderId;
                     if (dto.BeginClient.HasValue) m_view.BeginClient = dto.BeginClient.Value;
                     if (dto.EndClient.HasValue) m_view.EndClient = dto.EndClient.Value;
                     if (dto.BeginCandidate.HasValue) m_view.BeginCandidate = dto.BeginCandidate.Value;
                     if (dto.EndCandidate.HasValue) m_view.EndCandidate = dto.EndCandidate.Value;
-                    m_view.Complete =  (bool )dto.Complete;
-                    m_view.Comments = (string)dto.Comments;
-                    m_view.ContractTitleClient = (string)dto.ContractTitleClient;
+                    m_view.Complete = dto.Complete;
+                    m_view.Comments = dto.Comments;
+                    m_view.ContractTitleClient = dto.ContractTitleClient;
                 }
                 catch (DorviFenAPISecurityException se)
                 {

@@ -38,12 +38,12 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // can be matched against the list entries.
                     m_view.ProjectsId = GetProjectsId();
                     m_view.SelectedProjectId = (int)dto.ProjectId;
-                    m_view.Position = (string)dto.Position;
-                    m_view.Description = (string)dto.Description;
-                    m_view.Comments = (string)dto.Comments;
-                    m_view.ProjectPhone = (string)dto.ProjectPhone;
-                    m_view.ProjectEmail = (string)dto.ProjectEmail;
-                    m_view.ProjectFax = (string)dto.ProjectFax;
+                    m_view.Position = dto.Position;
+                    m_view.Description = dto.Description;
+                    m_view.Comments = dto.Comments;
+                    m_view.ProjectPhone = dto.ProjectPhone;
+                    m_view.ProjectEmail = dto.ProjectEmail;
+                    m_view.ProjectFax = dto.ProjectFax;
                 }
                 catch (DorviFenAPISecurityException se)
                 {

@@ -36,8 +36,8 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             try
             {
                 // Ziskani celkoveho poctu zaznamu pro dane hledani.
-                int totalRecords = AppContext.GetInstance().ContractService.ContractCountSearch(searchPhrase.ToString(), AppContext.GetInstance().Token);
-                List<ContractDTO> dtos = AppContext.GetInstance().ContractService.ContractSearch(searchPhrase.ToString(), GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                int totalRecords = AppContext.GetInstance().ContractService.ContractCountSearch(searchPhrase, AppContext.GetInstance().Token);
+                List<ContractDTO> dtos = AppContext.GetInstance().ContractService.ContractSearch(searchPhrase, GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
                 // Errors are shown on the parent view, because the grid view has no message
                 // property here.
                 m_view.DataSource = dtos;

@@ -49,12 +49,12 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                 // phrase, so paging can show the full number of matches while only one page of
                 // rows is loaded.
                 int count = AppContext.GetInstance().PositionService.PositionCountSearch(
-                    searchPhrase.ToString(), AppContext.GetInstance().Token);
+                    searchPhrase, AppContext.GetInstance().Token);
 
                 // CurrentPage and PageSize select the slice of results returned, ordered by the
                 // current sort property.
                 List<PositionDTO> positions = AppContext.GetInstance().PositionService.PositionSearch(
-                    searchPhrase.ToString(), GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                    searchPhrase, GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
 
                 // Set the data source
                 m_view.DataSource = positions;

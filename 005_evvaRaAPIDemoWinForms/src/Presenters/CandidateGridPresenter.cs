@@ -25,8 +25,8 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             {
                 try
                 {
-                    int count = AppContext.GetInstance().CandidateService.CandidateCountSearch(searchPhrase.ToString(), AppContext.GetInstance().Token);
-                    List<CandidateDTO> listOfItems = AppContext.GetInstance().CandidateService.CandidateSearch(searchPhrase.ToString(), GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                    int count = AppContext.GetInstance().CandidateService.CandidateCountSearch(searchPhrase, AppContext.GetInstance().Token);
+                    List<CandidateDTO> listOfItems = AppContext.GetInstance().CandidateService.CandidateSearch(searchPhrase, GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
                     // Rows are replaced only after both calls succeed. A caught service error
                     // leaves the old rows and count and sets the parent view's message.
                     m_view.DataSource = listOfItems;

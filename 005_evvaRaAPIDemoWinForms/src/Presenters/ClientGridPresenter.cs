@@ -24,8 +24,8 @@ namespace evvaRa.API.Demo.WinForms.Presenters
             if (!string.IsNullOrEmpty(searchPhrase))
                 try
                 {
-                    int count = AppContext.GetInstance().ClientService.ClientCountSearch(searchPhrase.ToString(), AppContext.GetInstance().Token);
-                    List<ClientDTO> listOfItems = AppContext.GetInstance().ClientService.ClientSearch(searchPhrase.ToString(), GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                    int count = AppContext.GetInstance().ClientService.ClientCountSearch(searchPhrase, AppContext.GetInstance().Token);
+                    List<ClientDTO> listOfItems = AppContext.GetInstance().ClientService.ClientSearch(searchPhrase, GetSortProperty(), m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
                     // Grid data is replaced only once both the count and the page are fetched. Any
                     // caught service error leaves the old rows and count and only sets the parent
                     // view's message.
