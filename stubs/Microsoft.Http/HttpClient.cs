@@ -1,4 +1,4 @@
-// Stand-in for the WCF REST Starter Kit HTTP client, covering only what 001_DorviFenClientAPI calls.
+// Stand-in for the WCF REST Starter Kit HTTP client, covering only what DorviFen.Client.API calls.
 // The transport is handed on to System.Net (HttpWebRequest).
 namespace Microsoft.Http
 {

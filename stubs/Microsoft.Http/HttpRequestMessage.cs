@@ -1,4 +1,4 @@
-// Stand-in for the WCF REST Starter Kit HTTP client, covering only what 001_DorviFenClientAPI calls.
+// Stand-in for the WCF REST Starter Kit HTTP client, covering only what DorviFen.Client.API calls.
 namespace Microsoft.Http
 {
     using System;

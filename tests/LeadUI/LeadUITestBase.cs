@@ -11,7 +11,7 @@ using Unity;
 using Unity.Injection;
 using Unity.Lifetime;
 
-namespace DorviFen.Tests.LeadUI002
+namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
     /// Joins 002's view models as its ViewModelLocator does, with the message box recorded, and
@@ -20,13 +20,13 @@ namespace DorviFen.Tests.LeadUI002
     /// Their commands are CommandWpf.RelayCommands, whose CanExecuteChanged needs WPF, which Mono
     /// lacks: the tests only call Execute (which asks CanExecute itself) and never subscribe.
     /// </summary>
-    public abstract class LeadUI002TestBase
+    public abstract class LeadUITestBase
     {
         protected readonly StandInFixture Fixture;
         protected readonly ServiceContext Context;
         protected readonly MessageBoxRecorder Messages = new MessageBoxRecorder();
 
-        protected LeadUI002TestBase(StandInFixture fixture)
+        protected LeadUITestBase(StandInFixture fixture)
         {
             Fixture = fixture;
             Messenger.Reset();

@@ -13,14 +13,14 @@ using GalaSoft.MvvmLight.Messaging;
 using Unity;
 using Xunit;
 
-namespace DorviFen.Tests.LeadUI002
+namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
     /// Entering, editing and saving leads through ClientDetailViewModel, with the corporate group
     /// and company edited in the group window (ClientGroupViewModel) and duplicates checked.
     /// </summary>
     [Collection("StandIn")]
-    public class ClientDetailViewModelTests : LeadUI002TestBase
+    public class ClientDetailViewModelTests : LeadUITestBase
     {
         private const string DuplicateWarning = "Warning: The Company and Name already exists. Duplicates cannot be saved.";
 

@@ -5,14 +5,14 @@ using DorviFen.Tests.Support;
 using GalaSoft.MvvmLight.Messaging;
 using Xunit;
 
-namespace DorviFen.Tests.LeadUI002
+namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
     /// Signing in through the LoginViewModel of 002's login window, and the service addresses that
     /// the ServiceContext makes of what the user typed there.
     /// </summary>
     [Collection("StandIn")]
-    public class LoginViewModelTests : LeadUI002TestBase
+    public class LoginViewModelTests : LeadUITestBase
     {
         private string m_notification;
 

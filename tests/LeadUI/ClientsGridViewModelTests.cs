@@ -8,13 +8,13 @@ using DorviFen.Common.DTO.Client;
 using DorviFen.Tests.Support;
 using Xunit;
 
-namespace DorviFen.Tests.LeadUI002
+namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
     /// Searching, filtering and paging the signed-in user's leads through ClientsGridViewModel.
     /// </summary>
     [Collection("StandIn")]
-    public class ClientsGridViewModelTests : LeadUI002TestBase
+    public class ClientsGridViewModelTests : LeadUITestBase
     {
         private readonly ClientsGridViewModel m_grid;
 

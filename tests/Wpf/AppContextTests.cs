@@ -7,7 +7,7 @@ using DorviFen.Tests.Support;
 using Xunit;
 using AppContext = evvaRa.API.Demo.WPF.AppContext;
 
-namespace DorviFen.Tests.Wpf006
+namespace DorviFen.Tests.Wpf
 {
     /// <summary>
     /// The jobs of 006 (evvaRa.API.Demo.WPF) that WPF does not hide: signing in and paging positions,
@@ -80,7 +80,7 @@ namespace DorviFen.Tests.Wpf006
             var service = context.PositionService;
             for (int i = 0; i <= JobsPerPage; i++)
             {
-                service.PositionCreate(new PositionDTO { JobTitle = "Wpf006 job " + i.ToString("00") }, context.Token);
+                service.PositionCreate(new PositionDTO { JobTitle = "Wpf job " + i.ToString("00") }, context.Token);
             }
 
             // As MainWindow.ShowPositionList counts its pages.

@@ -6,14 +6,14 @@ using DorviFen.Common.DTO.Token;
 using DorviFen.Tests.Support;
 using Xunit;
 
-namespace DorviFen.Tests.LeadUI002
+namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
     /// Switching the lists language on the ribbon: RibbonViewModel sets it on the ServiceContext,
     /// and ClientDetailViewModel loads its lists in that language.
     /// </summary>
     [Collection("StandIn")]
-    public class RibbonViewModelTests : LeadUI002TestBase
+    public class RibbonViewModelTests : LeadUITestBase
     {
         private readonly RibbonViewModel m_ribbon;
         private readonly ClientDetailViewModel m_detail;
