@@ -55,11 +55,9 @@ namespace DorviFen.Client.Sample.WinForms.Helper
             // As in Base64ToImage, the stream is left open because GDI+ reads from it for the
             // image's whole lifetime.
             MemoryStream ms = new MemoryStream(imageBytes, 0, imageBytes.Length);
-            {
-                ms.Write(imageBytes, 0, imageBytes.Length);
-                Image image = Image.FromStream(ms, true);
-                return image;
-            }
+            ms.Write(imageBytes, 0, imageBytes.Length);
+            Image image = Image.FromStream(ms, true);
+            return image;
         }
 
         public static bool ConfirmDelete()

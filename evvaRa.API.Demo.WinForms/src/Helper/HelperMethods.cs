@@ -69,12 +69,10 @@ namespace evvaRa.API.Demo.WinForms.Helper
         {
             // Like Base64ToImage, the stream stays open for as long as the image is in use.
             System.IO.MemoryStream ms = new System.IO.MemoryStream(imageBytes, 0, imageBytes.Length);
-            {
-                // Convert byte[] to Image
-                ms.Write(imageBytes, 0, imageBytes.Length);
-                Image image = Image.FromStream(ms, true);
-                return image;
-            }
+            // Convert byte[] to Image
+            ms.Write(imageBytes, 0, imageBytes.Length);
+            Image image = Image.FromStream(ms, true);
+            return image;
         }
 
         /// <summary>
