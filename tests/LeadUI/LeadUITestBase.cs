@@ -14,7 +14,7 @@ using Unity.Lifetime;
 namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
-    /// Joins 002's view models as its ViewModelLocator does, with the message box recorded, and
+    /// Joins DorviFen.Client.Lead.UI's view models as its ViewModelLocator does, with the message box recorded, and
     /// points the shared ServiceContext at the stand-in ("localhost/WebAPI" on the tests' ports).
     /// The view models' workers finish on other threads, so the tests wait for their results.
     /// Their commands are CommandWpf.RelayCommands, whose CanExecuteChanged needs WPF, which Mono

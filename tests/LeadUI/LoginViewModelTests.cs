@@ -8,7 +8,7 @@ using Xunit;
 namespace DorviFen.Tests.LeadUI
 {
     /// <summary>
-    /// Signing in through the LoginViewModel of 002's login window, and the service addresses that
+    /// Signing in through the LoginViewModel of DorviFen.Client.Lead.UI's login window, and the service addresses that
     /// the ServiceContext makes of what the user typed there.
     /// </summary>
     [Collection("StandIn")]

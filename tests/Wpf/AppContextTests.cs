@@ -10,8 +10,8 @@ using AppContext = evvaRa.API.Demo.WPF.AppContext;
 namespace DorviFen.Tests.Wpf
 {
     /// <summary>
-    /// The jobs of 006 (evvaRa.API.Demo.WPF) that WPF does not hide: signing in and paging positions,
-    /// through 006's own AppContext as its LoginWindow and MainWindow call it, against the stand-in.
+    /// The jobs of evvaRa.API.Demo.WPF that WPF does not hide: signing in and paging positions,
+    /// through its own AppContext as its LoginWindow and MainWindow call it, against the stand-in.
     /// </summary>
     [Collection("StandIn")]
     public class AppContextTests

@@ -1,4 +1,4 @@
-// Part of the stand-in for the remote REST service that 001 talks to (stubs/ServiceStandIn, see StandInHost.cs).
+// Part of the stand-in for the remote REST service that DorviFen.Client.API talks to (stubs/ServiceStandIn, see StandInHost.cs).
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
-// Stand-in for the remote recruiting-agency REST service that DorviFen.Client.API (001) talks to.
+// Stand-in for the remote recruiting-agency REST service that DorviFen.Client.API talks to.
 // It is not the real service: a small HttpListener host that does the service's work in memory,
-// over the routes, bodies, headers and faults that 001 uses.
+// over the routes, bodies, headers and faults that DorviFen.Client.API uses.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -91,7 +91,7 @@ namespace ServiceStandIn
 
     /// <summary>
     /// The in-process host: listens on http://localhost:{HttpPort}{BasePath}/ and
-    /// https://localhost:{HttpsPort}{BasePath}/, signs users in and serves every route of 001.
+    /// https://localhost:{HttpsPort}{BasePath}/, signs users in and serves every route of DorviFen.Client.API.
     /// </summary>
     public sealed class StandInHost : IDisposable
     {
