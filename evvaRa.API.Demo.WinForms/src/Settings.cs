@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml.Serialization;
 using evvaRa.API.Demo.WinForms.Helper;
 
@@ -34,7 +36,33 @@ namespace evvaRa.API.Demo.WinForms
         /// <summary>
         /// Password credentials for accessing server.
         /// </summary>
+        [XmlIgnore]
         public string Password { get; set; }
+
+        /// <summary>
+        /// The password as the settings file holds it: protected for the current user and Base64
+        /// encoded. A stored value that does not unprotect, such as a plain one, is taken as it is.
+        /// </summary>
+        [XmlElement("Password")]
+        public string ProtectedPassword
+        {
+            get { return Password == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.CurrentUser)); }
+            set
+            {
+                try
+                {
+                    Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
+                }
+                catch (FormatException)
+                {
+                    Password = value;
+                }
+                catch (CryptographicException)
+                {
+                    Password = value;
+                }
+            }
+        }
 
         /// <summary>
         /// Database that will be used

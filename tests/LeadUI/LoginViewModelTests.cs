@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Threading.Tasks;
+using System.Xml.Linq;
+using DorviFen.Client.Lead.UI;
 using DorviFen.Client.Lead.UI.ViewModels;
 using DorviFen.Tests.Support;
 using GalaSoft.MvvmLight.Messaging;
@@ -43,6 +46,12 @@ namespace DorviFen.Tests.LeadUI
             Assert.NotNull(Context.Token);
             Assert.Equal(Fixture.Password, Context.Password);
             Assert.False(login.IsBusy);
+
+            // Saved on exit, the password is not kept as plain text, and the next login shows it.
+            Context.UpdateConfig();
+            Assert.NotEqual(Fixture.Password, XDocument.Load(Settings.ConfigFile).Root.Element("Password").Value);
+            Assert.Equal(Fixture.Password, Resolve<LoginViewModel>().Password);
+            File.Delete(Settings.ConfigFile);
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DorviFen.Common.DTO.Candidate;
 using DorviFen.Common.DTO.Client;
 using DorviFen.Common.DTO.Exceptions;
@@ -124,6 +125,12 @@ namespace DorviFen.Tests.WinForms
                     Assert.IsType<CandidateListView>(tabs.SelectedTab.Controls.Cast<Control>().Single());
                     Assert.NotNull(tabs.TabPages["contractsTabPage"]);
                     Assert.Empty(driver.Messages);
+                }
+                // The saved settings keep the password, not as plain text, for the next start's login.
+                Assert.NotEqual(m_fixture.Password, XDocument.Load(Settings.ConfigFile).Root.Element("Password").Value);
+                using (var login = new LoginForm(false))
+                {
+                    Assert.Equal(m_fixture.Password, FormDriver.Find<TextBox>(login, "txtPassword").Text);
                 }
             });
         }

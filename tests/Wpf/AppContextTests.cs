@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using DorviFen.Common.DTO.Exceptions;
 using DorviFen.Common.DTO.Position;
 using DorviFen.Tests.Support;
 using Xunit;
 using AppContext = evvaRa.API.Demo.WPF.AppContext;
+using Settings = evvaRa.API.Demo.WPF.Settings;
 
 namespace DorviFen.Tests.Wpf
 {
@@ -46,6 +48,14 @@ namespace DorviFen.Tests.Wpf
             Assert.True(context.IsTokenValid());
             Assert.Equal(new Uri(m_fixture.HttpBaseAddress), context.PositionService.BaseAddress);
             Assert.True(context.PositionService.PositionCountGetAll(context.Token) >= 0);
+
+            // LoginWindow saves what was typed: the file keeps the password, but not as plain text.
+            context.Password = m_fixture.Password;
+            context.UpdateConfig();
+            Assert.NotEqual(m_fixture.Password, XDocument.Load(Settings.ConfigFile).Root.Element("Password").Value);
+            context.Password = null;
+            context.ReadConfig();
+            Assert.Equal(m_fixture.Password, context.Password);
         }
 
         [Fact]
