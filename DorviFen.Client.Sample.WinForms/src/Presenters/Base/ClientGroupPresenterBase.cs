@@ -185,16 +185,17 @@ namespace DorviFen.Client.Sample.WinForms.Presenters.Base
                 ClientHandler       handler = AppContext.GetInstance().ClientService;
                 RequestSecurityTokenResponseDTO token = AppContext.GetInstance().Token;
 
-                int countAll = handler.CompanyCountGetAll( token );
+                int countAll = handler.CorporateGroupCountGetAll( token );
 
                 List<CompanyDTO> comp = handler.CompanyGetAll( "Id", 1, 1, token );
 
                 //IDs of the Groups that can be used as parents of the current group (if there is such way), so these Group should be loaded
                 List<int>           ids;
 
-                // The group being edited is left out, so it cannot be picked as its own parent.
+                // The group being edited is left out, so it cannot be picked as its own parent; a
+                // company's id is no group's.
                 if ( m_view.IsEdited ) //edit Group, to choose parent - the current group can't be it's own parent
-                    ids = handler.CorporateGroupGetAll( "Id", 1, countAll, token ).Where( x => x.Id != m_view.EditedGroupId ).Select( x => x.Id ).ToList();
+                    ids = handler.CorporateGroupGetAll( "Id", 1, countAll, token ).Where( x => !this.IsGroup || x.Id != m_view.EditedGroupId ).Select( x => x.Id ).ToList();
                 else // new Group - can be a parent of everyone
                     ids = handler.CorporateGroupGetAll( "Id", 1, countAll, token ).Select( x => x.Id ).ToList();
 
