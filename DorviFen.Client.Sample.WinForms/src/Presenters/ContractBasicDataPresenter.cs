@@ -38,15 +38,8 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // blocks handle.
                     ContractDTO dto = hndl.ContractGetById((int)m_view.EditedContractId, AppContext.GetInstance().Token);
 
-                    // Types
-                    m_view.Types = new List<short>() { 0, 1, 2, 3 };
-                    // getOrderIds runs outside its own try, so any service exception it raises is
-                    // caught by the handlers below and leaves the remaining fields unset.
-                    m_view.OrderIds = getOrderIds();
-                    // The cast assumes the service returns Type filled; a null one throws
-                    // InvalidOperationException, which the API catch blocks do not cover. An unset
-                    // date leaves the view's value as it is.
-                    m_view.SelectedType = (short)dto.Type;
+                    // An unset date leaves the view's value as it is.
+                    m_view.SelectedType = dto.Type;
                     m_view.SelectedOrderId = dto.OrderId;
                     if (dto.BeginClient.HasValue) m_view.BeginClient = dto.BeginClient.Value;
                     if (dto.EndClient.HasValue) m_view.EndClient = dto.EndClient.Value;
@@ -125,8 +118,8 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
         }
 
         /// <summary>
-        /// Only fetches the handler and the token and calls no service method, so none of these
-        /// catch blocks can be reached by a service error here.
+        /// Fills the type and order id lists, for a new contract too, before an edited contract's
+        /// selected values are set.
         /// </summary>
         private void Load()
         {
@@ -134,6 +127,9 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
             {
                 DorviFen.Client.API.SystemHandler hndl = AppContext.GetInstance().SystemService;
                 string token = AppContext.GetInstance().Token;
+                // Types
+                m_view.Types = new List<short>() { 0, 1, 2, 3 };
+                m_view.OrderIds = getOrderIds();
             }
             catch (DorviFenAPISecurityException se)
             {
@@ -220,7 +216,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
         {
             List<string> result = new List<string>();
             int totalRecords = AppContext.GetInstance().ContractService.ContractCountGetAll(AppContext.GetInstance().Token);
-            List<ContractDTO> orders = AppContext.GetInstance().ContractService.ContractGetAll("Id", 0, totalRecords, AppContext.GetInstance().Token);
+            List<ContractDTO> orders = AppContext.GetInstance().ContractService.ContractGetAll("Id", 1, totalRecords, AppContext.GetInstance().Token);
             foreach (ContractDTO dto in orders)
             {
                 // Empty order ids and repeated order ids are skipped, so each value appears once
