@@ -48,6 +48,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // A missing start or due date falls back to the current time.
                     m_view.StartDate = reminder.Date.HasValue ? reminder.Date.Value : DateTime.Now;
                     m_view.DueDate = reminder.DueDate.HasValue ? reminder.DueDate.Value : DateTime.Now;
+                    m_view.Reminder = reminder.Reminder;
                     // A missing status shows as an empty selection, while a missing type falls
                     // back to the "Task" entry under key 1. A status or type key not present in
                     // the dictionaries throws KeyNotFoundException.
