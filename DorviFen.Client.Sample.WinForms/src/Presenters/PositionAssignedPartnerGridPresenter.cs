@@ -38,7 +38,7 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                                                                   AppContext.GetInstance().Token);
                     // Get page of data
                     m_view.DataSource = AppContext.GetInstance().PositionService.PositionAssignedPartnerGetAll((int)m_parentView.EditedPositionId,
-                                                                                                                "Id.PositionId", m_view.CurrentPage,
+                                                                                                                "Id.ClientId", m_view.CurrentPage,
                                                                                                                 m_view.PageSize,
                                                                                                                 AppContext.GetInstance().Token);
                     // TotalRecords and SetGridStatus are set after the new page is bound, so the

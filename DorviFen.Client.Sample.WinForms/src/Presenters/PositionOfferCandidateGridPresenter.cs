@@ -42,12 +42,12 @@ namespace DorviFen.Client.Sample.WinForms.Presenters
                     // The count and the page come from two separate calls, so a candidate added or
                     // deleted between them can leave TotalRecords out of step with the rows shown.
                     int count = AppContext.GetInstance().PositionService.PositionOfferCandidateCountGetAll(m_parentView.PositionOfferId.Value, AppContext.GetInstance().Token);
-                    // Rows are ordered by "Id.PositionOfferId", which is the same for every row of
-                    // one offer, so the order within a page is whatever the service returns.
+                    // Rows are ordered by "Id.CandidateId", which tells the rows of one offer apart,
+                    // so each candidate stands on one page.
                     List<PositionOfferCandidateDTO> sc = AppContext.GetInstance()
                         .PositionService.PositionOfferCandidateGetAll(
                             m_parentView.PositionOfferId.Value,
-                            "Id.PositionOfferId",
+                            "Id.CandidateId",
                             m_view.CurrentPage,
                             m_view.PageSize,
                             AppContext.GetInstance().Token);

@@ -54,10 +54,10 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                         AppContext.GetInstance().
                         PositionService.PositionAssignedPartnerCountGetAll(m_parentView.EditedPositionId.Value, AppContext.GetInstance().Token);
                     // Only one page is fetched, using the view's current page and page size,
-                    // sorted by the "Id.PositionId" property path.
+                    // sorted by the "Id.ClientId" property path.
                     List<PositionAssignedPartnerDTO> assignmentsList =
                         AppContext.GetInstance().
-                        PositionService.PositionAssignedPartnerGetAll(m_parentView.EditedPositionId.Value, "Id.PositionId",
+                        PositionService.PositionAssignedPartnerGetAll(m_parentView.EditedPositionId.Value, "Id.ClientId",
                             m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
 
                     m_view.DataSource = assignmentsList;

@@ -58,9 +58,9 @@ namespace evvaRa.API.Demo.WinForms.Presenters
                     // the server between them can leave TotalRecords out of step with the rows
                     // shown.
                     int count = AppContext.GetInstance().PositionService.PositionOfferCandidateCountGetAll((int)m_parentView.PositionOfferId, AppContext.GetInstance().Token);
-                    // Rows are ordered by "Id.PositionOfferId" and paged with the grid's current
+                    // Rows are ordered by "Id.CandidateId" and paged with the grid's current
                     // page and page size, both taken from the view at call time.
-                    var criteria = AppContext.GetInstance().PositionService.PositionOfferCandidateGetAll((int)m_parentView.PositionOfferId, "Id.PositionOfferId", m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
+                    var criteria = AppContext.GetInstance().PositionService.PositionOfferCandidateGetAll((int)m_parentView.PositionOfferId, "Id.CandidateId", m_view.CurrentPage, m_view.PageSize, AppContext.GetInstance().Token);
 
                     // The data source is set before the total and the status refresh, so the
                     // status is computed from the new page and count together.
