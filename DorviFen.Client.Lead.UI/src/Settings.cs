@@ -1,8 +1,7 @@
 using System;
 using System.IO;
-using System.Security.Cryptography;
-using System.Text;
 using System.Xml.Serialization;
+using DorviFen.Client.API.Helper;
 using DorviFen.Client.Lead.UI.Enums;
 
 namespace DorviFen.Client.Lead.UI
@@ -21,28 +20,13 @@ namespace DorviFen.Client.Lead.UI
         [XmlIgnore]
         public string Password { get; set; }
         /// <summary>
-        /// The password as the settings file holds it: protected for the current user and Base64
-        /// encoded. A stored value that does not unprotect, such as a plain one, is taken as it is.
+        /// The password as the settings file holds it, in PasswordProtection's form.
         /// </summary>
         [XmlElement("Password")]
         public string ProtectedPassword
         {
-            get { return Password == null ? null : Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Password), null, DataProtectionScope.CurrentUser)); }
-            set
-            {
-                try
-                {
-                    Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser));
-                }
-                catch (FormatException)
-                {
-                    Password = value;
-                }
-                catch (CryptographicException)
-                {
-                    Password = value;
-                }
-            }
+            get { return PasswordProtection.Protect(Password); }
+            set { Password = PasswordProtection.Unprotect(value); }
         }
         public string Database { get; set; }
         public string ServiceAddress { get; set; }
